@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for action Animation Play
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for action Destroy
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

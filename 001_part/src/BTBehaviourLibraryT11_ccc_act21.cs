@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for action Wait
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

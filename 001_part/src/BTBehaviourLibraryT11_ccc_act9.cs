@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for action DieEffect
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

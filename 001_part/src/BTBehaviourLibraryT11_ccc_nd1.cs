@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for decorator death
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Custom code for decorator Destroy
+/// </summary>
+public partial class BTBehaviourLibraryT11
+{
+}

@@ -1,0 +1,514 @@
+/// <summary>
+/// Behaviour tree that runs two actions in sequence, an animation step with "below_high_swing" and
+/// then an AttackWizard step with "MagicBlast". Each step goes to a registered init/tick/reset
+/// forward, or to the sender's active agent when none is set.
+/// </summary>
+public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
+	private float activeFloatParameter;
+	private Behave.Runtime.IAgent activeAgent;
+	private object activeData;
+	private Behave.Runtime.Tree activeReferenceTree;
+	private float lastTickTime;
+	private int lastTicked;
+	private bool tickActive;
+	private bool resetRequest;
+	private bool init;
+	private Behave.Runtime.TickForward AIFStartAnimation;
+	private Behave.Runtime.TickForward ATFStartAnimation;
+	private Behave.Runtime.ResetForward ARFStartAnimation;
+	private Behave.Runtime.TickForward AIFAttackWizard;
+	private Behave.Runtime.TickForward ATFAttackWizard;
+	private Behave.Runtime.ResetForward ARFAttackWizard;
+	private int idx0;
+	private bool rst0;
+	private bool rst1;
+	private bool rst2;
+	private int activeComponent = -1;
+	private int activeID = -1;
+	private string activeStringParameter = string.Empty;
+	private BLBehaviourLibraryNPC.ContextType activeContext = BLBehaviourLibraryNPC.ContextType.Unknown;
+	private BLBehaviourLibraryNPC.ActionType lastTickedAction = BLBehaviourLibraryNPC.ActionType.Unknown;
+	private BLBehaviourLibraryNPC.DecoratorType lastTickedDecorator = BLBehaviourLibraryNPC.DecoratorType.Unknown;
+	private bool init1 = true;
+	private bool init2 = true;
+
+	/// <summary>
+	/// When reflectAgent is true, forwards are looked up on the agent by action name right after
+	/// base initialisation. Passing false leaves every forward null, so every step falls through to
+	/// the agent's own Tick and Reset.
+	/// </summary>
+	internal BTBehaviourLibraryNPCT5 (Behave.Runtime.IAgent agent, bool reflectAgent) {
+		activeComponent = -1;
+		activeID = -1;
+		activeStringParameter = string.Empty;
+		activeContext = BLBehaviourLibraryNPC.ContextType.Unknown;
+		lastTickedAction = BLBehaviourLibraryNPC.ActionType.Unknown;
+		lastTickedDecorator = BLBehaviourLibraryNPC.DecoratorType.Unknown;
+		init1 = true;
+		init2 = true;
+		Behave.Runtime.Core.Init ();
+		base.Init (agent);
+		if (reflectAgent) {
+			ReflectForwards (agent);
+		}
+	}
+
+	internal BTBehaviourLibraryNPCT5 (Behave.Runtime.IAgent agent) : this (agent, true) {
+	}
+
+	/// <summary>
+	/// This constructor skips base.Init, so no agent is bound.
+	/// </summary>
+	internal BTBehaviourLibraryNPCT5 () {
+		Behave.Runtime.Core.Init ();
+	}
+
+	public override System.Type LibraryActions {
+		get {
+			return typeof(BLBehaviourLibraryNPC.ActionType);
+		}
+	}
+
+	public override bool TickActive {
+		get {
+			return tickActive;
+		}
+	}
+
+	public override int ActiveContext {
+		get {
+			return (int)activeContext;
+		}
+
+		set {
+			activeContext = (BLBehaviourLibraryNPC.ContextType)value;
+		}
+	}
+
+	public override float Frequency {
+		get {
+			return 1f;
+		}
+	}
+
+	public override int ActiveID {
+		get {
+			return activeID;
+		}
+	}
+
+	public override string ActiveStringParameter {
+		get {
+			return activeStringParameter;
+		}
+	}
+
+	public override float ActiveFloatParameter {
+		get {
+			return activeFloatParameter;
+		}
+	}
+
+	public override Behave.Runtime.IAgent ActiveAgent {
+		get {
+			return activeAgent;
+		}
+	}
+
+	public override object ActiveData {
+		get {
+			return activeData;
+		}
+	}
+
+	public override int LastTicked {
+		get {
+			return lastTicked;
+		}
+	}
+
+	public override int LastTickedAction {
+		get {
+			return (int)lastTickedAction;
+		}
+
+		set {
+			lastTickedAction = (BLBehaviourLibraryNPC.ActionType)value;
+			lastTicked = (int)lastTickedAction;
+		}
+	}
+
+	public override int LastTickedDecorator {
+		get {
+			return (int)lastTickedDecorator;
+		}
+
+		set {
+			lastTickedDecorator = (BLBehaviourLibraryNPC.DecoratorType)value;
+			lastTicked = (int)lastTickedDecorator;
+		}
+	}
+
+	public override float LastTickTime {
+		get {
+			return lastTickTime;
+		}
+	}
+
+	public override string Name {
+		get {
+			return "NPC/AngelGoblinBlast";
+		}
+	}
+
+	public override string ToString () {
+		return Name;
+	}
+
+	public override int ActiveComponent {
+		get {
+			return activeComponent;
+		}
+	}
+
+	public override bool TickInit {
+		get {
+			return init;
+		}
+	}
+
+	public override Behave.Runtime.Tree ActiveReferenceTree {
+		get {
+			return activeReferenceTree;
+		}
+	}
+
+	public override int DataSize {
+		get {
+			return 46;
+		}
+	}
+
+	public override bool DebugAvailable {
+		get {
+			return false;
+		}
+	}
+
+	public override byte[] AssetData {
+		get {
+			return null;
+		}
+	}
+
+	public override bool Plugged {
+		get {
+			return true;
+		}
+
+		set {
+		}
+	}
+
+	private void SetActiveComponent (int id) {
+		activeComponent = id;
+		activeReferenceTree = null;
+	}
+
+	/// <summary>
+	/// The agent and data are only exposed while the tick runs and are cleared afterwards. A Reset
+	/// requested during the tick is deferred and applied once the tree has fully unwound.
+	/// </summary>
+	public override Behave.Runtime.BehaveResult Tick (Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+		tickActive = true;
+		activeAgent = agent;
+		activeData = data;
+		lastTickTime = Behave.Runtime.Resources.Time;
+		Behave.Runtime.BehaveResult result = Tick0 (sender);
+		activeData = null;
+		activeAgent = null;
+		tickActive = false;
+		if (resetRequest) {
+			Reset (agent, sender, data);
+		}
+		return result;
+	}
+
+	public override void Reset (Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
+		// Resetting mid-tick would clear idx0 and the step flags under the running sequence, so
+		// the request is only recorded here.
+		if (tickActive) {
+			resetRequest = true;
+			return;
+		}
+		resetRequest = false;
+		activeAgent = agent;
+		activeData = data;
+		Reset0 (sender);
+		activeData = null;
+		activeAgent = null;
+		lastTickedAction = BLBehaviourLibraryNPC.ActionType.Unknown;
+		lastTickedDecorator = BLBehaviourLibraryNPC.DecoratorType.Unknown;
+		activeContext = BLBehaviourLibraryNPC.ContextType.Unknown;
+	}
+
+	/// <summary>
+	/// The init forward runs only on a step's first tick and can veto the step with Failure. When
+	/// it passes, or when none is set, the tick forward or the agent still runs in the same call.
+	/// </summary>
+	public override Behave.Runtime.BehaveResult TickAgent (int id, bool init, Behave.Runtime.Tree sender, string stringParameter, float floatParameter) {
+		Behave.Runtime.BehaveResult result = Behave.Runtime.BehaveResult.Success;
+		activeID = id;
+		this.init = init;
+		activeStringParameter = stringParameter;
+		activeFloatParameter = floatParameter;
+		switch (id) {
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			if (init && AIFStartAnimation != null && AIFStartAnimation (sender) == Behave.Runtime.BehaveResult.Failure) {
+				result = Behave.Runtime.BehaveResult.Failure;
+			}
+			else if (ATFStartAnimation != null) {
+				result = ATFStartAnimation (sender);
+			}
+			else {
+				result = sender.ActiveAgent.Tick (sender);
+			}
+			break;
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+			if (init && AIFAttackWizard != null && AIFAttackWizard (sender) == Behave.Runtime.BehaveResult.Failure) {
+				result = Behave.Runtime.BehaveResult.Failure;
+			}
+			else if (ATFAttackWizard != null) {
+				result = ATFAttackWizard (sender);
+			}
+			else {
+				result = sender.ActiveAgent.Tick (sender);
+			}
+			break;
+		default:
+			// Any ID other than the two actions this tree knows fails the step and ends the whole
+			// sequence as Failure.
+			Behave.Runtime.Resources.LogError ("Tree evaluation error: Invalid ID: " + id);
+			result = Behave.Runtime.BehaveResult.Failure;
+			break;
+		}
+		// The active ID and parameters are only valid while a handler runs. Handlers that read
+		// them later see -1 and empty values.
+		activeID = -1;
+		activeStringParameter = string.Empty;
+		activeFloatParameter = 0;
+		return result;
+	}
+
+	public override void ResetAgent (int id, Behave.Runtime.Tree sender, string stringParameter, float floatParameter) {
+		activeID = id;
+		activeStringParameter = stringParameter;
+		activeFloatParameter = floatParameter;
+		switch (id) {
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			if (ARFStartAnimation != null) {
+				ARFStartAnimation (sender);
+				// The early return leaves the string and float parameters set, unlike the fallback
+				// path below.
+				activeID = -1;
+				return;
+			}
+			break;
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+			if (ARFAttackWizard != null) {
+				ARFAttackWizard (sender);
+				activeID = -1;
+				return;
+			}
+			break;
+		}
+		// Reached when no reset forward is registered, or when the ID is unknown.
+		sender.ActiveAgent.Reset (sender);
+		activeID = -1;
+		activeStringParameter = string.Empty;
+		activeFloatParameter = 0;
+	}
+
+	/// <summary>
+	/// Each of the three setters returns false for an ID this tree does not use, and nothing is
+	/// stored.
+	/// </summary>
+	public override bool SetInitForward (int id, Behave.Runtime.TickForward init) {
+		switch (id) {
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			AIFStartAnimation = init;
+			break;
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+			AIFAttackWizard = init;
+			break;
+		default:
+			return false;
+		}
+		return true;
+	}
+
+	public override bool SetTickForward (int id, Behave.Runtime.TickForward tick) {
+		switch (id) {
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			ATFStartAnimation = tick;
+			break;
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+			ATFAttackWizard = tick;
+			break;
+		default:
+			return false;
+		}
+		return true;
+	}
+
+	public override bool SetResetForward (int id, Behave.Runtime.ResetForward reset) {
+		switch (id) {
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			ARFStartAnimation = reset;
+			break;
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+			ARFAttackWizard = reset;
+			break;
+		default:
+			return false;
+		}
+		return true;
+	}
+
+	public override void ReflectForwards (object target) {
+		if (target == null) {
+			return;
+		}
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, "StartAnimationAction");
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, "AttackWizardAction");
+	}
+
+	/// <summary>
+	/// This clears all six delegates, so one call detaches a target from both actions.
+	/// </summary>
+	public override void ResetForwards (object target) {
+		Behave.Runtime.Resources.ClearDelegate (ref AIFStartAnimation, target);
+		Behave.Runtime.Resources.ClearDelegate (ref ATFStartAnimation, target);
+		Behave.Runtime.Resources.ClearDelegate (ref ARFStartAnimation, target);
+		Behave.Runtime.Resources.ClearDelegate (ref AIFAttackWizard, target);
+		Behave.Runtime.Resources.ClearDelegate (ref ATFAttackWizard, target);
+		Behave.Runtime.Resources.ClearDelegate (ref ARFAttackWizard, target);
+	}
+
+	/// <summary>
+	/// Sequence over the two steps, with idx0 as the step to resume (0 or 1). On Success it moves
+	/// on and recurses, so both steps can finish within one tick. For example, animation Success
+	/// makes idx0 1, and blast Success makes idx0 2, which resets and returns Success.
+	/// </summary>
+	private Behave.Runtime.BehaveResult Tick0 (Behave.Runtime.Tree sender) {
+		rst0 = true;
+		SetActiveComponent (0);
+		Behave.Runtime.BehaveResult result;
+		switch (this.idx0) {
+		case 0:
+			result = Tick1 (sender);
+			break;
+		case 1:
+			result = Tick2 (sender);
+			break;
+		// An idx0 past the last step means the sequence is already complete, so it resets and
+		// reports Success.
+		default:
+			Reset0 (sender);
+			return Behave.Runtime.BehaveResult.Success;
+		}
+		switch (result) {
+		case Behave.Runtime.BehaveResult.Success:
+			idx0++;
+			if (idx0 >= 2) {
+				Reset0 (sender);
+				return Behave.Runtime.BehaveResult.Success;
+			}
+			// Both branches recurse, so the Running return below is reached only for an index with
+			// no case.
+			switch (idx0 - 1) {
+			case 0:
+				return Tick0 (sender);
+			case 1:
+				return Tick0 (sender);
+			}
+			return Behave.Runtime.BehaveResult.Running;
+		case Behave.Runtime.BehaveResult.Failure:
+			Reset0 (sender);
+			return Behave.Runtime.BehaveResult.Failure;
+		default:
+			return Behave.Runtime.BehaveResult.Running;
+		}
+	}
+
+	/// <summary>
+	/// The rst flags make a reset happen only after its part has ticked since the last reset. This
+	/// stops repeated resets from calling the agent's Reset each time.
+	/// </summary>
+	private void Reset0 (Behave.Runtime.Tree sender) {
+		if (!rst0) {
+			return;
+		}
+		idx0 = 0;
+		Reset1 (sender);
+		Reset2 (sender);
+		rst0 = false;
+	}
+
+	private Behave.Runtime.BehaveResult Tick1 (Behave.Runtime.Tree sender) {
+		rst1 = true;
+		SetActiveComponent (1);
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, @"below_high_swing", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		// init1 stays false only while the step keeps returning Running. Any finished result makes
+		// the next tick count as a fresh start.
+		init1 = result == Behave.Runtime.BehaveResult.Running ? false : true;
+		switch (result) {
+		case Behave.Runtime.BehaveResult.Success:
+			Reset1 (sender);
+			return Behave.Runtime.BehaveResult.Success;
+		case Behave.Runtime.BehaveResult.Failure:
+			Reset1 (sender);
+			return Behave.Runtime.BehaveResult.Failure;
+		}
+		return Behave.Runtime.BehaveResult.Running;
+	}
+
+	private void Reset1 (Behave.Runtime.Tree sender) {
+		if (!rst1) {
+			return;
+		}
+		init1 = true;
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, @"below_high_swing", 0);
+		rst1 = false;
+	}
+
+	/// <summary>
+	/// Same pattern as Tick1, for the attack step.
+	/// </summary>
+	private Behave.Runtime.BehaveResult Tick2 (Behave.Runtime.Tree sender) {
+		rst2 = true;
+		SetActiveComponent (2);
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, init2, sender, "MagicBlast", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction;
+		init2 = result == Behave.Runtime.BehaveResult.Running ? false : true;
+		switch (result) {
+		case Behave.Runtime.BehaveResult.Success:
+			Reset2 (sender);
+			return Behave.Runtime.BehaveResult.Success;
+		case Behave.Runtime.BehaveResult.Failure:
+			Reset2 (sender);
+			return Behave.Runtime.BehaveResult.Failure;
+		}
+		return Behave.Runtime.BehaveResult.Running;
+	}
+
+	private void Reset2 (Behave.Runtime.Tree sender) {
+		if (!rst2) {
+			return;
+		}
+		init2 = true;
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, sender, "MagicBlast", 0);
+		rst2 = false;
+	}
+}

@@ -1,0 +1,20 @@
+using Blocksters.Terrain;
+using UnityEngine;
+
+public class IfCreative : MonoBehaviour {
+    /// <summary>
+    /// Checked in both Start and OnEnable so it is removed on first use or reactivation outside
+    /// creative.
+    /// </summary>
+    void Start() {
+        if(TerrainLoader.Mode != chunk.WorldMode.Creative) {
+            Destroy(gameObject);
+        }
+    }
+
+    void OnEnable() {
+        if(TerrainLoader.Mode != chunk.WorldMode.Creative) {
+            Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class PlayerStatistics : MonoBehaviour {
+	public Experience experience;
+	public DayTimeManager time;
+
+	public UILabel currentLevel;
+	public UILabel experienceStats;
+	public UILabel daysPassed;
+
+	public void OnEnable() {
+		experience.LvlUpAction += CollectStats;
+		CollectStats ();
+	}
+
+	public void CollectStats() {
+		// curLvl counts from zero, so it is shown plus one. The labels refresh on enable and on
+		// each level-up.
+		currentLevel.text = (experience.curLvl + 1).ToString();
+		experienceStats.text = experience.curExp + " / " + experience.maxExp;
+		daysPassed.text = time.daysPassed.ToString();
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+using Boxit;
+
+[RequireComponent(typeof(UIRadios))]
+public class ResolutionInitializer : MonoBehaviour
+{
+    void Awake()
+    {
+    }
+}

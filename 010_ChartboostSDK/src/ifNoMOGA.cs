@@ -1,0 +1,18 @@
+using UnityEngine;
+using System.Collections;
+
+public class ifNoMOGA : MonoBehaviour {
+
+    void OnEnable()
+    {
+        StartCoroutine(Enable());
+    }
+
+    IEnumerator Enable()
+    {
+        // Waits a frame so controller detection can finish before hiding.
+        yield return new WaitForEndOfFrame();
+        if (!ControllerCheck.hasController)
+            gameObject.SetActiveRecursively(false);
+    }
+}
