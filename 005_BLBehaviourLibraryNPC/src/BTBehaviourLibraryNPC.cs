@@ -284,9 +284,9 @@ public class BTBehaviourLibraryNPCT14 : Tree
 		
 		switch (result)
 		{
-			// On success the sequence advances by one step and reports Continue, so each child
+			// On success the sequence advances by one step and reports Running, so each child
 			// runs on a separate tick; after the second child it resets and reports Success.
-			case BehaveResult.Success: idx0++; if (idx0 >= 2) { Reset0(sender); return BehaveResult.Success; } else { return BehaveResult.Continue; }
+			case BehaveResult.Success: idx0++; if (idx0 >= 2) { Reset0(sender); return BehaveResult.Success; } else { return BehaveResult.Running; }
 			case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure;
 			default: break;
 		}
@@ -312,13 +312,13 @@ public class BTBehaviourLibraryNPCT14 : Tree
 		
 		SetActiveComponent(1);
 			
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, "anger", 0);
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, "anger", 0);
 		
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		
-		// The init flag stays false only while the action keeps returning Continue, so the next
+		// The init flag stays false only while the action keeps returning Running, so the next
 		// tick resumes the action rather than restarting it.
-		init1 = !(result == BehaveResult.Continue);
+		init1 = !(result == BehaveResult.Running);
 		
 		switch (result)
 		{
@@ -333,7 +333,7 @@ public class BTBehaviourLibraryNPCT14 : Tree
 		if (!rst1) { return; }
 		
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "anger", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "anger", 0);
 		rst1 = false;
 	}
 	BehaveResult Tick2(Tree sender)
@@ -343,13 +343,13 @@ public class BTBehaviourLibraryNPCT14 : Tree
 		
 		SetActiveComponent(2);
 			
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.TeleportToTargetAction, init2, sender, string.Empty, 1);
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.TeleportToTarget, init2, sender, string.Empty, 1);
 		
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.TeleportToTargetAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.TeleportToTarget;
 		
-		// The init flag stays false only while the action keeps returning Continue, so the next
+		// The init flag stays false only while the action keeps returning Running, so the next
 		// tick resumes the action rather than restarting it.
-		init2 = !(result == BehaveResult.Continue);
+		init2 = !(result == BehaveResult.Running);
 		
 		switch (result)
 		{
@@ -364,7 +364,7 @@ public class BTBehaviourLibraryNPCT14 : Tree
 		if (!rst2) { return; }
 		
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.TeleportToTargetAction, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.TeleportToTarget, sender, string.Empty, 1);
 		rst2 = false;
 	}
 }
@@ -666,9 +666,9 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		
 		switch (result)
 		{
-			// On success the sequence advances by one step and reports Continue, so each child
+			// On success the sequence advances by one step and reports Running, so each child
 			// runs on a separate tick; after the second child it resets and reports Success.
-			case BehaveResult.Success: idx0++; if (idx0 >= 2) { Reset0(sender); return BehaveResult.Success; } else { return BehaveResult.Continue; }
+			case BehaveResult.Success: idx0++; if (idx0 >= 2) { Reset0(sender); return BehaveResult.Success; } else { return BehaveResult.Running; }
 			case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure;
 			default: break;
 		}
@@ -695,13 +695,13 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		
 		SetActiveComponent(1);
 			
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, "walk", 0);
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, "walk", 0);
 		
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		
-		// The init flag stays false only while the action keeps returning Continue, so the next
+		// The init flag stays false only while the action keeps returning Running, so the next
 		// tick resumes the action rather than restarting it.
-		init1 = !(result == BehaveResult.Continue);
+		init1 = !(result == BehaveResult.Running);
 		
 		switch (result)
 		{
@@ -716,7 +716,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		if (!rst1) { return; }
 		
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "walk", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "walk", 0);
 		rst1 = false;
 	}
 	BehaveResult Tick2(Tree sender)
@@ -728,9 +728,9 @@ public class BTBehaviourLibraryNPCT15 : Tree
 			
 		// The float parameter 0.2 is handed to the Duration decorator through ActiveFloatParameter
 		// for the length of this call only.
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.DurationDecorator, init2, sender, string.Empty, 0.2f);
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.DecoratorType.Duration, init2, sender, string.Empty, 0.2f);
 		
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryNPC.ActionType.DurationDecorator;
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryNPC.DecoratorType.Duration;
 		
 		switch (result)
 		{
@@ -743,7 +743,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 				case BehaveResult.Failure: Reset2(sender); return BehaveResult.Failure;
 				// The decorator passed but the child is still running, so the decorator must not
 				// be initialised again on the next tick.
-				default: init2 = false; return BehaveResult.Continue;
+				default: init2 = false; return BehaveResult.Running;
 			}
 			case BehaveResult.Failure:
 			Reset2(sender);
@@ -751,7 +751,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 			// A failing Duration decorator is reported upward as Success, so the sequence moves on
 			// to its next step instead of failing.
 			default:
-			// While the decorator still reports Continue, the child is ticked anyway; a child that
+			// While the decorator still reports Running, the child is ticked anyway; a child that
 			// finishes early is reset so it starts fresh on the next tick, and the branch keeps
 			// running.
 			switch (Tick3(sender))
@@ -760,7 +760,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 				case BehaveResult.Failure: Reset3(sender); break;
 			}
 			init2 = false;
-			return BehaveResult.Continue;
+			return BehaveResult.Running;
 		}
 	}
 	void Reset2(Tree sender)
@@ -768,7 +768,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		if (!rst2) { return; }
 		
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.DurationDecorator, sender, string.Empty, 0.2f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.DecoratorType.Duration, sender, string.Empty, 0.2f);
 		// The child seek action is reset together with its decorator, so a restarted Duration also
 		// restarts the seek.
 		Reset3(sender);
@@ -782,13 +782,13 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		
 		SetActiveComponent(3);
 			
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction, init3, sender, string.Empty, 1);
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.SeekTarget, init3, sender, string.Empty, 1);
 		
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.SeekTarget;
 		
-		// The init flag stays false only while the action keeps returning Continue, so the next
+		// The init flag stays false only while the action keeps returning Running, so the next
 		// tick resumes the action rather than restarting it.
-		init3 = !(result == BehaveResult.Continue);
+		init3 = !(result == BehaveResult.Running);
 		
 		switch (result)
 		{
@@ -803,7 +803,7 @@ public class BTBehaviourLibraryNPCT15 : Tree
 		if (!rst3) { return; }
 		
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.SeekTarget, sender, string.Empty, 1);
 		rst3 = false;
 	}
 }

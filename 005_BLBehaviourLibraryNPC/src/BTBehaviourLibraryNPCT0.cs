@@ -1,4 +1,5 @@
-using BLBehaviourLibraryNPC;
+using ActionType = BLBehaviourLibraryNPC.ActionType;
+using DecoratorType = BLBehaviourLibraryNPC.DecoratorType;
 
 using System;
 using Behave.Runtime;
@@ -985,13 +986,13 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				Reset0(sender);
 				return Behave.Runtime.BehaveResult.Success;
 			}
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset0(sender);
 			return Behave.Runtime.BehaveResult.Failure;
-		// Ongoing keeps idx0, so the same child is ticked next time.
+		// Running keeps idx0, so the same child is ticked next time.
 		default:
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset0(Behave.Runtime.Tree sender)
@@ -1027,14 +1028,14 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Success;
 			default:
 				init1 = false;
-				return Behave.Runtime.BehaveResult.Ongoing;
+				return Behave.Runtime.BehaveResult.Running;
 			}
 		// A failing while-decorator ends its loop; the node reports Success so the enclosing
 		// sequence moves on to the next phase.
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset1(sender);
 			return Behave.Runtime.BehaveResult.Success;
-		// Ongoing from the decorator still ticks the child, but a finished child is reset rather
+		// Running from the decorator still ticks the child, but a finished child is reset rather
 		// than reported, so it restarts while the condition holds.
 		default:
 			switch (Tick2(sender))
@@ -1045,7 +1046,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				break;
 			}
 			init1 = false;
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset1(Behave.Runtime.Tree sender)
@@ -1077,7 +1078,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 			Reset2(sender);
 			return Behave.Runtime.BehaveResult.Failure;
 		default:
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset2(Behave.Runtime.Tree sender)
@@ -1111,7 +1112,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Success;
 			default:
 				init3 = false;
-				return Behave.Runtime.BehaveResult.Ongoing;
+				return Behave.Runtime.BehaveResult.Running;
 			}
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset3(sender);
@@ -1125,7 +1126,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				break;
 			}
 			init3 = false;
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset3(Behave.Runtime.Tree sender)
@@ -1169,12 +1170,12 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				Reset4(sender);
 				return Behave.Runtime.BehaveResult.Success;
 			}
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset4(sender);
 			return Behave.Runtime.BehaveResult.Failure;
 		default:
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset4(Behave.Runtime.Tree sender)
@@ -1210,7 +1211,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Success;
 			default:
 				init5 = false;
-				return Behave.Runtime.BehaveResult.Ongoing;
+				return Behave.Runtime.BehaveResult.Running;
 			}
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset5(sender);
@@ -1224,7 +1225,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				break;
 			}
 			init5 = false;
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset5(Behave.Runtime.Tree sender)
@@ -1259,7 +1260,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				return Behave.Runtime.BehaveResult.Success;
 			default:
 				init6 = false;
-				return Behave.Runtime.BehaveResult.Ongoing;
+				return Behave.Runtime.BehaveResult.Running;
 			}
 		case Behave.Runtime.BehaveResult.Failure:
 			Reset6(sender);
@@ -1273,7 +1274,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 				break;
 			}
 			init6 = false;
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset6(Behave.Runtime.Tree sender)
@@ -1302,7 +1303,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 			Reset7(sender);
 			return Behave.Runtime.BehaveResult.Failure;
 		default:
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset7(Behave.Runtime.Tree sender)
@@ -1329,7 +1330,7 @@ public class BTBehaviourLibraryNPCT0 : Behave.Runtime.Tree
 			Reset8(sender);
 			return Behave.Runtime.BehaveResult.Failure;
 		default:
-			return Behave.Runtime.BehaveResult.Ongoing;
+			return Behave.Runtime.BehaveResult.Running;
 		}
 	}
 	private void Reset8(Behave.Runtime.Tree sender)

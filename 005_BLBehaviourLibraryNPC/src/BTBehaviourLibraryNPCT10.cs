@@ -248,7 +248,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
     activeFloatParameter = floatParameter;
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         // The init forward runs only on an action's first tick. A Failure there ends the action
         // without calling the tick forward. Any other result falls through to the tick.
         if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -265,7 +265,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
         // ActiveID and the parameters to tell which one it is.
         result = sender.ActiveAgent.Tick(sender);
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
         {
           result = BehaveResult.Failure;
@@ -278,7 +278,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
         }
         result = sender.ActiveAgent.Tick(sender);
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
       if (init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure)
       {
         result = BehaveResult.Failure;
@@ -312,7 +312,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
     // reset action
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         if (ARFStop != null)
         {
           ARFStop(sender);
@@ -322,7 +322,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
           return;
         }
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         if (ARFStartAnimation != null)
         {
           ARFStartAnimation(sender);
@@ -330,7 +330,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
           return;
         }
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         if (ARFAttackWizard != null)
         {
           ARFAttackWizard(sender);
@@ -351,13 +351,13 @@ public class BTBehaviourLibraryNPCT10 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         AIFStop = init;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         AIFStartAnimation = init;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         AIFAttackWizard = init;
         break;
       default:
@@ -372,13 +372,13 @@ public class BTBehaviourLibraryNPCT10 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         ATFStop = tick;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         ATFStartAnimation = tick;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         ATFAttackWizard = tick;
         break;
       default:
@@ -391,13 +391,13 @@ public class BTBehaviourLibraryNPCT10 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         ARFStop = reset;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         ARFStartAnimation = reset;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         ARFAttackWizard = reset;
         break;
       default:
@@ -409,9 +409,9 @@ public class BTBehaviourLibraryNPCT10 : Tree
   {
     // A null target is ignored, which leaves every forward unbound and the agent defaults in use.
     if (target == null) { return; }
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StopAction,"StopAction");
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,"StartAnimationAction");
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,"AttackWizardAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.Stop,"StopAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation,"StartAnimationAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizard,"AttackWizardAction");
   }
   public override void ResetForwards(object target)
   {
@@ -495,8 +495,8 @@ public class BTBehaviourLibraryNPCT10 : Tree
     SetActiveComponent(1);
     // init1 tells the agent whether this is the first tick of the stop action. It stays false only
     // while the action keeps returning Running.
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction,init1,sender,string.Empty,0.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StopAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.Stop,init1,sender,string.Empty,0.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.Stop;
     // Any finished result, Success or Failure, makes the next tick of this action start fresh.
     init1 = result != BehaveResult.Running;
     if (result == BehaveResult.Success)
@@ -517,7 +517,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
     // Only actions that were ticked since their last reset get a ResetAgent call.
     if (!rst1) { return; }
     init1 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction,sender,string.Empty,0.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.Stop,sender,string.Empty,0.0f);
     rst1 = false;
   }
   // action tick (BehaviourLibraryNPC)
@@ -526,8 +526,8 @@ public class BTBehaviourLibraryNPCT10 : Tree
     rst2 = true;
     SetActiveComponent(2);
     // The string parameter "anger" is passed through to the handler as ActiveStringParameter.
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,init2,sender,"anger",0.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation,init2,sender,"anger",0.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
     init2 = result != BehaveResult.Running;
     if (result == BehaveResult.Success)
     {
@@ -546,7 +546,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
   {
     if (!rst2) { return; }
     init2 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,sender,"anger",0.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation,sender,"anger",0.0f);
     rst2 = false;
   }
   // action tick (BehaviourLibraryNPC)
@@ -555,8 +555,8 @@ public class BTBehaviourLibraryNPCT10 : Tree
     rst3 = true;
     SetActiveComponent(3);
     // "Heal" and 1000 reach the attack handler as ActiveStringParameter and ActiveFloatParameter.
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,init3,sender,"Heal",1000.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizard,init3,sender,"Heal",1000.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizard;
     init3 = result != BehaveResult.Running;
     if (result == BehaveResult.Success)
     {
@@ -577,7 +577,7 @@ public class BTBehaviourLibraryNPCT10 : Tree
     init3 = true;
     // The reset receives the same parameters as the tick, so a generic reset handler can identify
     // the action.
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,sender,"Heal",1000.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizard,sender,"Heal",1000.0f);
     rst3 = false;
   }
   // first tick forward (agents)

@@ -242,7 +242,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
     activeFloatParameter = floatParameter;
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         // The init forward runs only on an action's first tick. A Failure there ends the action
         // without calling the tick forward. Any other result falls through to the tick.
         if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
@@ -259,7 +259,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
         // ActiveID and the parameters to tell which one it is.
         result = sender.ActiveAgent.Tick(sender);
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
         {
           result = BehaveResult.Failure;
@@ -272,7 +272,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
         }
         result = sender.ActiveAgent.Tick(sender);
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
       if (init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure)
       {
         result = BehaveResult.Failure;
@@ -306,7 +306,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
     // reset action
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         if (ARFStop != null)
         {
           ARFStop(sender);
@@ -316,7 +316,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
           return;
         }
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         if (ARFStartAnimation != null)
         {
           ARFStartAnimation(sender);
@@ -324,7 +324,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
           return;
         }
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         if (ARFAttackWizard != null)
         {
           ARFAttackWizard(sender);
@@ -345,13 +345,13 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         AIFStop = init;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         AIFStartAnimation = init;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         AIFAttackWizard = init;
         break;
       default:
@@ -366,13 +366,13 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         ATFStop = tick;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         ATFStartAnimation = tick;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         ATFAttackWizard = tick;
         break;
       default:
@@ -385,13 +385,13 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     switch (id)
     {
-      case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.Stop:
         ARFStop = reset;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
         ARFStartAnimation = reset;
         break;
-      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+      case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
         ARFAttackWizard = reset;
         break;
       default:
@@ -402,9 +402,9 @@ public class BTBehaviourLibraryNPCT11 : Tree
   public override void ReflectForwards(object target)
   {
     if (target == null) { return; }
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StopAction,"StopAction");
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,"StartAnimationAction");
-    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,"AttackWizardAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.Stop,"StopAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation,"StartAnimationAction");
+    base.ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizard,"AttackWizardAction");
   }
   public override void ResetForwards(object target)
   {
@@ -485,8 +485,8 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     rst1 = true;
     SetActiveComponent(1);
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction,init1,sender,string.Empty,0.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StopAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.Stop,init1,sender,string.Empty,0.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.Stop;
     // Any finished result, Success or Failure, makes the next tick of this action start fresh.
     // Running keeps it mid-action.
     init1 = result != BehaveResult.Running;
@@ -508,7 +508,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
     // Only actions that were ticked since their last reset get a ResetAgent call.
     if (!rst1) { return; }
     init1 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction,sender,string.Empty,0.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.Stop,sender,string.Empty,0.0f);
     rst1 = false;
   }
   // action tick (BehaviourLibraryNPC)
@@ -516,8 +516,8 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     rst2 = true;
     SetActiveComponent(2);
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,init2,sender,"anger",0.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation,init2,sender,"anger",0.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
     init2 = result != BehaveResult.Running;
     if (result == BehaveResult.Success)
     {
@@ -536,7 +536,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
   {
     if (!rst2) { return; }
     init2 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction,sender,"anger",0.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation,sender,"anger",0.0f);
     rst2 = false;
   }
   // action tick (BehaviourLibraryNPC)
@@ -545,8 +545,8 @@ public class BTBehaviourLibraryNPCT11 : Tree
     rst3 = true;
     SetActiveComponent(3);
     // "Heal" and 300 reach the attack handler as ActiveStringParameter and ActiveFloatParameter.
-    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,init3,sender,"Heal",300.0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction;
+    BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizard,init3,sender,"Heal",300.0f);
+    sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizard;
     init3 = result != BehaveResult.Running;
     if (result == BehaveResult.Success)
     {
@@ -567,7 +567,7 @@ public class BTBehaviourLibraryNPCT11 : Tree
     init3 = true;
     // The reset receives the same parameters as the tick, so a generic reset handler can identify
     // the action.
-    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction,sender,"Heal",300.0f);
+    sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.AttackWizard,sender,"Heal",300.0f);
     rst3 = false;
   }
   // first tick forward (agents)

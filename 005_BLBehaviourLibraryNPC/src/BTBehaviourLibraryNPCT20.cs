@@ -2,7 +2,6 @@ using System;
 using Behave.Runtime;
 
 using ActionType = BLBehaviourLibraryNPC.ActionType;
-using ConditionType = BLBehaviourLibraryNPC.ConditionType;
 using DecoratorType = BLBehaviourLibraryNPC.DecoratorType;
 using ContextType = BLBehaviourLibraryNPC.ContextType;
 using PriorityType = BLBehaviourLibraryNPC.PriorityType;

@@ -263,7 +263,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (init && AIFStartAnimation != null && AIFStartAnimation (sender) == Behave.Runtime.BehaveResult.Failure) {
 				result = Behave.Runtime.BehaveResult.Failure;
 			}
@@ -274,7 +274,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 				result = sender.ActiveAgent.Tick (sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
 			if (init && AIFAttackWizard != null && AIFAttackWizard (sender) == Behave.Runtime.BehaveResult.Failure) {
 				result = Behave.Runtime.BehaveResult.Failure;
 			}
@@ -305,7 +305,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (ARFStartAnimation != null) {
 				ARFStartAnimation (sender);
 				// The early return leaves the string and float parameters set, unlike the fallback
@@ -314,7 +314,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
 			if (ARFAttackWizard != null) {
 				ARFAttackWizard (sender);
 				activeID = -1;
@@ -335,10 +335,10 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 	/// </summary>
 	public override bool SetInitForward (int id, Behave.Runtime.TickForward init) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
 			AIFAttackWizard = init;
 			break;
 		default:
@@ -349,10 +349,10 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 
 	public override bool SetTickForward (int id, Behave.Runtime.TickForward tick) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
 			ATFAttackWizard = tick;
 			break;
 		default:
@@ -363,10 +363,10 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 
 	public override bool SetResetForward (int id, Behave.Runtime.ResetForward reset) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.AttackWizard:
 			ARFAttackWizard = reset;
 			break;
 		default:
@@ -379,8 +379,8 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 		if (target == null) {
 			return;
 		}
-		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, "StartAnimationAction");
-		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, "AttackWizardAction");
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation, "StartAnimationAction");
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.AttackWizard, "AttackWizardAction");
 	}
 
 	/// <summary>
@@ -458,8 +458,8 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick1 (Behave.Runtime.Tree sender) {
 		rst1 = true;
 		SetActiveComponent (1);
-		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, @"below_high_swing", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, @"below_high_swing", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		// init1 stays false only while the step keeps returning Running. Any finished result makes
 		// the next tick count as a fresh start.
 		init1 = result == Behave.Runtime.BehaveResult.Running ? false : true;
@@ -479,7 +479,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 			return;
 		}
 		init1 = true;
-		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, @"below_high_swing", 0);
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, @"below_high_swing", 0);
 		rst1 = false;
 	}
 
@@ -489,8 +489,8 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick2 (Behave.Runtime.Tree sender) {
 		rst2 = true;
 		SetActiveComponent (2);
-		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, init2, sender, "MagicBlast", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizard, init2, sender, "MagicBlast", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.AttackWizard;
 		init2 = result == Behave.Runtime.BehaveResult.Running ? false : true;
 		switch (result) {
 		case Behave.Runtime.BehaveResult.Success:
@@ -508,7 +508,7 @@ public class BTBehaviourLibraryNPCT5 : Behave.Runtime.Tree {
 			return;
 		}
 		init2 = true;
-		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizardAction, sender, "MagicBlast", 0);
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.AttackWizard, sender, "MagicBlast", 0);
 		rst2 = false;
 	}
 }

@@ -256,7 +256,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 		this.activeFloatParameter = floatParameter;
 		switch (id)
 		{
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Stop:
 			// The start handler runs only on the first tick of an activation; if it fails, the
 			// tick handler is skipped for that tick. With no tick handler set, the agent's own
 			// Tick is used.
@@ -273,7 +273,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Attack:
 			if (init && this.AIFAttack != null && this.AIFAttack(sender) == BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -287,7 +287,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard:
 			if (init && this.AIFAnimateWizard != null && this.AIFAnimateWizard(sender) == BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -319,7 +319,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 		this.activeFloatParameter = floatParameter;
 		switch (id)
 		{
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Stop:
 			if (this.ARFStop != null)
 			{
 				this.ARFStop(sender);
@@ -334,7 +334,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Attack:
 			if (this.ARFAttack != null)
 			{
 				this.ARFAttack(sender);
@@ -346,7 +346,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard:
 			if (this.ARFAnimateWizard != null)
 			{
 				this.ARFAnimateWizard(sender);
@@ -373,13 +373,13 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		switch (id)
 		{
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Stop:
 			this.AIFStop = init;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Attack:
 			this.AIFAttack = init;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard:
 			this.AIFAnimateWizard = init;
 			break;
 		default:
@@ -392,13 +392,13 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		switch (id)
 		{
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Stop:
 			this.ATFStop = tick;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Attack:
 			this.ATFAttack = tick;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard:
 			this.ATFAnimateWizard = tick;
 			break;
 		default:
@@ -411,13 +411,13 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		switch (id)
 		{
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Stop:
 			this.ARFStop = reset;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.Attack:
 			this.ARFAttack = reset;
 			break;
-		case (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3:
+		case (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard:
 			this.ARFAnimateWizard = reset;
 			break;
 		default:
@@ -432,9 +432,9 @@ public class BTBehaviourLibraryNPCT51 : Tree
 		{
 			// Binds the start, tick and reset handlers for each action by the given name on the
 			// target; a null target binds nothing.
-			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1, "StopAction");
-			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1, "AttackAction");
-			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, "AnimateWizardAction");
+			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.Attack, "AttackAction");
+			base.ReflectForwards(target, (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, "AnimateWizardAction");
 		}
 	}
 	
@@ -512,8 +512,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		rst1 = true;
 		this.SetActiveComponent(1);
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1, this.init1, sender, String.Empty, 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.Stop, this.init1, sender, String.Empty, 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.Stop;
 		// Init stays false only while the action keeps running; any finished result makes the next
 		// entry call the start handler again.
 		init1 = (result == BehaveResult.Running ? false : true);
@@ -533,7 +533,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst1) return;
 		init1 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionStop1, sender, String.Empty, 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.Stop, sender, String.Empty, 0.000000f);
 		rst1 = false;
 	}
 	
@@ -626,8 +626,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 		// All four attack moves share one action id and differ only by the string parameter, so
 		// handlers must read ActiveStringParameter to tell quick_stab, knife_throw, slash and
 		// assassination apart.
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, this.init3, sender, "quick_stab", 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, this.init3, sender, "quick_stab", 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard;
 		init3 = (result == BehaveResult.Running ? false : true);
 		if (result == BehaveResult.Success)
 		{
@@ -645,7 +645,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst3) return;
 		init3 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, sender, "quick_stab", 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, sender, "quick_stab", 0.000000f);
 		rst3 = false;
 	}
 	
@@ -653,8 +653,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		rst4 = true;
 		this.SetActiveComponent(4);
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, this.init4, sender, "knife_throw", 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, this.init4, sender, "knife_throw", 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard;
 		init4 = (result == BehaveResult.Running ? false : true);
 		if (result == BehaveResult.Success)
 		{
@@ -672,7 +672,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst4) return;
 		init4 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, sender, "knife_throw", 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, sender, "knife_throw", 0.000000f);
 		rst4 = false;
 	}
 	
@@ -680,8 +680,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		rst5 = true;
 		this.SetActiveComponent(5);
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, this.init5, sender, "slash", 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, this.init5, sender, "slash", 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard;
 		init5 = (result == BehaveResult.Running ? false : true);
 		if (result == BehaveResult.Success)
 		{
@@ -699,7 +699,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst5) return;
 		init5 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, sender, "slash", 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, sender, "slash", 0.000000f);
 		rst5 = false;
 	}
 	
@@ -708,8 +708,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 		rst6 = true;
 		this.SetActiveComponent(6);
 		// The string is spelled "assasination_stab" and handlers match it exactly as written.
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, this.init6, sender, "assasination_stab", 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, this.init6, sender, "assasination_stab", 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard;
 		init6 = (result == BehaveResult.Running ? false : true);
 		if (result == BehaveResult.Success)
 		{
@@ -727,7 +727,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst6) return;
 		init6 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionWizardNotifyFailure3, sender, "assasination_stab", 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.AnimateWizard, sender, "assasination_stab", 0.000000f);
 		rst6 = false;
 	}
 	
@@ -735,8 +735,8 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		rst7 = true;
 		this.SetActiveComponent(7);
-		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1, this.init7, sender, String.Empty, 0.000000f);
-		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1;
+		BehaveResult result = sender.TickAgent((Int32)BLBehaviourLibraryNPC.ActionType.Attack, this.init7, sender, String.Empty, 0.000000f);
+		sender.LastTickedAction = (Int32)BLBehaviourLibraryNPC.ActionType.Attack;
 		init7 = (result == BehaveResult.Running ? false : true);
 		if (result == BehaveResult.Success)
 		{
@@ -754,7 +754,7 @@ public class BTBehaviourLibraryNPCT51 : Tree
 	{
 		if (!rst7) return;
 		init7 = true;
-		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.ActionAttack1, sender, String.Empty, 0.000000f);
+		sender.ResetAgent((Int32)BLBehaviourLibraryNPC.ActionType.Attack, sender, String.Empty, 0.000000f);
 		rst7 = false;
 	}
 }

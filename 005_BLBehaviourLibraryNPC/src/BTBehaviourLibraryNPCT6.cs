@@ -261,7 +261,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (init && AIFStartAnimation != null && AIFStartAnimation (sender) == Behave.Runtime.BehaveResult.Failure) {
 				result = Behave.Runtime.BehaveResult.Failure;
 			}
@@ -272,7 +272,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 				result = sender.ActiveAgent.Tick (sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			if (init && AIFSeekTarget != null && AIFSeekTarget (sender) == Behave.Runtime.BehaveResult.Failure) {
 				result = Behave.Runtime.BehaveResult.Failure;
 			}
@@ -300,7 +300,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (ARFStartAnimation != null) {
 				ARFStartAnimation (sender);
 				// The early return leaves the string and float parameters set, unlike the fallback
@@ -309,7 +309,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			if (ARFSeekTarget != null) {
 				ARFSeekTarget (sender);
 				activeID = -1;
@@ -330,10 +330,10 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 	/// </summary>
 	public override bool SetInitForward (int id, Behave.Runtime.TickForward init) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			AIFSeekTarget = init;
 			break;
 		default:
@@ -344,10 +344,10 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 
 	public override bool SetTickForward (int id, Behave.Runtime.TickForward tick) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			ATFSeekTarget = tick;
 			break;
 		default:
@@ -358,10 +358,10 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 
 	public override bool SetResetForward (int id, Behave.Runtime.ResetForward reset) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			ARFSeekTarget = reset;
 			break;
 		default:
@@ -374,8 +374,8 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 		if (target == null) {
 			return;
 		}
-		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, "StartAnimationAction");
-		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction, "SeekTargetAction");
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation, "StartAnimationAction");
+		ReflectForwards (target, (int)BLBehaviourLibraryNPC.ActionType.SeekTarget, "SeekTargetAction");
 	}
 
 	/// <summary>
@@ -448,8 +448,8 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick1 (Behave.Runtime.Tree sender) {
 		rst1 = true;
 		SetActiveComponent (1);
-		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, "walk", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, "walk", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		// init1 stays false only while walk keeps returning Running. Any finished result makes the
 		// next tick a fresh start.
 		init1 = result == Behave.Runtime.BehaveResult.Running ? false : true;
@@ -469,7 +469,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 			return;
 		}
 		init1 = true;
-		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "walk", 0);
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "walk", 0);
 		rst1 = false;
 	}
 
@@ -478,8 +478,8 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 		SetActiveComponent (2);
 		// The float parameter 3 is passed unchanged to the SeekTarget handler through
 		// ActiveFloatParameter. The same value is passed again on reset.
-		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction, init2, sender, string.Empty, 3f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent ((int)BLBehaviourLibraryNPC.ActionType.SeekTarget, init2, sender, string.Empty, 3f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.SeekTarget;
 		init2 = result == Behave.Runtime.BehaveResult.Running ? false : true;
 		switch (result) {
 		case Behave.Runtime.BehaveResult.Success:
@@ -497,7 +497,7 @@ public class BTBehaviourLibraryNPCT6 : Behave.Runtime.Tree {
 			return;
 		}
 		init2 = true;
-		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction, sender, string.Empty, 3f);
+		sender.ResetAgent ((int)BLBehaviourLibraryNPC.ActionType.SeekTarget, sender, string.Empty, 3f);
 		rst2 = false;
 	}
 }

@@ -261,7 +261,7 @@ public class BTBehaviourLibraryNPCT77 : Tree
 				result = BehaveResult.Failure;
 				break;
 
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 
 				// The init forward runs only on the first tick of an action, and its Failure stops
 				// the action at once. If no tick forward is set, the agent's own Tick handles the
@@ -278,7 +278,7 @@ public class BTBehaviourLibraryNPCT77 : Tree
 
 				result = sender.ActiveAgent.Tick(sender); break;
 
-			case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 
 				if (init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == BehaveResult.Failure)
 				{
@@ -312,10 +312,10 @@ public class BTBehaviourLibraryNPCT77 : Tree
 		{
 			// A reset forward replaces the agent's Reset for that action. Actions without one fall
 			// through to sender.ActiveAgent.Reset.
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
 				break;
-			case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 				if (ARFEvadeTarget != null) { ARFEvadeTarget(sender); activeID = -1; return; }
 				break;
 		}
@@ -331,10 +331,10 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				AIFStartAnimation = init;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 				AIFEvadeTarget = init;
 				break;
 			default:
@@ -348,10 +348,10 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				ATFStartAnimation = tick;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 				ATFEvadeTarget = tick;
 				break;
 			default:
@@ -365,10 +365,10 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				ARFStartAnimation = reset;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 				ARFEvadeTarget = reset;
 				break;
 			default:
@@ -382,8 +382,8 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		if (target != null)
 		{
-			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, "StartAnimationAction");
-			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction, "EvadeTargetAction");
+			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation, "StartAnimationAction");
+			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget, "EvadeTargetAction");
 		}
 	}
 
@@ -454,8 +454,8 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		rst1 = true;
 		SetActiveComponent(1);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, "run", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, "run", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		// This parses as (result == Running) == false. init1 stays false only while the action
 		// keeps running, so the next tick after a finish starts it fresh with init.
 		init1 = result == BehaveResult.Running == false;
@@ -482,7 +482,7 @@ public class BTBehaviourLibraryNPCT77 : Tree
 		init1 = true;
 		// The reset sends the same action ID and "run" parameter as the tick, so the agent can
 		// tell which animation to reset.
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "run", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "run", 0f);
 		rst1 = false;
 	}
 
@@ -490,8 +490,8 @@ public class BTBehaviourLibraryNPCT77 : Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction, init2, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTarget, init2, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget;
 		// Same rule as init1: the next EvadeTarget tick counts as a first tick unless the last
 		// result was Running.
 		init2 = result == BehaveResult.Running == false;
@@ -516,7 +516,7 @@ public class BTBehaviourLibraryNPCT77 : Tree
 			return;
 		}
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTarget, sender, string.Empty, 0f);
 		rst2 = false;
 	}
 

@@ -267,7 +267,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 				result = BehaveResult.Failure;
 				break;
 
-			case BLBehaviourLibraryNPC.ActionType.StopAction:
+			case BLBehaviourLibraryNPC.ActionType.Stop:
 
 				// The init forward is called only when init is set. Its Failure ends the action
 				// without calling the tick forward.
@@ -283,7 +283,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 
 				result = sender.ActiveAgent.Tick(sender); break;
 
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 
 				if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
 				{
@@ -297,7 +297,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 
 				result = sender.ActiveAgent.Tick(sender); break;
 
-			case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 
 				if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == BehaveResult.Failure)
 				{
@@ -329,13 +329,13 @@ public class BTBehaviourLibraryNPCT78 : Tree
 		// Reset.
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StopAction:
+			case BLBehaviourLibraryNPC.ActionType.Stop:
 				if (ARFStop != null) { ARFStop(sender); activeID = -1; return; }
 				break;
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
 				break;
-			case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 				if (ARFLookAtTarget != null) { ARFLookAtTarget(sender); activeID = -1; return; }
 				break;
 		}
@@ -351,13 +351,13 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StopAction:
+			case BLBehaviourLibraryNPC.ActionType.Stop:
 				AIFStop = init;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				AIFStartAnimation = init;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 				AIFLookAtTarget = init;
 				break;
 			default:
@@ -371,13 +371,13 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StopAction:
+			case BLBehaviourLibraryNPC.ActionType.Stop:
 				ATFStop = tick;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				ATFStartAnimation = tick;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 				ATFLookAtTarget = tick;
 				break;
 			default:
@@ -391,13 +391,13 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		switch ((BLBehaviourLibraryNPC.ActionType)id)
 		{
-			case BLBehaviourLibraryNPC.ActionType.StopAction:
+			case BLBehaviourLibraryNPC.ActionType.Stop:
 				ARFStop = reset;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+			case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 				ARFStartAnimation = reset;
 				break;
-			case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+			case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 				ARFLookAtTarget = reset;
 				break;
 			default:
@@ -411,9 +411,9 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		if (target != null)
 		{
-			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StopAction, "StopAction");
-			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, "StartAnimationAction");
-			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction, "LookAtTargetAction");
+			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.Stop, "StopAction");
+			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.StartAnimation, "StartAnimationAction");
+			ReflectForwards(target, (int)BLBehaviourLibraryNPC.ActionType.LookAtTarget, "LookAtTargetAction");
 		}
 	}
 
@@ -490,8 +490,8 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		rst1 = true;
 		SetActiveComponent(1);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction, init1, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.Stop, init1, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.Stop;
 		// This is (result == Running) == false. The next Stop tick counts as an init tick unless
 		// Stop is still running.
 		init1 = result == BehaveResult.Running == false;
@@ -516,7 +516,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 			return;
 		}
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.Stop, sender, string.Empty, 0f);
 		rst1 = false;
 	}
 
@@ -584,8 +584,8 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		rst3 = true;
 		SetActiveComponent(3);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init3, sender, "idle_1", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init3, sender, "idle_1", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		// The "idle_1" action restarts with init on its next tick unless it was still running.
 		init3 = result == BehaveResult.Running == false;
 		if (result == BehaveResult.Success)
@@ -610,7 +610,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 		}
 		init3 = true;
 		// The reset repeats the "idle_1" parameter so the agent resets that same animation.
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "idle_1", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "idle_1", 0f);
 		rst3 = false;
 	}
 
@@ -618,8 +618,8 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		rst4 = true;
 		SetActiveComponent(4);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init4, sender, "idle_2", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init4, sender, "idle_2", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 		// The same init rule applies to "idle_2".
 		init4 = result == BehaveResult.Running == false;
 		if (result == BehaveResult.Success)
@@ -643,7 +643,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 			return;
 		}
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "idle_2", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "idle_2", 0f);
 		rst4 = false;
 	}
 
@@ -651,8 +651,8 @@ public class BTBehaviourLibraryNPCT78 : Tree
 	{
 		rst5 = true;
 		SetActiveComponent(5);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction, init5, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTarget, init5, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.LookAtTarget;
 		// LookAtTarget starts fresh on its next tick unless it returned Running.
 		init5 = result == BehaveResult.Running == false;
 		if (result == BehaveResult.Success)
@@ -678,7 +678,7 @@ public class BTBehaviourLibraryNPCT78 : Tree
 		init5 = true;
 		// LookAtTarget is the last child. Its success makes the sequence reset itself through
 		// Reset0.
-		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTarget, sender, string.Empty, 0f);
 		rst5 = false;
 	}
 

@@ -308,7 +308,7 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Stop:
 			// The init handler runs only when init is true. It is the first tick since the owning
 			// node was reset.
 			if (init && (AIFStop != null) && (AIFStop(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
@@ -317,77 +317,77 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (init && (AIFStartAnimation != null) && (AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFStartAnimation != null) result = ATFStartAnimation(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Wait:
 			if (init && (AIFWait != null) && (AIFWait(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFWait != null) result = ATFWait(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDir:
 			if (init && (AIFWalkRandomDir != null) && (AIFWalkRandomDir(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFWalkRandomDir != null) result = ATFWalkRandomDir(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			if (init && (AIFSeekTarget != null) && (AIFSeekTarget(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFSeekTarget != null) result = ATFSeekTarget(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 			if (init && (AIFEvadeTarget != null) && (AIFEvadeTarget(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFEvadeTarget != null) result = ATFEvadeTarget(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.Duration:
 			if (init && (DIFDuration != null) && (DIFDuration(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (DTFDuration != null) result = DTFDuration(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRangeDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRange:
 			if (init && (DIFWhileTargetNotInRange != null) && (DIFWhileTargetNotInRange(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (DTFWhileTargetNotInRange != null) result = DTFWhileTargetNotInRange(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealthDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealth:
 			if (init && (DIFWhileNotHealth != null) && (DIFWhileNotHealth(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (DTFWhileNotHealth != null) result = DTFWhileNotHealth(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealthDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealth:
 			if (init && (DIFWhileHealth != null) && (DIFWhileHealth(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (DTFWhileHealth != null) result = DTFWhileHealth(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRangeDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRange:
 			if (init && (DIFWhileTargetInRange != null) && (DIFWhileTargetInRange(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (DTFWhileTargetInRange != null) result = DTFWhileTargetInRange(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Attack:
 			if (init && (AIFAttack != null) && (AIFAttack(sender) == Behave.Runtime.BehaveResult.Failure)) result = Behave.Runtime.BehaveResult.Failure;
 			else {
 				if (ATFAttack != null) result = ATFAttack(sender);
@@ -417,84 +417,84 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StopAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Stop:
 			if (ARFStop != null) {
 				ARFStop(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation:
 			if (ARFStartAnimation != null) {
 				ARFStartAnimation(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WaitAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Wait:
 			if (ARFWait != null) {
 				ARFWait(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDirAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDir:
 			if (ARFWalkRandomDir != null) {
 				ARFWalkRandomDir(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget:
 			if (ARFSeekTarget != null) {
 				ARFSeekTarget(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 			if (ARFEvadeTarget != null) {
 				ARFEvadeTarget(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.DurationDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.Duration:
 			if (DRFDuration != null) {
 				DRFDuration(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRangeDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRange:
 			if (DRFWhileTargetNotInRange != null) {
 				DRFWhileTargetNotInRange(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealthDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealth:
 			if (DRFWhileNotHealth != null) {
 				DRFWhileNotHealth(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealthDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealth:
 			if (DRFWhileHealth != null) {
 				DRFWhileHealth(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRangeDecorator:
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRange:
 			if (DRFWhileTargetInRange != null) {
 				DRFWhileTargetInRange(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackAction:
+		case (int)BLBehaviourLibraryNPC.ActionType.Attack:
 			if (ARFAttack != null) {
 				ARFAttack(sender);
 				activeID = -1;
@@ -514,18 +514,18 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 	/// </summary>
 	public override bool SetInitForward(int id, Behave.Runtime.TickForward init) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StopAction: AIFStop = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WaitAction: AIFWait = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDirAction: AIFWalkRandomDir = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction: AIFSeekTarget = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.DurationDecorator: DIFDuration = init; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRangeDecorator: DIFWhileTargetNotInRange = init; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealthDecorator: DIFWhileNotHealth = init; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealthDecorator: DIFWhileHealth = init; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRangeDecorator: DIFWhileTargetInRange = init; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackAction: AIFAttack = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Stop: AIFStop = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation: AIFStartAnimation = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Wait: AIFWait = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDir: AIFWalkRandomDir = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget: AIFSeekTarget = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.Duration: DIFDuration = init; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRange: DIFWhileTargetNotInRange = init; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealth: DIFWhileNotHealth = init; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealth: DIFWhileHealth = init; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRange: DIFWhileTargetInRange = init; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Attack: AIFAttack = init; break;
 		default: return false;
 		}
 		return true;
@@ -533,18 +533,18 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 
 	public override bool SetTickForward(int id, Behave.Runtime.TickForward tick) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StopAction: ATFStop = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WaitAction: ATFWait = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDirAction: ATFWalkRandomDir = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction: ATFSeekTarget = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.DurationDecorator: DTFDuration = tick; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRangeDecorator: DTFWhileTargetNotInRange = tick; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealthDecorator: DTFWhileNotHealth = tick; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealthDecorator: DTFWhileHealth = tick; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRangeDecorator: DTFWhileTargetInRange = tick; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackAction: ATFAttack = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Stop: ATFStop = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Wait: ATFWait = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDir: ATFWalkRandomDir = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget: ATFSeekTarget = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.Duration: DTFDuration = tick; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRange: DTFWhileTargetNotInRange = tick; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealth: DTFWhileNotHealth = tick; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealth: DTFWhileHealth = tick; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRange: DTFWhileTargetInRange = tick; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Attack: ATFAttack = tick; break;
 		default: return false;
 		}
 		return true;
@@ -552,18 +552,18 @@ public class BTBehaviourLibraryNPCT81 : Behave.Runtime.Tree {
 
 	public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset) {
 		switch (id) {
-		case (int)BLBehaviourLibraryNPC.ActionType.StopAction: ARFStop = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WaitAction: ARFWait = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDirAction: ARFWalkRandomDir = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.SeekTargetAction: ARFSeekTarget = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.DurationDecorator: DRFDuration = reset; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRangeDecorator: DRFWhileTargetNotInRange = reset; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealthDecorator: DRFWhileNotHealth = reset; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealthDecorator: DRFWhileHealth = reset; break;
-		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRangeDecorator: DRFWhileTargetInRange = reset; break;
-		case (int)BLBehaviourLibraryNPC.ActionType.AttackAction: ARFAttack = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Stop: ARFStop = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Wait: ARFWait = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.WalkRandomDir: ARFWalkRandomDir = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.SeekTarget: ARFSeekTarget = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.Duration: DRFDuration = reset; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetNotInRange: DRFWhileTargetNotInRange = reset; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileNotHealth: DRFWhileNotHealth = reset; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileHealth: DRFWhileHealth = reset; break;
+		case (int)BLBehaviourLibraryNPC.DecoratorType.WhileTargetInRange: DRFWhileTargetInRange = reset; break;
+		case (int)BLBehaviourLibraryNPC.ActionType.Attack: ARFAttack = reset; break;
 		default: return false;
 		}
 		return true;

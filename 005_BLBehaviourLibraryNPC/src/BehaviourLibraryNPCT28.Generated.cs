@@ -188,7 +188,7 @@ public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.
 	activeFloatParameter = floatParameter;
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 		// The init handler is called only on an action's first tick. A Failure from it skips the
 		// tick handler for that tick. Any other result from it is thrown away, and the tick
 		// handler or agent then decides the result.
@@ -209,7 +209,7 @@ public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+		case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 		if (init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == Behave.Runtime.BehaveResult.Failure)
 		{
 			result = Behave.Runtime.BehaveResult.Failure;
@@ -248,7 +248,7 @@ public override void ResetAgent(int id, Behave.Runtime.Tree sender, string strin
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
 		
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 		if (ARFStartAnimation != null)
 		{
 			ARFStartAnimation(sender);
@@ -259,7 +259,7 @@ public override void ResetAgent(int id, Behave.Runtime.Tree sender, string strin
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction:
+		case BLBehaviourLibraryNPC.ActionType.EvadeTarget:
 		if (ARFEvadeTarget != null)
 		{
 			ARFEvadeTarget(sender);
@@ -283,8 +283,8 @@ public override bool SetInitForward(int id, Behave.Runtime.TickForward init)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-		case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: AIFStartAnimation = init; break;
+		case BLBehaviourLibraryNPC.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
 		
 		// Returns false for actions this tree does not use, so callers can tell the handler was
 		// not stored.
@@ -297,8 +297,8 @@ public override bool SetTickForward(int id, Behave.Runtime.TickForward tick)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-		case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+		case BLBehaviourLibraryNPC.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
 		
 		default: return false;
 	}
@@ -309,8 +309,8 @@ public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-		case BLBehaviourLibraryNPC.ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+		case BLBehaviourLibraryNPC.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
 		
 		default: return false;
 	}
@@ -410,8 +410,8 @@ Behave.Runtime.BehaveResult Tick1(Behave.Runtime.Tree sender)
 	SetActiveComponent(1);
 	// The "walk" string travels as the action's string parameter. Handlers read it through
 	// ActiveStringParameter while the action is being ticked.
-	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init1, sender, "walk", 0f);
-	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init1, sender, "walk", 0f);
+	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 	// Init is passed as true only when the previous tick of this action did not return Running.
 	// While the action keeps running, the init handler is skipped, so it fires once per start.
 	init1 = (result != Behave.Runtime.BehaveResult.Running);
@@ -438,7 +438,7 @@ void Reset1(Behave.Runtime.Tree sender)
 		return;
 	}
 	init1 = true;
-	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "walk", 0f);
+	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "walk", 0f);
 	rst1 = false;
 }
 
@@ -446,8 +446,8 @@ Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender)
 {
 	rst2 = true;
 	SetActiveComponent(2);
-	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction, init2, sender, string.Empty, 0f);
-	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction;
+	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTarget, init2, sender, string.Empty, 0f);
+	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.EvadeTarget;
 	init2 = (result != Behave.Runtime.BehaveResult.Running);
 	
 	switch(result)
@@ -472,7 +472,7 @@ void Reset2(Behave.Runtime.Tree sender)
 		return;
 	}
 	init2 = true;
-	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTargetAction, sender, string.Empty, 0f);
+	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.EvadeTarget, sender, string.Empty, 0f);
 	rst2 = false;
 }
 

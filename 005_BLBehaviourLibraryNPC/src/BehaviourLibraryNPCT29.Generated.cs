@@ -186,7 +186,7 @@ public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.
 	activeFloatParameter = floatParameter;
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StopAction:
+		case BLBehaviourLibraryNPC.ActionType.Stop:
 		// The init handler fires only on the action's first tick. Only a Failure result from it
 		// counts. Otherwise the tick handler, or the agent when no handler is hooked, supplies the
 		// result.
@@ -207,7 +207,7 @@ public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 		if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure)
 		{
 			result = Behave.Runtime.BehaveResult.Failure;
@@ -222,7 +222,7 @@ public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+		case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 		if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == Behave.Runtime.BehaveResult.Failure)
 		{
 			result = Behave.Runtime.BehaveResult.Failure;
@@ -258,7 +258,7 @@ public override void ResetAgent(int id, Behave.Runtime.Tree sender, string strin
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
 		
-		case BLBehaviourLibraryNPC.ActionType.StopAction:
+		case BLBehaviourLibraryNPC.ActionType.Stop:
 		if (ARFStop != null)
 		{
 			// A hooked reset handler replaces the agent's Reset. The string and float parameters
@@ -269,7 +269,7 @@ public override void ResetAgent(int id, Behave.Runtime.Tree sender, string strin
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction:
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation:
 		if (ARFStartAnimation != null)
 		{
 			ARFStartAnimation(sender);
@@ -278,7 +278,7 @@ public override void ResetAgent(int id, Behave.Runtime.Tree sender, string strin
 		}
 		break;
 		
-		case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction:
+		case BLBehaviourLibraryNPC.ActionType.LookAtTarget:
 		if (ARFLookAtTarget != null)
 		{
 			ARFLookAtTarget(sender);
@@ -302,9 +302,9 @@ public override bool SetInitForward(int id, Behave.Runtime.TickForward init)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StopAction: AIFStop = init; break;
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-		case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction: AIFLookAtTarget = init; break;
+		case BLBehaviourLibraryNPC.ActionType.Stop: AIFStop = init; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: AIFStartAnimation = init; break;
+		case BLBehaviourLibraryNPC.ActionType.LookAtTarget: AIFLookAtTarget = init; break;
 		
 		default: return false;
 	}
@@ -315,9 +315,9 @@ public override bool SetTickForward(int id, Behave.Runtime.TickForward tick)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StopAction: ATFStop = tick; break;
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-		case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction: ATFLookAtTarget = tick; break;
+		case BLBehaviourLibraryNPC.ActionType.Stop: ATFStop = tick; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+		case BLBehaviourLibraryNPC.ActionType.LookAtTarget: ATFLookAtTarget = tick; break;
 		
 		default: return false;
 	}
@@ -328,9 +328,9 @@ public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset)
 {
 	switch((BLBehaviourLibraryNPC.ActionType)id)
 	{
-		case BLBehaviourLibraryNPC.ActionType.StopAction: ARFStop = reset; break;
-		case BLBehaviourLibraryNPC.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-		case BLBehaviourLibraryNPC.ActionType.LookAtTargetAction: ARFLookAtTarget = reset; break;
+		case BLBehaviourLibraryNPC.ActionType.Stop: ARFStop = reset; break;
+		case BLBehaviourLibraryNPC.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+		case BLBehaviourLibraryNPC.ActionType.LookAtTarget: ARFLookAtTarget = reset; break;
 		
 		default: return false;
 	}
@@ -442,8 +442,8 @@ Behave.Runtime.BehaveResult Tick1(Behave.Runtime.Tree sender)
 {
 	rst1 = true;
 	SetActiveComponent(1);
-	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction, init1, sender, string.Empty, 0f);
-	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StopAction;
+	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.Stop, init1, sender, string.Empty, 0f);
+	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.Stop;
 	init1 = (result != Behave.Runtime.BehaveResult.Running);
 	
 	switch(result)
@@ -468,7 +468,7 @@ void Reset1(Behave.Runtime.Tree sender)
 		return;
 	}
 	init1 = true;
-	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StopAction, sender, string.Empty, 0f);
+	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.Stop, sender, string.Empty, 0f);
 	rst1 = false;
 }
 
@@ -478,8 +478,8 @@ Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender)
 	SetActiveComponent(2);
 	// The "idle" string is handed to the StartAnimation action as its string parameter. The same
 	// value is passed to the matching reset so handlers see the same parameter in both.
-	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, init2, sender, "idle", 0f);
-	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction;
+	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, init2, sender, "idle", 0f);
+	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.StartAnimation;
 	init2 = (result != Behave.Runtime.BehaveResult.Running);
 	
 	switch(result)
@@ -504,7 +504,7 @@ void Reset2(Behave.Runtime.Tree sender)
 		return;
 	}
 	init2 = true;
-	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimationAction, sender, "idle", 0f);
+	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.StartAnimation, sender, "idle", 0f);
 	rst2 = false;
 }
 
@@ -512,8 +512,8 @@ Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender)
 {
 	rst3 = true;
 	SetActiveComponent(3);
-	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction, init3, sender, string.Empty, 0f);
-	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction;
+	Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTarget, init3, sender, string.Empty, 0f);
+	sender.LastTickedAction = (int)BLBehaviourLibraryNPC.ActionType.LookAtTarget;
 	// Init stays true unless the action is left Running. After a finish or a reset, the next tick
 	// calls the init handler again.
 	init3 = (result != Behave.Runtime.BehaveResult.Running);
@@ -542,7 +542,7 @@ void Reset3(Behave.Runtime.Tree sender)
 	// Restores first-tick behaviour before notifying the agent. The next Tick3 then calls the
 	// LookAtTarget init handler again.
 	init3 = true;
-	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTargetAction, sender, string.Empty, 0f);
+	sender.ResetAgent((int)BLBehaviourLibraryNPC.ActionType.LookAtTarget, sender, string.Empty, 0f);
 	rst3 = false;
 }
 
