@@ -1,6 +1,8 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibrary;
+using ContextType = BLBehaviourLibrary.ContextType;
+using ActionType = BLBehaviourLibrary.ActionType;
+using DecoratorType = BLBehaviourLibrary.DecoratorType;
 
 /// <summary>
 /// Sequence tree: step 0 starts the "walk" animation, step 1 evades the target; each step runs only
@@ -118,7 +120,7 @@ public class BTBehaviourLibraryT12 : Tree
 		this.activeFloatParameter = floatParameter;
 		switch((ActionType)id)
 		{
-			case ActionType.StartAnimationAction:
+			case ActionType.StartAnimation:
 				// Init runs before tick; a Failure from the plugged init handler, or from the
 				// agent's own init when no handler is set, skips the tick step and fails the
 				// action.
@@ -126,7 +128,7 @@ public class BTBehaviourLibraryT12 : Tree
 				// Lookup order for the tick: plugged handler first, then the library agent's own
 				// method, and otherwise the generic IAgent.Tick.
 				if(ATFStartAnimation != null) { l_result = ATFStartAnimation(sender); }	else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { l_result = ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).TickStartAnimationAction(sender); } else { l_result = sender.ActiveAgent.Tick(sender); } break;
-			case ActionType.EvadeTargetAction:
+			case ActionType.EvadeTarget:
 				if(init) { if(AIFEvadeTarget != null) { if(AIFEvadeTarget(sender) == BehaveResult.Failure) { l_result = BehaveResult.Failure; break; } } else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl && ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).InitEvadeTargetAction(sender) == BehaveResult.Failure){ l_result = BehaveResult.Failure; break; } }
 				if(ATFEvadeTarget != null) { l_result = ATFEvadeTarget(sender); }	else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { l_result = ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).TickEvadeTargetAction(sender); } else { l_result = sender.ActiveAgent.Tick(sender); } break;
 			// Any id other than the two actions logs an error and fails.
@@ -145,13 +147,13 @@ public class BTBehaviourLibraryT12 : Tree
 		this.activeFloatParameter = floatParameter;
 		switch((ActionType)id)
 		{
-			case ActionType.StartAnimationAction:
+			case ActionType.StartAnimation:
 				// A plugged reset handler replaces both the agent-specific reset and the generic
 				// sender.ActiveAgent.Reset, and returns before the string and float parameters are
 				// cleared.
 				if(ARFStartAnimation != null) {  ARFStartAnimation(sender); this.activeID = -1; return ; }
 				if(sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetStartAnimationAction(sender); } break;
-			case ActionType.EvadeTargetAction:
+			case ActionType.EvadeTarget:
 				if(ARFEvadeTarget != null) {  ARFEvadeTarget(sender); this.activeID = -1; return ; }
 				if(sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetEvadeTargetAction(sender); } break;
 		}
@@ -171,8 +173,8 @@ public class BTBehaviourLibraryT12 : Tree
 	{
 		switch((ActionType)id)
 		{
-			case ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-			case ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
+			case ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case ActionType.EvadeTarget: AIFEvadeTarget = init; break;
 			default: return false;
 		}
 		return true;
@@ -182,8 +184,8 @@ public class BTBehaviourLibraryT12 : Tree
 	{
 		switch((ActionType)id)
 		{
-			case ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-			case ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
+			case ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
 			default: return false;
 		}
 		return true;
@@ -193,8 +195,8 @@ public class BTBehaviourLibraryT12 : Tree
 	{
 		switch((ActionType)id)
 		{
-			case ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-			case ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
+			case ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
 			default: return false;
 		}
 		return true;
@@ -262,8 +264,8 @@ public class BTBehaviourLibraryT12 : Tree
 		SetActiveComponent(1);
 		// TickAgent clears activeID and the parameters after each call, so they are valid only
 		// during the handler.
-		BehaveResult l_inner0 = sender.TickAgent((int)ActionType.StartAnimationAction, this.init1, sender, "walk", 0);
-		sender.LastTickedAction = (int)ActionType.StartAnimationAction;
+		BehaveResult l_inner0 = sender.TickAgent((int)ActionType.StartAnimation, this.init1, sender, "walk", 0);
+		sender.LastTickedAction = (int)ActionType.StartAnimation;
 		// init1 stays false only while the action is Running, so the init handler fires once on
 		// the first tick and again only after a Success, Failure or reset.
 		this.init1 = !(l_inner0 == BehaveResult.Running);
@@ -277,15 +279,15 @@ public class BTBehaviourLibraryT12 : Tree
 		// duplicate ResetAgent call.
 		if(this.rst1==false) { return; }
 		this.init1 = true;
-		sender.ResetAgent((int)ActionType.StartAnimationAction, sender, "walk", 0);
+		sender.ResetAgent((int)ActionType.StartAnimation, sender, "walk", 0);
 		rst1 = false;
 	}
 	private BehaveResult Tick2(Tree sender)
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult l_inner1 = sender.TickAgent((int)ActionType.EvadeTargetAction, this.init2, sender, String.Empty, 0);
-		sender.LastTickedAction = (int)ActionType.EvadeTargetAction;
+		BehaveResult l_inner1 = sender.TickAgent((int)ActionType.EvadeTarget, this.init2, sender, String.Empty, 0);
+		sender.LastTickedAction = (int)ActionType.EvadeTarget;
 		// Same rule as init1: the evade action is re-initialised on every fresh start, not on each
 		// running tick.
 		this.init2 = !(l_inner1 == BehaveResult.Running);
@@ -297,7 +299,7 @@ public class BTBehaviourLibraryT12 : Tree
 	{
 		if(this.rst2==false) { return; }
 		this.init2 = true;
-		sender.ResetAgent((int)ActionType.EvadeTargetAction, sender, String.Empty, 0);
+		sender.ResetAgent((int)ActionType.EvadeTarget, sender, String.Empty, 0);
 		rst2 = false;
 	}
 	private TickForward AIFStartAnimation;

@@ -268,7 +268,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
     this.activeStringParameter = stringParameter;
     this.activeFloatParameter = floatParameter;
     switch (id) {
-      case ((int)(BLBehaviourLibrary.ActionType.StopAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Stop)):
         // If the init forward returns Success or Failure, that result is dropped and the tick
         // forward runs in the same call.
         if ((init && (this.AIFStop != null)) && (this.AIFStop(sender) == BehaveResult.Running)) {
@@ -279,7 +279,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
           result = sender.ActiveAgent.Tick(sender);
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.StartAnimation)):
         if ((init && (this.AIFStartAnimation != null)) && (this.AIFStartAnimation(sender) == BehaveResult.Running)) {
           result = BehaveResult.Running;
         } else if (this.ATFStartAnimation != null) {
@@ -288,7 +288,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
           result = sender.ActiveAgent.Tick(sender);
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.WaitAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Wait)):
         if ((init && (this.AIFWait != null)) && (this.AIFWait(sender) == BehaveResult.Running)) {
           result = BehaveResult.Running;
         } else if (this.ATFWait != null) {
@@ -297,7 +297,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
           result = sender.ActiveAgent.Tick(sender);
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)):
         if ((init && (this.AIFWalkRandomDir != null)) && (this.AIFWalkRandomDir(sender) == BehaveResult.Running)) {
           result = BehaveResult.Running;
         } else if (this.ATFWalkRandomDir != null) {
@@ -306,7 +306,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
           result = sender.ActiveAgent.Tick(sender);
         }
         break;
-      case ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)):
+      case ((int)(BLBehaviourLibrary.DecoratorType.Duration)):
         if ((init && (this.DIFDuration != null)) && (this.DIFDuration(sender) == BehaveResult.Running)) {
           result = BehaveResult.Running;
         } else if (this.DTFDuration != null) {
@@ -336,35 +336,35 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
     this.activeStringParameter = stringParameter;
     this.activeFloatParameter = floatParameter;
     switch (id) {
-      case ((int)(BLBehaviourLibrary.ActionType.StopAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Stop)):
         if (this.ARFStop != null) {
           this.ARFStop(sender);
           this.activeID = -1;
           return;
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.WaitAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Wait)):
         if (this.ARFWait != null) {
           this.ARFWait(sender);
           this.activeID = -1;
           return;
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.StartAnimation)):
         if (this.ARFStartAnimation != null) {
           this.ARFStartAnimation(sender);
           this.activeID = -1;
           return;
         }
         break;
-      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)):
         if (this.ARFWalkRandomDir != null) {
           this.ARFWalkRandomDir(sender);
           this.activeID = -1;
           return;
         }
         break;
-      case ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)):
+      case ((int)(BLBehaviourLibrary.DecoratorType.Duration)):
         if (this.DRFDuration != null) {
           this.DRFDuration(sender);
           this.activeID = -1;
@@ -384,19 +384,19 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   /// </summary>
   public override bool SetInitForward(int id, Behave.Runtime.TickForward init) {
     switch (id) {
-      case ((int)(BLBehaviourLibrary.ActionType.StopAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Stop)):
         this.AIFStop = init;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WaitAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Wait)):
         this.AIFWait = init;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.StartAnimation)):
         this.AIFStartAnimation = init;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)):
         this.AIFWalkRandomDir = init;
         return true;
-      case ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)):
+      case ((int)(BLBehaviourLibrary.DecoratorType.Duration)):
         this.DIFDuration = init;
         return true;
       default:
@@ -405,19 +405,19 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   }
   public override bool SetTickForward(int id, Behave.Runtime.TickForward tick) {
     switch (id) {
-      case ((int)(BLBehaviourLibrary.ActionType.StopAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Stop)):
         this.ATFStop = tick;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WaitAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Wait)):
         this.ATFWait = tick;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.StartAnimation)):
         this.ATFStartAnimation = tick;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)):
         this.ATFWalkRandomDir = tick;
         return true;
-      case ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)):
+      case ((int)(BLBehaviourLibrary.DecoratorType.Duration)):
         this.DTFDuration = tick;
         return true;
       default:
@@ -426,19 +426,19 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   }
   public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset) {
     switch (id) {
-      case ((int)(BLBehaviourLibrary.ActionType.StopAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Stop)):
         this.ARFStop = reset;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WaitAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.Wait)):
         this.ARFWait = reset;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.StartAnimation)):
         this.ARFStartAnimation = reset;
         return true;
-      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)):
+      case ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)):
         this.ARFWalkRandomDir = reset;
         return true;
-      case ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)):
+      case ((int)(BLBehaviourLibrary.DecoratorType.Duration)):
         this.DRFDuration = reset;
         return true;
       default:
@@ -452,11 +452,11 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   /// </summary>
   public override void ReflectForwards(object target) {
     if ((target != null)) {
-      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.StopAction)), "StopAction");
-      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.WaitAction)), "WaitAction");
-      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), "StartAnimationAction");
-      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)), "WalkRandomDirAction");
-      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)), "DurationDecorator");
+      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.Stop)), "StopAction");
+      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.Wait)), "WaitAction");
+      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.StartAnimation)), "StartAnimationAction");
+      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)), "WalkRandomDirAction");
+      base.ReflectForwards(target, ((int)(BLBehaviourLibrary.DecoratorType.Duration)), "DurationDecorator");
     }
   }
   /// <summary>
@@ -679,8 +679,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   private Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender) {
     this.rst3 = true;
     this.SetActiveComponent(3);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), this.init3, sender, string.Empty, 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StopAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), this.init3, sender, string.Empty, 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.Stop));
     this.init3 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset3(sender);
@@ -697,14 +697,14 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init3 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), sender, string.Empty, 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), sender, string.Empty, 0F);
     this.rst3 = false;
   }
   private Behave.Runtime.BehaveResult Tick4(Behave.Runtime.Tree sender) {
     this.rst4 = true;
     this.SetActiveComponent(4);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), this.init4, sender, "idle", 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), this.init4, sender, "idle", 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimation));
     this.init4 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset4(sender);
@@ -721,7 +721,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init4 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), sender, "idle", 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), sender, "idle", 0F);
     this.rst4 = false;
   }
   private Behave.Runtime.BehaveResult Tick5(Behave.Runtime.Tree sender) {
@@ -729,8 +729,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
     this.SetActiveComponent(5);
     // The 7F is passed to the wait handler as ActiveFloatParameter. The handler decides how it is
     // used.
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.WaitAction)), this.init5, sender, string.Empty, 7F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.WaitAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.Wait)), this.init5, sender, string.Empty, 7F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.Wait));
     this.init5 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset5(sender);
@@ -747,7 +747,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init5 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.WaitAction)), sender, string.Empty, 7F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.Wait)), sender, string.Empty, 7F);
     this.rst5 = false;
   }
   /// <summary>
@@ -804,8 +804,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   private Behave.Runtime.BehaveResult Tick7(Behave.Runtime.Tree sender) {
     this.rst7 = true;
     this.SetActiveComponent(7);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), this.init7, sender, string.Empty, 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StopAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), this.init7, sender, string.Empty, 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.Stop));
     this.init7 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset7(sender);
@@ -822,14 +822,14 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init7 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), sender, string.Empty, 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), sender, string.Empty, 0F);
     this.rst7 = false;
   }
   private Behave.Runtime.BehaveResult Tick8(Behave.Runtime.Tree sender) {
     this.rst8 = true;
     this.SetActiveComponent(8);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), this.init8, sender, "idle2", 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), this.init8, sender, "idle2", 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimation));
     this.init8 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset8(sender);
@@ -846,14 +846,14 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init8 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), sender, "idle2", 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), sender, "idle2", 0F);
     this.rst8 = false;
   }
   private Behave.Runtime.BehaveResult Tick9(Behave.Runtime.Tree sender) {
     this.rst9 = true;
     this.SetActiveComponent(9);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.WaitAction)), this.init9, sender, string.Empty, 1.5F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.WaitAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.Wait)), this.init9, sender, string.Empty, 1.5F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.Wait));
     this.init9 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset9(sender);
@@ -870,7 +870,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init9 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.WaitAction)), sender, string.Empty, 1.5F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.Wait)), sender, string.Empty, 1.5F);
     this.rst9 = false;
   }
   /// <summary>
@@ -928,8 +928,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   private Behave.Runtime.BehaveResult Tick11(Behave.Runtime.Tree sender) {
     this.rst11 = true;
     this.SetActiveComponent(11);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), this.init11, sender, "walk", 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimationAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), this.init11, sender, "walk", 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StartAnimation));
     this.init11 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset11(sender);
@@ -946,7 +946,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init11 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimationAction)), sender, "walk", 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StartAnimation)), sender, "walk", 0F);
     this.rst11 = false;
   }
   /// <summary>
@@ -960,8 +960,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
     this.SetActiveComponent(12);
     // The 1.5F is the decorator's ActiveFloatParameter, separate from the 0.3F given to the walk
     // leaf.
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)), this.init12, sender, string.Empty, 1.5F);
-    sender.LastTickedDecorator = ((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.DecoratorType.Duration)), this.init12, sender, string.Empty, 1.5F);
+    sender.LastTickedDecorator = ((int)(BLBehaviourLibrary.DecoratorType.Duration));
     switch (result) {
       case BehaveResult.Success:
         switch (this.Tick13(sender)) {
@@ -1000,7 +1000,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init12 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.DecoratorType.DurationDecorator)), sender, string.Empty, 1.5F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.DecoratorType.Duration)), sender, string.Empty, 1.5F);
     this.Reset13(sender);
     this.rst12 = false;
   }
@@ -1008,8 +1008,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
     this.rst13 = true;
     this.SetActiveComponent(13);
     // The 0.3F is passed to WalkRandomDir as ActiveFloatParameter.
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)), this.init13, sender, string.Empty, 0.3F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)), this.init13, sender, string.Empty, 0.3F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.WalkRandomDir));
     this.init13 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset13(sender);
@@ -1026,7 +1026,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init13 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.WalkRandomDirAction)), sender, string.Empty, 0.3F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.WalkRandomDir)), sender, string.Empty, 0.3F);
     this.rst13 = false;
   }
   /// <summary>
@@ -1035,8 +1035,8 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
   private Behave.Runtime.BehaveResult Tick14(Behave.Runtime.Tree sender) {
     this.rst14 = true;
     this.SetActiveComponent(14);
-    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), this.init14, sender, string.Empty, 0F);
-    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.StopAction));
+    BehaveResult result = sender.TickAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), this.init14, sender, string.Empty, 0F);
+    sender.LastTickedAction = ((int)(BLBehaviourLibrary.ActionType.Stop));
     this.init14 = (result != BehaveResult.Running);
     if ((result == BehaveResult.Success)) {
       this.Reset14(sender);
@@ -1053,7 +1053,7 @@ public class BTBehaviourLibraryT16 : Behave.Runtime.Tree {
       return;
     }
     this.init14 = true;
-    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.StopAction)), sender, string.Empty, 0F);
+    sender.ResetAgent(((int)(BLBehaviourLibrary.ActionType.Stop)), sender, string.Empty, 0F);
     this.rst14 = false;
   }
 }

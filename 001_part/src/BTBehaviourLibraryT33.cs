@@ -357,7 +357,7 @@ public class BTBehaviourLibraryT33 : Tree
 				result = ATFStartAnimation != null ? ATFStartAnimation(sender) : sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ? ((BABehaviourLibrary_BehaviourImpl)(sender.ActiveAgent)).TickStartAnimationAction(sender) : sender.ActiveAgent.Tick(sender);
 				break;
 			}
-			case BLBehaviourLibrary.ActionType.DurationDecorator:
+			case (BLBehaviourLibrary.ActionType)BLBehaviourLibrary.DecoratorType.Duration:
 			{
 				if(init && (DIFDuration != null ? DIFDuration(sender) == BehaveResult.Success : sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl && ((BABehaviourLibrary_BehaviourImpl)(sender.ActiveAgent)).InitDurationDecorator(sender) == BehaveResult.Success))
 				{
@@ -452,7 +452,7 @@ public class BTBehaviourLibraryT33 : Tree
 				}
 				break;
 			}
-			case BLBehaviourLibrary.ActionType.DurationDecorator:
+			case (BLBehaviourLibrary.ActionType)BLBehaviourLibrary.DecoratorType.Duration:
 			{
 				if(DRFDuration != null)
 				{
@@ -503,7 +503,7 @@ public class BTBehaviourLibraryT33 : Tree
 				AIFStartAnimation = init;
 				break;
 			}
-			case BLBehaviourLibrary.ActionType.DurationDecorator:
+			case (BLBehaviourLibrary.ActionType)BLBehaviourLibrary.DecoratorType.Duration:
 			{
 				DIFDuration = init;
 				break;
@@ -540,7 +540,7 @@ public class BTBehaviourLibraryT33 : Tree
 				ATFStartAnimation = tick;
 				break;
 			}
-			case BLBehaviourLibrary.ActionType.DurationDecorator:
+			case (BLBehaviourLibrary.ActionType)BLBehaviourLibrary.DecoratorType.Duration:
 			{
 				DTFDuration = tick;
 				break;
@@ -577,7 +577,7 @@ public class BTBehaviourLibraryT33 : Tree
 				ARFStartAnimation = reset;
 				break;
 			}
-			case BLBehaviourLibrary.ActionType.DurationDecorator:
+			case (BLBehaviourLibrary.ActionType)BLBehaviourLibrary.DecoratorType.Duration:
 			{
 				DRFDuration = reset;
 				break;
@@ -602,7 +602,7 @@ public class BTBehaviourLibraryT33 : Tree
 			ReflectForwards(target, (int)(BLBehaviourLibrary.ActionType.Wait), "WaitAction");
 			ReflectForwards(target, (int)(BLBehaviourLibrary.ActionType.StartAnimation), "StartAnimationAction");
 			ReflectForwards(target, (int)(BLBehaviourLibrary.ActionType.WalkRandomDir), "WalkRandomDirAction");
-			ReflectForwards(target, (int)(BLBehaviourLibrary.ActionType.DurationDecorator), "DurationDecorator");
+			ReflectForwards(target, (int)(BLBehaviourLibrary.DecoratorType.Duration), "DurationDecorator");
 		}
 	}
 
@@ -1431,7 +1431,7 @@ private BehaveResult Tick16(Tree sender)
 	// Id 37 is the duration decorator with a float parameter of 1.5. The reset in Reset16 passes
 	// the same parameter, so both calls must change together.
 	BehaveResult result = sender.TickAgent(37, init16, sender, string.Empty, 1.5f);
-	sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.DurationDecorator;
+	sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.Duration;
 	switch(result)
 	{
 		case BehaveResult.Success:

@@ -186,7 +186,7 @@ private bool init20 = true; private bool rst20 = false;
 		// set.
 		switch (id)
 		{
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStop:			
+		case (int)BLBehaviourLibrary.ActionType.Stop:			
 			if (init)
 			{
 				if (AIFStop != null)
@@ -220,7 +220,7 @@ private bool init20 = true; private bool rst20 = false;
 			}
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWait:			
+		case (int)BLBehaviourLibrary.ActionType.Wait:			
 			if (init)
 			{
 				if (AIFWait != null)
@@ -252,7 +252,7 @@ private bool init20 = true; private bool rst20 = false;
 			}
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation:			
+		case (int)BLBehaviourLibrary.ActionType.StartAnimation:			
 			if (init)
 			{
 				if (AIFStartAnimation != null)
@@ -284,7 +284,7 @@ private bool init20 = true; private bool rst20 = false;
 			}
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate:			
+		case (int)BLBehaviourLibrary.ActionType.RandomRotate:			
 			if (init)
 			{
 				if (AIFRandomRotate != null)
@@ -316,7 +316,7 @@ private bool init20 = true; private bool rst20 = false;
 			}
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir:			
+		case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:			
 			if (init)
 			{
 				if (AIFWalkRandomDir != null)
@@ -348,7 +348,7 @@ private bool init20 = true; private bool rst20 = false;
 			}
 			break;
 
-		case (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration:			
+		case (int)BLBehaviourLibrary.DecoratorType.Duration:			
 			if (init)
 			{
 				if (DIFDuration != null)
@@ -400,34 +400,34 @@ public override void ResetAgent(int id, Tree sender, string stringParameter, flo
 		// reaches the generic agent Reset and the parameter clearing at the end.
 		switch (id)
 		{
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStop:			
+		case (int)BLBehaviourLibrary.ActionType.Stop:			
 			// Returning early skips the generic agent Reset and leaves activeStringParameter and
 			// activeFloatParameter holding this call's values.
 			if (ARFStop != null) { ARFStop(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetStopAction(sender); }
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWait:			
+		case (int)BLBehaviourLibrary.ActionType.Wait:			
 			if (ARFWait != null) { ARFWait(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetWaitAction(sender); }
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation:			
+		case (int)BLBehaviourLibrary.ActionType.StartAnimation:			
 			if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetStartAnimationAction(sender); }
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate:			
+		case (int)BLBehaviourLibrary.ActionType.RandomRotate:			
 			if (ARFRandomRotate != null) { ARFRandomRotate(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetRandomRotateAction(sender); }
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir:			
+		case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:			
 			if (ARFWalkRandomDir != null) { ARFWalkRandomDir(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetWalkRandomDirAction(sender); }
 			break;
 
-		case (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration:			
+		case (int)BLBehaviourLibrary.DecoratorType.Duration:			
 			if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; }
 			else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetDurationDecorator(sender); }
 			break;
@@ -443,27 +443,27 @@ public override void ResetAgent(int id, Tree sender, string stringParameter, flo
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStop:
+		case (int)BLBehaviourLibrary.ActionType.Stop:
 			AIFStop = init;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWait:
+		case (int)BLBehaviourLibrary.ActionType.Wait:
 			AIFWait = init;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation:
+		case (int)BLBehaviourLibrary.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate:
+		case (int)BLBehaviourLibrary.ActionType.RandomRotate:
 			AIFRandomRotate = init;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir:
+		case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:
 			AIFWalkRandomDir = init;
 			break;
 
-		case (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration:
+		case (int)BLBehaviourLibrary.DecoratorType.Duration:
 			DIFDuration = init;
 			break;
 
@@ -478,27 +478,27 @@ public override void ResetAgent(int id, Tree sender, string stringParameter, flo
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStop:
+		case (int)BLBehaviourLibrary.ActionType.Stop:
 			ATFStop = tick;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWait:
+		case (int)BLBehaviourLibrary.ActionType.Wait:
 			ATFWait = tick;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation:
+		case (int)BLBehaviourLibrary.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate:
+		case (int)BLBehaviourLibrary.ActionType.RandomRotate:
 			ATFRandomRotate = tick;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir:
+		case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:
 			ATFWalkRandomDir = tick;
 			break;
 
-		case (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration:
+		case (int)BLBehaviourLibrary.DecoratorType.Duration:
 			DTFDuration = tick;
 			break;
 
@@ -512,27 +512,27 @@ public override void ResetAgent(int id, Tree sender, string stringParameter, flo
 	{
 		switch (id)
 		{
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStop:
+		case (int)BLBehaviourLibrary.ActionType.Stop:
 			ARFStop = reset;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWait:
+		case (int)BLBehaviourLibrary.ActionType.Wait:
 			ARFWait = reset;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation:
+		case (int)BLBehaviourLibrary.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate:
+		case (int)BLBehaviourLibrary.ActionType.RandomRotate:
 			ARFRandomRotate = reset;
 			break;
 
-		case (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir:
+		case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:
 			ARFWalkRandomDir = reset;
 			break;
 
-		case (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration:
+		case (int)BLBehaviourLibrary.DecoratorType.Duration:
 			DRFDuration = reset;
 			break;
 
@@ -548,12 +548,12 @@ public override void ResetAgent(int id, Tree sender, string stringParameter, flo
 		{
 // The method-name stems given here, such as "StopAction", must match the host's method names for
 // the reflection lookup to bind them.
-ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.ActionIDStop, "StopAction");
-ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.ActionIDWait, "WaitAction");
-ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, "StartAnimationAction");
-ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate, "RandomRotateAction");
-ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir, "WalkRandomDirAction");
-ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration, "DurationDecorator");
+ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.Stop, "StopAction");
+ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.Wait, "WaitAction");
+ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.StartAnimation, "StartAnimationAction");
+ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.RandomRotate, "RandomRotateAction");
+ReflectForwards(target, (int)BLBehaviourLibrary.ActionType.WalkRandomDir, "WalkRandomDirAction");
+ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.Duration, "DurationDecorator");
 
 		}
 	}
@@ -792,8 +792,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst3 = true;
 		SetActiveComponent(3);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, init3, sender, "jump", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, init3, sender, "jump", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
 		init3 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -812,7 +812,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst3) {return;}
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, sender, "jump", 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "jump", 0);
 		rst3 = false;
 	}
 	
@@ -823,8 +823,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		
 		// The float parameter 0.3f is passed to the Wait action and is handed to it again on
 		// reset. The action's callback reads it through ActiveFloatParameter.
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, init4, sender, string.Empty, 0.3f);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDWait;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.Wait, init4, sender, string.Empty, 0.3f);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Wait;
 		init4 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -843,7 +843,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst4) {return;}
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, sender, string.Empty, 0.3f);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 0.3f);
 		rst4 = false;
 	}
  	
@@ -893,8 +893,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst6 = true;
 		SetActiveComponent(6);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, init6, sender, "taunt", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, init6, sender, "taunt", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
 		init6 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -913,7 +913,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst6) {return;}
 		init6 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, sender, "taunt", 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "taunt", 0);
 		rst6 = false;
 	}
 	
@@ -922,8 +922,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst7 = true;
 		SetActiveComponent(7);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, init7, sender, string.Empty, 0.3f);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDWait;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.Wait, init7, sender, string.Empty, 0.3f);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Wait;
 		init7 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -942,7 +942,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst7) {return;}
 		init7 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, sender, string.Empty, 0.3f);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 0.3f);
 		rst7 = false;
 	}
  	
@@ -993,8 +993,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst9 = true;
 		SetActiveComponent(9);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, init9, sender, "idle", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, init9, sender, "idle", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
 		init9 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1013,7 +1013,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst9) {return;}
 		init9 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, sender, "idle", 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "idle", 0);
 		rst9 = false;
 	}
 	
@@ -1022,8 +1022,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst10 = true;
 		SetActiveComponent(10);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, init10, sender, string.Empty, 1.0f);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDWait;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.Wait, init10, sender, string.Empty, 1.0f);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Wait;
 		init10 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1042,7 +1042,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst10) {return;}
 		init10 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDWait, sender, string.Empty, 1.0f);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 1.0f);
 		rst10 = false;
 	}
  	
@@ -1091,8 +1091,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst12 = true;
 		SetActiveComponent(12);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, init12, sender, "jump", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, init12, sender, "jump", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
 		init12 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1111,7 +1111,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst12) {return;}
 		init12 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, sender, "jump", 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "jump", 0);
 		rst12 = false;
 	}
 	
@@ -1120,8 +1120,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst13 = true;
 		SetActiveComponent(13);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration, init13, sender, string.Empty, 0.5f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.DecoratorType.Duration, init13, sender, string.Empty, 0.5f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.Duration;
 		// Decorator handling: Success from the Duration decorator means it allows its child, so
 		// the child is ticked and its outcome becomes this node's outcome. Failure means the
 		// duration is over, and that counts as success for the node, so the enclosing sequence
@@ -1167,7 +1167,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst13) {return;}
 		init13 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration, sender, string.Empty, 0.5f);
+		sender.ResetAgent((int)BLBehaviourLibrary.DecoratorType.Duration, sender, string.Empty, 0.5f);
 		Reset14(sender);
 		rst13 = false;
 	}
@@ -1177,8 +1177,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst14 = true;
 		SetActiveComponent(14);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate, init14, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.RandomRotate, init14, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.RandomRotate;
 		init14 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1197,7 +1197,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst14) {return;}
 		init14 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDRandomRotate, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.RandomRotate, sender, string.Empty, 0);
 		rst14 = false;
 	}
 	
@@ -1267,8 +1267,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst17 = true;
 		SetActiveComponent(17);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, init17, sender, "walk", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, init17, sender, "walk", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
 		init17 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1287,7 +1287,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst17) {return;}
 		init17 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStartAnimation, sender, "walk", 0);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "walk", 0);
 		rst17 = false;
 	}
 	
@@ -1296,8 +1296,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst18 = true;
 		SetActiveComponent(18);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration, init18, sender, string.Empty, 1.5f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.DecoratorType.Duration, init18, sender, string.Empty, 1.5f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.Duration;
 		switch (result)
 		{
 			case BehaveResult.Success:
@@ -1336,7 +1336,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst18) {return;}
 		init18 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuration, sender, string.Empty, 1.5f);
+		sender.ResetAgent((int)BLBehaviourLibrary.DecoratorType.Duration, sender, string.Empty, 1.5f);
 		Reset19(sender);
 		rst18 = false;
 	}
@@ -1348,8 +1348,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		
 		// The float parameter 1.0f goes to WalkRandomDir; what it means is decided by the agent's
 		// WalkRandomDir handler.
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir, init19, sender, string.Empty, 1.0f);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.WalkRandomDir, init19, sender, string.Empty, 1.0f);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.WalkRandomDir;
 		init19 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1368,7 +1368,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 	{
 		if (!rst19) {return;}
 		init19 = true;
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDWalkRandomDir, sender, string.Empty, 1.0f);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.WalkRandomDir, sender, string.Empty, 1.0f);
 		rst19 = false;
 	}
 	
@@ -1377,8 +1377,8 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		rst20 = true;
 		SetActiveComponent(20);
 		
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.ActionIDStop, init20, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.ActionIDStop;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibrary.ActionType.Stop, init20, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Stop;
 		init20 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -1399,7 +1399,7 @@ ReflectForwards(target, (int)BLBehaviourLibrary.DecoratorType.DecoratorIDDuratio
 		init20 = true;
 		// Reset passes the same id and parameters as Tick20, so the handler can tell which leaf is
 		// being reset.
-		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.ActionIDStop, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0f);
 		rst20 = false;
 	}
 	

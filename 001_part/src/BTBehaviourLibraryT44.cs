@@ -178,7 +178,7 @@ public class BTBehaviourLibraryT44 : Tree
         switch( id )
         {
     
-            case (int)BLBehaviourLibrary.ActionType.StopAction:
+            case (int)BLBehaviourLibrary.ActionType.Stop:
                 if( init )
                 {
                     if
@@ -192,7 +192,7 @@ public class BTBehaviourLibraryT44 : Tree
                 r = sender.ActiveAgent.Tick( sender );
                 goto result;
                 
-            case (int)BLBehaviourLibrary.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibrary.ActionType.StartAnimation:
                 if( init )
                 {
                     if
@@ -206,7 +206,7 @@ public class BTBehaviourLibraryT44 : Tree
                 r = sender.ActiveAgent.Tick( sender );
                 goto result;
                 
-            case (int)BLBehaviourLibrary.ActionType.WaitAction:
+            case (int)BLBehaviourLibrary.ActionType.Wait:
                 if( init )
                 {
                     if
@@ -220,7 +220,7 @@ public class BTBehaviourLibraryT44 : Tree
                 r = sender.ActiveAgent.Tick( sender );
                 goto result;
                 
-            case (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction:
+            case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:
                 if( init )
                 {
                     if
@@ -234,7 +234,7 @@ public class BTBehaviourLibraryT44 : Tree
                 r = sender.ActiveAgent.Tick( sender );
                 goto result;
                 
-            case (int)BLBehaviourLibrary.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibrary.DecoratorType.Duration:
                 if( init )
                 {
                     if
@@ -271,29 +271,29 @@ public class BTBehaviourLibraryT44 : Tree
         switch( id )
         {
     			
-            case (int)BLBehaviourLibrary.ActionType.StopAction:
+            case (int)BLBehaviourLibrary.ActionType.Stop:
                 // A reset delegate replaces both the typed reset and the generic agent Reset;
                 // without one, both the typed method (if any) and the agent's Reset are called.
                 if( ARFStop != null ) { ARFStop( sender ); activeID = -1; return; }
                 if( sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetStopAction( sender ); }
                 break;
                 
-            case (int)BLBehaviourLibrary.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibrary.ActionType.StartAnimation:
                 if( ARFStartAnimation != null ) { ARFStartAnimation( sender ); activeID = -1; return; }
                 if( sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetStartAnimationAction( sender ); }
                 break;
                 
-            case (int)BLBehaviourLibrary.ActionType.WaitAction:
+            case (int)BLBehaviourLibrary.ActionType.Wait:
                 if( ARFWait != null ) { ARFWait( sender ); activeID = -1; return; }
                 if( sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetWaitAction( sender ); }
                 break;
                 
-            case (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction:
+            case (int)BLBehaviourLibrary.ActionType.WalkRandomDir:
                 if( ARFWalkRandomDir != null ) { ARFWalkRandomDir( sender ); activeID = -1; return; }
                 if( sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetWalkRandomDirAction( sender ); }
                 break;
                 
-            case (int)BLBehaviourLibrary.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibrary.DecoratorType.Duration:
                 if( DRFDuration != null ) { DRFDuration( sender ); activeID = -1; return; }
                 if( sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl ) { ((BABehaviourLibrary_BehaviourImpl)sender.ActiveAgent).ResetDurationDecorator( sender ); }
                 break;
@@ -311,11 +311,11 @@ public class BTBehaviourLibraryT44 : Tree
     {
         switch( id )
         {
-            case (int)BLBehaviourLibrary.ActionType.StopAction: AIFStop = init; break;
-            case (int)BLBehaviourLibrary.ActionType.WaitAction: AIFWait = init; break;
-            case (int)BLBehaviourLibrary.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-            case (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction: AIFWalkRandomDir = init; break;
-            case (int)BLBehaviourLibrary.DecoratorType.DurationDecorator: DIFDuration = init; break;
+            case (int)BLBehaviourLibrary.ActionType.Stop: AIFStop = init; break;
+            case (int)BLBehaviourLibrary.ActionType.Wait: AIFWait = init; break;
+            case (int)BLBehaviourLibrary.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibrary.ActionType.WalkRandomDir: AIFWalkRandomDir = init; break;
+            case (int)BLBehaviourLibrary.DecoratorType.Duration: DIFDuration = init; break;
             default: return false;
         }
         return true;
@@ -325,11 +325,11 @@ public class BTBehaviourLibraryT44 : Tree
     {
         switch( id )
         {
-    		    case (int)BLBehaviourLibrary.ActionType.StopAction: ATFStop = tick; break;
-            case (int)BLBehaviourLibrary.ActionType.WaitAction: ATFWait = tick; break;
-            case (int)BLBehaviourLibrary.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-            case (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction: ATFWalkRandomDir = tick; break;
-            case (int)BLBehaviourLibrary.DecoratorType.DurationDecorator: DTFDuration = tick; break;
+    		    case (int)BLBehaviourLibrary.ActionType.Stop: ATFStop = tick; break;
+            case (int)BLBehaviourLibrary.ActionType.Wait: ATFWait = tick; break;
+            case (int)BLBehaviourLibrary.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibrary.ActionType.WalkRandomDir: ATFWalkRandomDir = tick; break;
+            case (int)BLBehaviourLibrary.DecoratorType.Duration: DTFDuration = tick; break;
             default: return false;
         }
         
@@ -340,11 +340,11 @@ public class BTBehaviourLibraryT44 : Tree
     {
         switch( id )
         {
-    		    case (int)BLBehaviourLibrary.ActionType.StopAction: ARFStop = reset; break;
-            case (int)BLBehaviourLibrary.ActionType.WaitAction: ARFWait = reset; break;
-            case (int)BLBehaviourLibrary.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-            case (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction: ARFWalkRandomDir = reset; break;
-            case (int)BLBehaviourLibrary.DecoratorType.DurationDecorator: DRFDuration = reset; break;
+    		    case (int)BLBehaviourLibrary.ActionType.Stop: ARFStop = reset; break;
+            case (int)BLBehaviourLibrary.ActionType.Wait: ARFWait = reset; break;
+            case (int)BLBehaviourLibrary.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibrary.ActionType.WalkRandomDir: ARFWalkRandomDir = reset; break;
+            case (int)BLBehaviourLibrary.DecoratorType.Duration: DRFDuration = reset; break;
             default: return false;
         }
         return true;
@@ -353,11 +353,11 @@ public class BTBehaviourLibraryT44 : Tree
     { 
         if( target != null )
         {
-            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.StopAction, "StopAction" );
-            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.WaitAction, "WaitAction" );
-            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.StartAnimationAction, "StartAnimationAction" );
-            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction, "WalkRandomDirAction" );
-            base.ReflectForwards( target, (int)BLBehaviourLibrary.DecoratorType.DurationDecorator, "DurationDecorator" );
+            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.Stop, "StopAction" );
+            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.Wait, "WaitAction" );
+            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.StartAnimation, "StartAnimationAction" );
+            base.ReflectForwards( target, (int)BLBehaviourLibrary.ActionType.WalkRandomDir, "WalkRandomDirAction" );
+            base.ReflectForwards( target, (int)BLBehaviourLibrary.DecoratorType.Duration, "DurationDecorator" );
         }
     }
     
@@ -475,7 +475,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         rst2 = true;
         SetActiveComponent( 2 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, init2, sender, "idle", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimationAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, init2, sender, "idle", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
         // initN stays true after Success or Failure, so the action is initialised again the next
         // time the node runs.
         init2 = ( r != BehaveResult.Running );
@@ -488,14 +488,14 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst2 ) { return; }
         init2 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "idle", 0f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "idle", 0f );
         rst2 = false;
     }
     private BehaveResult Tick3( Tree sender )
     {
         rst3 = true;
         SetActiveComponent( 3 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.WaitAction, init3, sender, string.Empty, 1f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.WaitAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.Wait, init3, sender, string.Empty, 1f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Wait;
         init3 = ( r != BehaveResult.Running );
         if( r == BehaveResult.Success ) { Reset3( sender ); return BehaveResult.Success; }
         if( r == BehaveResult.Failure ) { Reset3( sender ); return BehaveResult.Failure; }
@@ -506,14 +506,14 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst3 ) { return; }
         init3 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.WaitAction, sender, string.Empty, 1f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 1f );
         rst3 = false;
     }
     private BehaveResult Tick4( Tree sender )
     {
         rst4 = true;
         SetActiveComponent( 4 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, init4, sender, "taunt", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimationAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, init4, sender, "taunt", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
         init4 = ( r != BehaveResult.Running );
         if( r == BehaveResult.Success ) { Reset4( sender ); return BehaveResult.Success; }
         if( r == BehaveResult.Failure ) { Reset4( sender ); return BehaveResult.Failure; }
@@ -524,7 +524,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst4 ) { return; }
         init4 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "taunt", 0f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "taunt", 0f );
         rst4 = false;
     }
     private BehaveResult Tick5( Tree sender )
@@ -563,7 +563,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         rst6 = true;
         SetActiveComponent( 6 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, init6, sender, "crawl", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimationAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, init6, sender, "crawl", 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StartAnimation;
         init6 = ( r != BehaveResult.Running );
         if( r == BehaveResult.Success ) { Reset6( sender ); return BehaveResult.Success; }
         if( r == BehaveResult.Failure ) { Reset6( sender ); return BehaveResult.Failure; }
@@ -574,7 +574,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst6 ) { return; }
         init6 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "crawl", 0f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StartAnimation, sender, "crawl", 0f );
         rst6 = false;
     }
     private BehaveResult Tick7( Tree sender )
@@ -583,7 +583,7 @@ public class BTBehaviourLibraryT44 : Tree
         SetActiveComponent( 7 );
         // The 1.5 float parameter goes to the duration decorator, and init7 stays false while it
         // runs, so its timer is not re-initialised on each tick.
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.DecoratorType.DurationDecorator, init7, sender, string.Empty, 1.5f ); sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.DurationDecorator;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.DecoratorType.Duration, init7, sender, string.Empty, 1.5f ); sender.LastTickedDecorator = (int)BLBehaviourLibrary.DecoratorType.Duration;
         switch( r )
         {
             case BehaveResult.Success: switch( Tick8( sender ) ) {
@@ -605,7 +605,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst7 ) { return; }
         init7 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.DecoratorType.DurationDecorator, sender, string.Empty, 1.5f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.DecoratorType.Duration, sender, string.Empty, 1.5f );
         Reset8( sender );
         rst7 = false;
     }
@@ -613,7 +613,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         rst8 = true;
         SetActiveComponent( 8 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction, init8, sender, string.Empty, 1f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.WalkRandomDir, init8, sender, string.Empty, 1f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.WalkRandomDir;
         init8 = ( r != BehaveResult.Running );
         if( r == BehaveResult.Success ) { Reset8( sender ); return BehaveResult.Success; }
         if( r == BehaveResult.Failure ) { Reset8( sender ); return BehaveResult.Failure; }
@@ -624,14 +624,14 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst8 ) { return; }
         init8 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.WalkRandomDirAction, sender, string.Empty, 1f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.WalkRandomDir, sender, string.Empty, 1f );
         rst8 = false;
     }
     private BehaveResult Tick9( Tree sender )
     {
         rst9 = true;
         SetActiveComponent( 9 );
-        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.StopAction, init9, sender, string.Empty, 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.StopAction;
+        BehaveResult r = sender.TickAgent( (int)BLBehaviourLibrary.ActionType.Stop, init9, sender, string.Empty, 0f ); sender.LastTickedAction = (int)BLBehaviourLibrary.ActionType.Stop;
         init9 = ( r != BehaveResult.Running );
         if( r == BehaveResult.Success ) { Reset9( sender ); return BehaveResult.Success; }
         if( r == BehaveResult.Failure ) { Reset9( sender ); return BehaveResult.Failure; }
@@ -642,7 +642,7 @@ public class BTBehaviourLibraryT44 : Tree
     {
         if( !rst9 ) { return; }
         init9 = true;
-        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0f );
+        sender.ResetAgent( (int)BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0f );
         rst9 = false;
     }
 }

@@ -206,7 +206,7 @@ public class BTBehaviourLibraryT7 : Tree
 
 		switch (id)
 		{
-			case (int) BLBehaviourLibrary.ActionType.WaitAction	:
+			case (int) BLBehaviourLibrary.ActionType.Wait	:
 				if (init)
 				{
 					if (AIFWait != null)
@@ -233,7 +233,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else
 					result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction	:
+			case (int) BLBehaviourLibrary.ActionType.WalkRandomDir	:
 				if (init)
 				{
 					if (AIFWalkRandomDir != null)
@@ -260,7 +260,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else
 					result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.StopAction	:
+			case (int) BLBehaviourLibrary.ActionType.Stop	:
 				if (init)
 				{
 					if (AIFStop != null)
@@ -287,7 +287,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else
 					result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.StartAnimationAction	:
+			case (int) BLBehaviourLibrary.ActionType.StartAnimation	:
 				if (init)
 				{
 					if (AIFStartAnimation != null)
@@ -314,7 +314,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else
 					result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int) BLBehaviourLibrary.DecoratorType.DurationDecorator	:
+			case (int) BLBehaviourLibrary.DecoratorType.Duration	:
 				if (init)
 				{
 					if (DIFDuration != null)
@@ -362,7 +362,7 @@ public class BTBehaviourLibraryT7 : Tree
 
 		switch (id)
 		{
-			case (int) BLBehaviourLibrary.ActionType.WaitAction	:
+			case (int) BLBehaviourLibrary.ActionType.Wait	:
 				if (ARFWait != null)
 				{
 					ARFWait(sender);	// Call your implemented reset function by ARF() reflection
@@ -372,7 +372,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl)
 					((BABehaviourLibrary_BehaviourImpl) sender.ActiveAgent).ResetWaitAction(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction	:
+			case (int) BLBehaviourLibrary.ActionType.WalkRandomDir	:
 				if (ARFWalkRandomDir != null)
 				{
 					ARFWalkRandomDir(sender);	// Call your implemented reset function by ARF() reflection
@@ -382,7 +382,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl)
 					((BABehaviourLibrary_BehaviourImpl) sender.ActiveAgent).ResetWalkRandomDirAction(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.StopAction	:
+			case (int) BLBehaviourLibrary.ActionType.Stop	:
 				if (ARFStop != null)
 				{
 					ARFStop(sender);	// Call your implemented reset function by ARF() reflection
@@ -392,7 +392,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl)
 					((BABehaviourLibrary_BehaviourImpl) sender.ActiveAgent).ResetStopAction(sender);
 				break;
-			case (int) BLBehaviourLibrary.ActionType.StartAnimationAction	:
+			case (int) BLBehaviourLibrary.ActionType.StartAnimation	:
 				if (ARFStartAnimation != null)
 				{
 					ARFStartAnimation(sender);	// Call your implemented reset function by ARF() reflection
@@ -402,7 +402,7 @@ public class BTBehaviourLibraryT7 : Tree
 				else if (sender.ActiveAgent is BABehaviourLibrary_BehaviourImpl)
 					((BABehaviourLibrary_BehaviourImpl) sender.ActiveAgent).ResetStartAnimationAction(sender);
 				break;
-			case (int) BLBehaviourLibrary.DecoratorType.DurationDecorator	:
+			case (int) BLBehaviourLibrary.DecoratorType.Duration	:
 				if (DRFDuration != null)
 				{
 					DRFDuration(sender);	// Call your implemented reset function by DRF() reflection
@@ -424,11 +424,11 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		switch (id)
 		{
-			case (int) BLBehaviourLibrary.ActionType.WaitAction	: AIFWait = init; break;
-			case (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction	: AIFWalkRandomDir = init; break;
-			case (int) BLBehaviourLibrary.ActionType.StopAction	: AIFStop = init; break;
-			case (int) BLBehaviourLibrary.ActionType.StartAnimationAction	: AIFStartAnimation = init; break;
-			case (int) BLBehaviourLibrary.DecoratorType.DurationDecorator	: DIFDuration = init; break;
+			case (int) BLBehaviourLibrary.ActionType.Wait	: AIFWait = init; break;
+			case (int) BLBehaviourLibrary.ActionType.WalkRandomDir	: AIFWalkRandomDir = init; break;
+			case (int) BLBehaviourLibrary.ActionType.Stop	: AIFStop = init; break;
+			case (int) BLBehaviourLibrary.ActionType.StartAnimation	: AIFStartAnimation = init; break;
+			case (int) BLBehaviourLibrary.DecoratorType.Duration	: DIFDuration = init; break;
 			default	: return false;
 		}
 		return true;
@@ -438,11 +438,11 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		switch (id)
 		{
-			case (int) BLBehaviourLibrary.ActionType.WaitAction	: ATFWait = tick; break;
-			case (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction	: ATFWalkRandomDir = tick; break;
-			case (int) BLBehaviourLibrary.ActionType.StopAction	: ATFStop = tick; break;
-			case (int) BLBehaviourLibrary.ActionType.StartAnimationAction	: ATFStartAnimation = tick; break;
-			case (int) BLBehaviourLibrary.DecoratorType.DurationDecorator	: DTFDuration = tick; break;
+			case (int) BLBehaviourLibrary.ActionType.Wait	: ATFWait = tick; break;
+			case (int) BLBehaviourLibrary.ActionType.WalkRandomDir	: ATFWalkRandomDir = tick; break;
+			case (int) BLBehaviourLibrary.ActionType.Stop	: ATFStop = tick; break;
+			case (int) BLBehaviourLibrary.ActionType.StartAnimation	: ATFStartAnimation = tick; break;
+			case (int) BLBehaviourLibrary.DecoratorType.Duration	: DTFDuration = tick; break;
 			default	: return false;
 		}
 		return true;
@@ -452,11 +452,11 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		switch (id)
 		{
-			case (int) BLBehaviourLibrary.ActionType.WaitAction	: ARFWait = reset; break;
-			case (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction	: ARFWalkRandomDir = reset; break;
-			case (int) BLBehaviourLibrary.ActionType.StopAction	: ARFStop = reset; break;
-			case (int) BLBehaviourLibrary.ActionType.StartAnimationAction	: ARFStartAnimation = reset; break;
-			case (int) BLBehaviourLibrary.DecoratorType.DurationDecorator	: DRFDuration = reset; break;
+			case (int) BLBehaviourLibrary.ActionType.Wait	: ARFWait = reset; break;
+			case (int) BLBehaviourLibrary.ActionType.WalkRandomDir	: ARFWalkRandomDir = reset; break;
+			case (int) BLBehaviourLibrary.ActionType.Stop	: ARFStop = reset; break;
+			case (int) BLBehaviourLibrary.ActionType.StartAnimation	: ARFStartAnimation = reset; break;
+			case (int) BLBehaviourLibrary.DecoratorType.Duration	: DRFDuration = reset; break;
 			default	: return false;
 		}
 		return true;
@@ -467,11 +467,11 @@ public class BTBehaviourLibraryT7 : Tree
 		if (target == null)
 			return;
 
-		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.StopAction, "StopAction");
-		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.WaitAction, "WaitAction");
-		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.StartAnimationAction, "StartAnimationAction");
-		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction, "WalkRandomDirAction");
-		base.ReflectForwards(target, (int) BLBehaviourLibrary.DecoratorType.DurationDecorator, "DurationDecorator");
+		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.Stop, "StopAction");
+		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.Wait, "WaitAction");
+		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.StartAnimation, "StartAnimationAction");
+		base.ReflectForwards(target, (int) BLBehaviourLibrary.ActionType.WalkRandomDir, "WalkRandomDirAction");
+		base.ReflectForwards(target, (int) BLBehaviourLibrary.DecoratorType.Duration, "DurationDecorator");
 	}
 
 	public override void ResetForwards(object target)
@@ -669,8 +669,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StopAction, init2, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Stop, init2, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Stop;
 		init2 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -690,7 +690,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst2)
 			return;
 		init2 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0.000000f);
 		rst2 = false;
 	}
 
@@ -698,8 +698,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst3 = true;
 		SetActiveComponent(3);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init3, sender, "_Stand", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init3, sender, "_Stand", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init3 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -719,7 +719,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst3)
 			return;
 		init3 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "_Stand", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "_Stand", 0.000000f);
 		rst3 = false;
 	}
 
@@ -727,8 +727,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst4 = true;
 		SetActiveComponent(4);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.WaitAction, init4, sender, string.Empty, 1.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.WaitAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Wait, init4, sender, string.Empty, 1.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Wait;
 		init4 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -748,7 +748,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst4)
 			return;
 		init4 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.WaitAction, sender, string.Empty, 1.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 1.000000f);
 		rst4 = false;
 	}
 
@@ -820,8 +820,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst6 = true;
 		SetActiveComponent(6);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StopAction, init6, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Stop, init6, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Stop;
 		init6 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -841,7 +841,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst6)
 			return;
 		init6 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0.000000f);
 		rst6 = false;
 	}
 
@@ -849,8 +849,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst7 = true;
 		SetActiveComponent(7);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init7, sender, "__TailFlick", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init7, sender, "__TailFlick", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init7 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -870,7 +870,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst7)
 			return;
 		init7 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "__TailFlick", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "__TailFlick", 0.000000f);
 		rst7 = false;
 	}
 
@@ -878,8 +878,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst8 = true;
 		SetActiveComponent(8);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.WaitAction, init8, sender, string.Empty, 1.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.WaitAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Wait, init8, sender, string.Empty, 1.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Wait;
 		init8 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -899,7 +899,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst8)
 			return;
 		init8 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.WaitAction, sender, string.Empty, 1.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 1.000000f);
 		rst8 = false;
 	}
 
@@ -971,8 +971,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst10 = true;
 		SetActiveComponent(10);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StopAction, init10, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Stop, init10, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Stop;
 		init10 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -992,7 +992,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst10)
 			return;
 		init10 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0.000000f);
 		rst10 = false;
 	}
 
@@ -1106,8 +1106,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst12 = true;
 		SetActiveComponent(12);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init12, sender, "_EatLow", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init12, sender, "_EatLow", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init12 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1127,7 +1127,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst12)
 			return;
 		init12 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "_EatLow", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "_EatLow", 0.000000f);
 		rst12 = false;
 	}
 
@@ -1135,8 +1135,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst13 = true;
 		SetActiveComponent(13);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init13, sender, "_EatLow2", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init13, sender, "_EatLow2", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init13 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1156,7 +1156,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst13)
 			return;
 		init13 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "_EatLow2", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "_EatLow2", 0.000000f);
 		rst13 = false;
 	}
 
@@ -1164,8 +1164,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst14 = true;
 		SetActiveComponent(14);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init14, sender, "_Rear", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init14, sender, "_Rear", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init14 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1185,7 +1185,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst14)
 			return;
 		init14 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "_Rear", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "_Rear", 0.000000f);
 		rst14 = false;
 	}
 
@@ -1193,8 +1193,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst15 = true;
 		SetActiveComponent(15);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init15, sender, "__Kick", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init15, sender, "__Kick", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init15 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1214,7 +1214,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst15)
 			return;
 		init15 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "__Kick", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "__Kick", 0.000000f);
 		rst15 = false;
 	}
 
@@ -1222,8 +1222,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst16 = true;
 		SetActiveComponent(16);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.WaitAction, init16, sender, string.Empty, 3.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.WaitAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Wait, init16, sender, string.Empty, 3.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Wait;
 		init16 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1243,7 +1243,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst16)
 			return;
 		init16 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.WaitAction, sender, string.Empty, 3.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Wait, sender, string.Empty, 3.000000f);
 		rst16 = false;
 	}
 
@@ -1321,8 +1321,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst18 = true;
 		SetActiveComponent(18);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StopAction, init18, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Stop, init18, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Stop;
 		init18 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1342,7 +1342,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst18)
 			return;
 		init18 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0.000000f);
 		rst18 = false;
 	}
 
@@ -1350,8 +1350,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst19 = true;
 		SetActiveComponent(19);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, init19, sender, "_Walk", 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, init19, sender, "_Walk", 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StartAnimation;
 		init19 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1371,7 +1371,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst19)
 			return;
 		init19 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimationAction, sender, "_Walk", 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StartAnimation, sender, "_Walk", 0.000000f);
 		rst19 = false;
 	}
 
@@ -1379,8 +1379,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst20 = true;
 		SetActiveComponent(20);
-		BehaveResult res = sender.TickAgent((int) BLBehaviourLibrary.DecoratorType.DurationDecorator, init20, sender, string.Empty, 2.000000f);
-		sender.LastTickedDecorator = (int) BLBehaviourLibrary.DecoratorType.DurationDecorator;
+		BehaveResult res = sender.TickAgent((int) BLBehaviourLibrary.DecoratorType.Duration, init20, sender, string.Empty, 2.000000f);
+		sender.LastTickedDecorator = (int) BLBehaviourLibrary.DecoratorType.Duration;
 		switch (res)
 		{
 			case BehaveResult.Success:
@@ -1430,7 +1430,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst20)
 			return;
 		init20 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.DecoratorType.DurationDecorator, sender, string.Empty, 2.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.DecoratorType.Duration, sender, string.Empty, 2.000000f);
 		Reset21(sender);
 		rst20 = false;
 	}
@@ -1439,8 +1439,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst21 = true;
 		SetActiveComponent(21);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.WalkRandomDirAction, init21, sender, string.Empty, 0.300000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.WalkRandomDirAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.WalkRandomDir, init21, sender, string.Empty, 0.300000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.WalkRandomDir;
 		init21 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1460,7 +1460,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst21)
 			return;
 		init21 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.WalkRandomDirAction, sender, string.Empty, 0.300000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.WalkRandomDir, sender, string.Empty, 0.300000f);
 		rst21 = false;
 	}
 
@@ -1468,8 +1468,8 @@ public class BTBehaviourLibraryT7 : Tree
 	{
 		rst22 = true;
 		SetActiveComponent(22);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.StopAction, init22, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibrary.ActionType.Stop, init22, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int) BLBehaviourLibrary.ActionType.Stop;
 		init22 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success)
 		{
@@ -1489,7 +1489,7 @@ public class BTBehaviourLibraryT7 : Tree
 		if (!rst22)
 			return;
 		init22 = true;
-		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.StopAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int) BLBehaviourLibrary.ActionType.Stop, sender, string.Empty, 0.000000f);
 		rst22 = false;
 	}
 }
