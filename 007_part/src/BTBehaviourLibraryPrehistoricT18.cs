@@ -1448,7 +1448,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // as they stand to the handlers. ResetAgent is called with the same values, so a change
         // here must be mirrored in Reset1.
         BehaveResult result = sender.TickAgent(6, init1, sender, "false", 0);
-        sender.LastTickedAction = (int)A.EnableBreathAction;
+        sender.LastTickedAction = (int)A.EnableBreath;
         // init1 becomes true again whenever the action completes. The next time EnableBreath is
         // ticked, its init handler runs again. While it keeps returning Running, only the tick
         // handler runs.
@@ -1482,7 +1482,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // ID 29, WhileAlive. Its init handler runs only when init2 is true, meaning the first tick
         // after a reset.
         BehaveResult result = sender.TickAgent(29, init2, sender, string.Empty, 0);
-        sender.LastTickedDecorator = (int)D.WhileAliveDecorator;
+        sender.LastTickedDecorator = (int)D.WhileAlive;
         switch(result)
         {
             // Decorator reported Success: the child is ticked and its result is passed up
@@ -1615,7 +1615,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // ID 31, WhileNotCreative. Once it fails, control passes to the second T26 sub-tree via
         // Tick3.
         BehaveResult result = sender.TickAgent(31, init4, sender, string.Empty, 0);
-        sender.LastTickedDecorator = (int)D.WhileNotCreativeDecorator;
+        sender.LastTickedDecorator = (int)D.WhileNotCreative;
         switch(result)
         {
             case BehaveResult.Success:
@@ -1733,7 +1733,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // with the 30 given to WhileTargetInRange, or the two range checks will disagree about
         // where the boundary lies.
         BehaveResult result = sender.TickAgent(34, init6, sender, string.Empty, 30);
-        sender.LastTickedDecorator = (int)D.WhileTargetNotInRangeDecorator;
+        sender.LastTickedDecorator = (int)D.WhileTargetNotInRange;
         switch(result)
         {
             case BehaveResult.Success:
@@ -1821,7 +1821,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // With matching values, the seek branch hands over to the in-range branch at a single
         // threshold.
         BehaveResult result = sender.TickAgent(33, init8, sender, string.Empty, 30);
-        sender.LastTickedDecorator = (int)D.WhileTargetInRangeDecorator;
+        sender.LastTickedDecorator = (int)D.WhileTargetInRange;
         switch(result)
         {
             case BehaveResult.Success:
@@ -1937,7 +1937,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // ID 26, IfNotFlying. When it fails, the ground sub-tree is skipped and the sequence
         // advances to the flying check on the next tick.
         BehaveResult result = sender.TickAgent(26, init10, sender, string.Empty, 0);
-        sender.LastTickedDecorator = (int)D.IfNotFlyingDecorator;
+        sender.LastTickedDecorator = (int)D.IfNotFlying;
         switch(result)
         {
             case BehaveResult.Success:
@@ -2015,7 +2015,7 @@ public class BTBehaviourLibraryPrehistoricT18 : Tree
         // ID 24, IfFlying. When it fails, nothing is run, and the in-range sequence counts as
         // completed.
         BehaveResult result = sender.TickAgent(24, init12, sender, string.Empty, 0);
-        sender.LastTickedDecorator = (int)D.IfFlyingDecorator;
+        sender.LastTickedDecorator = (int)D.IfFlying;
         switch(result)
         {
             case BehaveResult.Success:

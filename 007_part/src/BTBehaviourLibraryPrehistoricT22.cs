@@ -250,7 +250,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 		this.activeStringParameter = stringParameter;
 		this.activeFloatParameter = floatParameter;
 		switch(id) {
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			// The init forward is consulted only on the first tick of an activation. A Failure
 			// from it skips the tick forward entirely. Every case below follows the same pattern:
 			// init forward, then tick forward, then the agent's own Tick as the fallback when no
@@ -263,7 +263,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			if(init && this.AIFStartAnimation != null && this.AIFStartAnimation(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFStartAnimation != null) {
@@ -272,7 +272,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			if(init && this.AIFWait != null && this.AIFWait(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFWait != null) {
@@ -281,7 +281,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Attack:
 			if(init && this.AIFAttack != null && this.AIFAttack(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFAttack != null) {
@@ -290,7 +290,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
 			if(init && this.AIFEnableBreath != null && this.AIFEnableBreath(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFEnableBreath != null) {
@@ -299,7 +299,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
 			if(init && this.AIFFlyRandomDir != null && this.AIFFlyRandomDir(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFFlyRandomDir != null) {
@@ -308,7 +308,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
 			if(init && this.AIFEvadeTarget != null && this.AIFEvadeTarget(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFEvadeTarget != null) {
@@ -317,7 +317,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
 			if(init && this.AIFFlyRandomDirHorisontal != null && this.AIFFlyRandomDirHorisontal(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFFlyRandomDirHorisontal != null) {
@@ -326,7 +326,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
 			if(init && this.AIFSeekTarget != null && this.AIFSeekTarget(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFSeekTarget != null) {
@@ -335,7 +335,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			if(init && this.AIFStopFlying != null && this.AIFStopFlying(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.ATFStopFlying != null) {
@@ -344,7 +344,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 			if(init && this.DIFDuration != null && this.DIFDuration(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.DTFDuration != null) {
@@ -353,7 +353,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
 			if(init && this.DIFIfRandom != null && this.DIFIfRandom(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.DTFIfRandom != null) {
@@ -362,7 +362,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
 			if(init && this.DIFIfGrounded != null && this.DIFIfGrounded(sender) == BehaveResult.Failure) {
 				result = BehaveResult.Failure;
 			} else if(this.DTFIfGrounded != null) {
@@ -395,91 +395,91 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 		this.activeStringParameter = stringParameter;
 		this.activeFloatParameter = floatParameter;
 		switch(id) {
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			if(this.ARFStop != null) {
 				this.ARFStop(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			if(this.ARFStartAnimation != null) {
 				this.ARFStartAnimation(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			if(this.ARFWait != null) {
 				this.ARFWait(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Attack:
 			if(this.ARFAttack != null) {
 				this.ARFAttack(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
 			if(this.ARFEnableBreath != null) {
 				this.ARFEnableBreath(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
 			if(this.ARFFlyRandomDir != null) {
 				this.ARFFlyRandomDir(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
 			if(this.ARFEvadeTarget != null) {
 				this.ARFEvadeTarget(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
 			if(this.ARFFlyRandomDirHorisontal != null) {
 				this.ARFFlyRandomDirHorisontal(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
 			if(this.ARFSeekTarget != null) {
 				this.ARFSeekTarget(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			if(this.ARFStopFlying != null) {
 				this.ARFStopFlying(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 			if(this.DRFDuration != null) {
 				this.DRFDuration(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
 			if(this.DRFIfRandom != null) {
 				this.DRFIfRandom(sender);
 				this.activeID = -1;
 				return;
 			}
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
 			if(this.DRFIfGrounded != null) {
 				this.DRFIfGrounded(sender);
 				this.activeID = -1;
@@ -499,43 +499,43 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	/// </summary>
 	public override bool SetInitForward(int id, TickForward init) {
 		switch(id) {
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			this.AIFStop = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			this.AIFStartAnimation = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			this.AIFWait = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Attack:
 			this.AIFAttack = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
 			this.AIFEnableBreath = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
 			this.AIFFlyRandomDir = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
 			this.AIFEvadeTarget = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
 			this.AIFFlyRandomDirHorisontal = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
 			this.AIFSeekTarget = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			this.AIFStopFlying = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 			this.DIFDuration = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
 			this.DIFIfRandom = init;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
 			this.DIFIfGrounded = init;
 			break;
 		default:
@@ -546,43 +546,43 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 
 	public override bool SetTickForward(int id, TickForward tick) {
 		switch(id) {
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			this.ATFStop = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			this.ATFStartAnimation = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			this.ATFWait = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Attack:
 			this.ATFAttack = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
 			this.ATFEnableBreath = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
 			this.ATFFlyRandomDir = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
 			this.ATFEvadeTarget = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
 			this.ATFFlyRandomDirHorisontal = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
 			this.ATFSeekTarget = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			this.ATFStopFlying = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 			this.DTFDuration = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
 			this.DTFIfRandom = tick;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
 			this.DTFIfGrounded = tick;
 			break;
 		default:
@@ -593,43 +593,43 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 
 	public override bool SetResetForward(int id, ResetForward reset) {
 		switch(id) {
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Stop:
 			this.ARFStop = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
 			this.ARFStartAnimation = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Wait:
 			this.ARFWait = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.Attack:
 			this.ARFAttack = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath:
 			this.ARFEnableBreath = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir:
 			this.ARFFlyRandomDir = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget:
 			this.ARFEvadeTarget = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal:
 			this.ARFFlyRandomDirHorisontal = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget:
 			this.ARFSeekTarget = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction:
+		case (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying:
 			this.ARFStopFlying = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
 			this.DRFDuration = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom:
 			this.DRFIfRandom = reset;
 			break;
-		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator:
+		case (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded:
 			this.DRFIfGrounded = reset;
 			break;
 		default:
@@ -644,19 +644,19 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	 */
 	public override void ReflectForwards(System.Object target) {
 		if(target != null) {
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.StopAction, "StopAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.WaitAction, "WaitAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.AttackAction, "AttackAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreathAction, "EnableBreathAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTargetAction, "EvadeTargetAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontalAction, "FlyRandomDirHorisontalAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction, "SeekTargetAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, "StopFlyingAction");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, "DurationDecorator");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
-			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator, "IfGroundedDecorator");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.Wait, "WaitAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.Attack, "AttackAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.EnableBreath, "EnableBreathAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDir, "FlyRandomDirAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.EvadeTarget, "EvadeTargetAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.FlyRandomDirHorisontal, "FlyRandomDirHorisontalAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget, "SeekTargetAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying, "StopFlyingAction");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.Duration, "DurationDecorator");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfRandom, "IfRandomDecorator");
+			base.ReflectForwards(target, (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded, "IfGroundedDecorator");
 		}
 	}
 
@@ -811,8 +811,8 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	BehaveResult Tick2(Tree sender) {
 		this.rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, this.init2, sender, "Fly", 0);
-		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, this.init2, sender, "Fly", 0);
+		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
 		// init2 is true again after any finished result, so the next activation calls the
 		// StartAnimation init forward again. It is false only while the action keeps returning
 		// Running.
@@ -837,7 +837,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 			return;
 		}
 		this.init2 = true;
-		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Fly", 0);
+		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Fly", 0);
 		this.rst2 = false;
 	}
 
@@ -846,8 +846,8 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 		SetActiveComponent(3);
 		// The seek action receives 12 as its float parameter and an empty string parameter. Reset3
 		// passes the same values, so the two must be changed together.
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction, this.init3, sender, string.Empty, 12);
-		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget, this.init3, sender, string.Empty, 12);
+		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget;
 		this.init3 = (result == BehaveResult.Running) ? false : true;
 		if(result == BehaveResult.Success) {
 			Reset3(sender);
@@ -865,7 +865,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 			return;
 		}
 		this.init3 = true;
-		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.SeekTargetAction, sender, string.Empty, 12);
+		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.SeekTarget, sender, string.Empty, 12);
 		this.rst3 = false;
 	}
 
@@ -909,8 +909,8 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	BehaveResult Tick5(Tree sender) {
 		this.rst5 = true;
 		SetActiveComponent(5);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator, this.init5, sender, string.Empty, 0);
-		sender.LastTickedDecorator = (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded, this.init5, sender, string.Empty, 0);
+		sender.LastTickedDecorator = (int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded;
 		switch(result) {
 			case BehaveResult.Success:
 				switch(Tick6(sender)) {
@@ -954,7 +954,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 			return;
 		}
 		this.init5 = true;
-		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGroundedDecorator, sender, string.Empty, 0);
+		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.DecoratorType.IfGrounded, sender, string.Empty, 0);
 		Reset6(sender);
 		this.rst5 = false;
 	}
@@ -966,8 +966,8 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 	BehaveResult Tick6(Tree sender) {
 		this.rst6 = true;
 		SetActiveComponent(6);
-		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, this.init6, sender, string.Empty, 0);
-		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction;
+		BehaveResult result = sender.TickAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying, this.init6, sender, string.Empty, 0);
+		sender.LastTickedAction = (int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying;
 		this.init6 = (result == BehaveResult.Running) ? false : true;
 		if(result == BehaveResult.Success) {
 			Reset6(sender);
@@ -985,7 +985,7 @@ public class BTBehaviourLibraryPrehistoricT22 : Tree
 			return;
 		}
 		this.init6 = true;
-		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StopFlyingAction, sender, string.Empty, 0);
+		sender.ResetAgent((int) BLBehaviourLibraryPrehistoric.ActionType.StopFlying, sender, string.Empty, 0);
 		this.rst6 = false;
 	}
 	#endregion

@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Runtime.Variables;
 
 public class BTBehaviourLibraryPrehistoricT4 : Tree
 {

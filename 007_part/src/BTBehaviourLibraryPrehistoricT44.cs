@@ -1,6 +1,6 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibraryPrehistoric;
+using static BLBehaviourLibraryPrehistoric;
 
 // Auto-generated, do not edit.
 // Behaviour Library for Unity

@@ -343,7 +343,7 @@ bool init16 = true;
                 
                 switch (id)
                 {
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction: 
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop: 
                     
                         if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
                         {
@@ -358,7 +358,7 @@ bool init16 = true;
                             result = sender.ActiveAgent.Tick(sender);
                         }
                         break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: 
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: 
                     
                         if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                         {
@@ -373,7 +373,7 @@ bool init16 = true;
                             result = sender.ActiveAgent.Tick(sender);
                         }
                         break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction: 
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait: 
                     
                         if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
                         {
@@ -388,7 +388,7 @@ bool init16 = true;
                             result = sender.ActiveAgent.Tick(sender);
                         }
                         break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction: 
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir: 
                     
                         if (init && AIFWalkRandomDir != null && AIFWalkRandomDir(sender) == BehaveResult.Failure)
                         {
@@ -403,7 +403,7 @@ bool init16 = true;
                             result = sender.ActiveAgent.Tick(sender);
                         }
                         break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction: 
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate: 
                     
                         if (init && AIFRandomRotate != null && AIFRandomRotate(sender) == BehaveResult.Failure)
                         {
@@ -418,7 +418,7 @@ bool init16 = true;
                             result = sender.ActiveAgent.Tick(sender);
                         }
                         break;
-                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator: 
+                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: 
                     
                         if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                         {
@@ -456,17 +456,17 @@ bool init16 = true;
                 
                 switch (id)
                 {
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction:
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop:
                         if (ARFStop != null) { ARFStop(sender); activeID = -1; return; } break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction:
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation:
                         if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; } break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction:
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait:
                         if (ARFWait != null) { ARFWait(sender); activeID = -1; return; } break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction:
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir:
                         if (ARFWalkRandomDir != null) { ARFWalkRandomDir(sender); activeID = -1; return; } break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction:
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate:
                         if (ARFRandomRotate != null) { ARFRandomRotate(sender); activeID = -1; return; } break;
-                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator:
+                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration:
                         if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; } break;
                 }
                 sender.ActiveAgent.Reset(sender);
@@ -483,12 +483,12 @@ bool init16 = true;
                 
                 switch(id)
                 {
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction: AIFStop = init; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction: AIFWait = init; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction: AIFWalkRandomDir = init; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction: AIFRandomRotate = init; break;
-                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator: DIFDuration = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop: AIFStop = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: AIFStartAnimation = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait: AIFWait = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir: AIFWalkRandomDir = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate: AIFRandomRotate = init; break;
+                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DIFDuration = init; break;
                     default: return false;
                 }
                 return true;
@@ -499,12 +499,12 @@ bool init16 = true;
                 
                 switch(id)
                 {
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction: ATFStop = tick; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction: ATFWait = tick; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction: ATFWalkRandomDir = tick; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction: ATFRandomRotate = tick; break;
-                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator: DTFDuration = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop: ATFStop = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait: ATFWait = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir: ATFWalkRandomDir = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate: ATFRandomRotate = tick; break;
+                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DTFDuration = tick; break;
                     default: return false;
                 }
                 return true;
@@ -515,12 +515,12 @@ bool init16 = true;
                 
                 switch(id)
                 {
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction: ARFStop = reset; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction: ARFWait = reset; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction: ARFWalkRandomDir = reset; break;
-                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction: ARFRandomRotate = reset; break;
-                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator: DRFDuration = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Stop: ARFStop = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.Wait: ARFWait = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir: ARFWalkRandomDir = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate: ARFRandomRotate = reset; break;
+                    case (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration: DRFDuration = reset; break;
                     default: return false;
                 }
                 return true;
@@ -534,12 +534,12 @@ bool init16 = true;
             {
                 if (target != null)
                 {
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, "StopAction");
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, "StartAnimationAction");
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, "WaitAction");
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction, "WalkRandomDirAction");
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction, "RandomRotateAction");
-                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, "DurationDecorator");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Stop, "StopAction");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, "StartAnimationAction");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.Wait, "WaitAction");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir, "WalkRandomDirAction");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate, "RandomRotateAction");
+                    base.ReflectForwards(target, (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, "DurationDecorator");
                 }
             }
             
@@ -715,8 +715,8 @@ bool init16 = true;
             // init2 is true on the first tick of this action and again after it finishes. The
             // action's init handler, if one is bound, therefore runs once per start and not on
             // every Running tick.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init2, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init2, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
             // init stays false only while the action reports Running.
             init2 = result != BehaveResult.Running;
             
@@ -737,7 +737,7 @@ bool init16 = true;
         {
             if (!rst2) return;
             init2 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0f);
             rst2 = false;
         }
 
@@ -807,8 +807,8 @@ bool init16 = true;
             
             // The string parameter names the animation. The matching Reset passes the same string,
             // so a reset handler receives the same animation name as the tick.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init4, sender, "Roar", 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init4, sender, "Roar", 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
             init4 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -828,7 +828,7 @@ bool init16 = true;
         {
             if (!rst4) return;
             init4 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Roar", 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Roar", 0f);
             rst4 = false;
         }
 
@@ -837,8 +837,8 @@ bool init16 = true;
             rst5 = true;
             SetActiveComponent(5);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init5, sender, "Stand", 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init5, sender, "Stand", 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
             init5 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -858,7 +858,7 @@ bool init16 = true;
         {
             if (!rst5) return;
             init5 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Stand", 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Stand", 0f);
             rst5 = false;
         }
 
@@ -869,8 +869,8 @@ bool init16 = true;
             
             // The float parameter 0.3 is handed to the wait action through ActiveFloatParameter.
             // The matching Reset passes the same value.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, init6, sender, string.Empty, 0.3f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, init6, sender, string.Empty, 0.3f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Wait;
             init6 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -890,7 +890,7 @@ bool init16 = true;
         {
             if (!rst6) return;
             init6 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WaitAction, sender, string.Empty, 0.3f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Wait, sender, string.Empty, 0.3f);
             rst6 = false;
         }
 
@@ -951,8 +951,8 @@ bool init16 = true;
             rst8 = true;
             SetActiveComponent(8);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init8, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init8, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
             init8 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -972,7 +972,7 @@ bool init16 = true;
         {
             if (!rst8) return;
             init8 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0f);
             rst8 = false;
         }
 
@@ -981,8 +981,8 @@ bool init16 = true;
             rst9 = true;
             SetActiveComponent(9);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init9, sender, "Stand", 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init9, sender, "Stand", 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
             init9 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -1002,7 +1002,7 @@ bool init16 = true;
         {
             if (!rst9) return;
             init9 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Stand", 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Stand", 0f);
             rst9 = false;
         }
 
@@ -1014,8 +1014,8 @@ bool init16 = true;
             // The duration length, 1, is passed as the float parameter. Unlike the action nodes,
             // init10 is not cleared from the result directly. It is set false only on the Running
             // paths below and set back to true by Reset10.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, init10, sender, string.Empty, 1f);
-            sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, init10, sender, string.Empty, 1f);
+            sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration;
             switch (result)
             {
                 case BehaveResult.Success:
@@ -1068,7 +1068,7 @@ bool init16 = true;
         {
             if (!rst10) return;
             init10 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, sender, string.Empty, 1f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, sender, string.Empty, 1f);
             Reset11(sender);
             rst10 = false;
         }
@@ -1078,8 +1078,8 @@ bool init16 = true;
             rst11 = true;
             SetActiveComponent(11);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction, init11, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate, init11, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate;
             init11 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -1099,7 +1099,7 @@ bool init16 = true;
         {
             if (!rst11) return;
             init11 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotateAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.RandomRotate, sender, string.Empty, 0f);
             rst11 = false;
         }
 
@@ -1160,8 +1160,8 @@ bool init16 = true;
             rst13 = true;
             SetActiveComponent(13);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, init13, sender, "Move", 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, init13, sender, "Move", 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation;
             init13 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -1181,7 +1181,7 @@ bool init16 = true;
         {
             if (!rst13) return;
             init13 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimationAction, sender, "Move", 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StartAnimation, sender, "Move", 0f);
             rst13 = false;
         }
 
@@ -1191,8 +1191,8 @@ bool init16 = true;
             SetActiveComponent(14);
             
             // The duration length here is 1.5, against 1 for the turning branch.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, init14, sender, string.Empty, 1.5f);
-            sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, init14, sender, string.Empty, 1.5f);
+            sender.LastTickedDecorator = (int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration;
             switch (result)
             {
                 // Same pattern as the node for turning: the child's result passes through while
@@ -1242,7 +1242,7 @@ bool init16 = true;
         {
             if (!rst14) return;
             init14 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.DurationDecorator, sender, string.Empty, 1.5f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.DecoratorType.Duration, sender, string.Empty, 1.5f);
             Reset15(sender);
             rst14 = false;
         }
@@ -1254,8 +1254,8 @@ bool init16 = true;
             
             // 0.5 is the float parameter handed to the walk action. The matching Reset passes the
             // same value.
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction, init15, sender, string.Empty, 0.5f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir, init15, sender, string.Empty, 0.5f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir;
             init15 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -1275,7 +1275,7 @@ bool init16 = true;
         {
             if (!rst15) return;
             init15 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDirAction, sender, string.Empty, 0.5f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.WalkRandomDir, sender, string.Empty, 0.5f);
             rst15 = false;
         }
 
@@ -1284,8 +1284,8 @@ bool init16 = true;
             rst16 = true;
             SetActiveComponent(16);
             
-            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, init16, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.StopAction;
+            BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, init16, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPrehistoric.ActionType.Stop;
             init16 = result != BehaveResult.Running;
             
             if (result == BehaveResult.Success)
@@ -1305,7 +1305,7 @@ bool init16 = true;
         {
             if (!rst16) return;
             init16 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.StopAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPrehistoric.ActionType.Stop, sender, string.Empty, 0f);
             rst16 = false;
         }
 }
