@@ -983,7 +983,7 @@ public class BTBehaviourLibraryDragonLordT1 : Behave.Runtime.Tree
 		{
 			// The answer is mapped to a child: PriorityOutput1 selects the plain attack at node 3,
 			// and PriorityOutput2 selects the fire-breath routine at node 7.
-			switch ((BLBehaviourLibraryDragonLord.PriorityType)sender.ActiveAgent.SelectTopPriority(sender, (int)BLBehaviourLibraryDragonLord.PriorityType.Select, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput1, (int)BLBehaviourLibraryDragonLord.PriorityType.While, (int)BLBehaviourLibraryDragonLord.PriorityType.If))
+			switch ((BLBehaviourLibraryDragonLord.PriorityType)sender.ActiveAgent.SelectTopPriority(sender, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput1, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput2, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput1, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput2))
 			{
 			case BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput1:
 			{

@@ -380,7 +380,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
         activeFloatParameter = floatParameter;
         switch (id)
         {
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget:
              // If the init forward returns anything other than Running, the tick forward still
              // runs on that same call.
              if (init && AIFDragonSeekTarget != null && AIFDragonSeekTarget(sender) == BehaveResult.Running)
@@ -396,7 +396,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
              if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -410,7 +410,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
              if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -424,7 +424,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
              if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -438,7 +438,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
              if (init && AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -452,7 +452,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect:
              if (init && AIFDieEffect != null && AIFDieEffect(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -466,7 +466,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath:
              if (init && AIFNotifyDeath != null && AIFNotifyDeath(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -480,7 +480,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience:
              if (init && AIFAdjustExperience != null && AIFAdjustExperience(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -494,7 +494,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Destroy:
              if (init && AIFDestroy != null && AIFDestroy(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -508,7 +508,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget:
              if (init && AIFTeleportToTarget != null && AIFTeleportToTarget(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -522,7 +522,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
              if (init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -536,7 +536,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange:
              if (init && DIFWhileTargetNotInRange != null && DIFWhileTargetNotInRange(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -550,7 +550,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange:
              if (init && DIFWhileTargetInRange != null && DIFWhileTargetInRange(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -564,7 +564,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
              if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -578,7 +578,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive:
              if (init && DIFWhileAlive != null && DIFWhileAlive(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -592,7 +592,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative:
              if (init && DIFWhileNotCreative != null && DIFWhileNotCreative(sender) == BehaveResult.Running)
              {
                  result = BehaveResult.Running;
@@ -606,10 +606,10 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  result = sender.ActiveAgent.Tick(sender);
              }
              break;
-        // An id that is not handled here is logged and treated as Failed.
+        // An id that is not handled here is logged and treated as Failure.
         default:
              Resources.LogError("Tree evaluation error: Invalid ID: " + id);
-             result = BehaveResult.Failed;
+             result = BehaveResult.Failure;
              break;
         }
         // Per-call state is cleared so that ActiveID reads -1 outside a dispatch.
@@ -621,7 +621,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
 
     /// <summary>
     /// Calls the reset forward for the id if one is set. Otherwise the reset falls back to the
-    /// sender's ActiveAgent.Reset. Fallback and Repeat decorators, and unknown ids, always use that
+    /// sender's ActiveAgent.Reset. Unknown ids always use that
     /// fallback.
     /// </summary>
     public override void ResetAgent(int id, Tree sender, string stringParameter, float floatParameter)
@@ -631,7 +631,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
         activeFloatParameter = floatParameter;
         switch (id)
         {
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget:
              if (ARFDragonSeekTarget != null)
              {
                  ARFDragonSeekTarget(sender);
@@ -641,7 +641,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
              if (ARFStop != null)
              {
                  ARFStop(sender);
@@ -649,7 +649,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
              if (ARFStartAnimation != null)
              {
                  ARFStartAnimation(sender);
@@ -657,7 +657,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
              if (ARFWait != null)
              {
                  ARFWait(sender);
@@ -665,7 +665,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
              if (ARFFlyRandomDir != null)
              {
                  ARFFlyRandomDir(sender);
@@ -673,7 +673,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect:
              if (ARFDieEffect != null)
              {
                  ARFDieEffect(sender);
@@ -681,7 +681,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath:
              if (ARFNotifyDeath != null)
              {
                  ARFNotifyDeath(sender);
@@ -689,7 +689,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience:
              if (ARFAdjustExperience != null)
              {
                  ARFAdjustExperience(sender);
@@ -697,7 +697,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Destroy:
              if (ARFDestroy != null)
              {
                  ARFDestroy(sender);
@@ -705,7 +705,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget:
              if (ARFTeleportToTarget != null)
              {
                  ARFTeleportToTarget(sender);
@@ -713,7 +713,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
              if (ARFAttackWizard != null)
              {
                  ARFAttackWizard(sender);
@@ -721,7 +721,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange:
              if (DRFWhileTargetNotInRange != null)
              {
                  DRFWhileTargetNotInRange(sender);
@@ -729,7 +729,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange:
              if (DRFWhileTargetInRange != null)
              {
                  DRFWhileTargetInRange(sender);
@@ -737,7 +737,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
              if (DRFDuration != null)
              {
                  DRFDuration(sender);
@@ -745,7 +745,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive:
              if (DRFWhileAlive != null)
              {
                  DRFWhileAlive(sender);
@@ -753,17 +753,13 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                  return;
              }
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative:
              if (DRFWhileNotCreative != null)
              {
                  DRFWhileNotCreative(sender);
                  activeID = -1;
                  return;
              }
-             break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.FallbackDecorator:
-             break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.RepeatDecorator:
              break;
         }
         sender.ActiveAgent.Reset(sender);
@@ -774,58 +770,58 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
 
     /// <summary>
     /// SetInitForward, SetTickForward and SetResetForward return false for ids that have no slot
-    /// here. The Fallback and Repeat decorators are among them and cannot take forwards.
+    /// here.
     /// </summary>
     public override bool SetInitForward(int id, TickForward init)
     {
         switch (id)
         {
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget:
              AIFDragonSeekTarget = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
              AIFStop = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
              AIFStartAnimation = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
              AIFWait = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
              AIFFlyRandomDir = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect:
              AIFDieEffect = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath:
              AIFNotifyDeath = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience:
              AIFAdjustExperience = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Destroy:
              AIFDestroy = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget:
              AIFTeleportToTarget = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
              AIFAttackWizard = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange:
              DIFWhileTargetNotInRange = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange:
              DIFWhileTargetInRange = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
              DIFDuration = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive:
              DIFWhileAlive = init;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative:
              DIFWhileNotCreative = init;
              break;
         default:
@@ -838,52 +834,52 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
     {
         switch (id)
         {
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget:
              ATFDragonSeekTarget = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
              ATFStop = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
              ATFStartAnimation = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
              ATFWait = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
              ATFFlyRandomDir = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect:
              ATFDieEffect = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath:
              ATFNotifyDeath = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience:
              ATFAdjustExperience = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Destroy:
              ATFDestroy = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget:
              ATFTeleportToTarget = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
              ATFAttackWizard = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange:
              DTFWhileTargetNotInRange = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange:
              DTFWhileTargetInRange = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
              DTFDuration = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive:
              DTFWhileAlive = tick;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative:
              DTFWhileNotCreative = tick;
              break;
         default:
@@ -896,52 +892,52 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
     {
         switch (id)
         {
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget:
              ARFDragonSeekTarget = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
              ARFStop = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
              ARFStartAnimation = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
              ARFWait = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
              ARFFlyRandomDir = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect:
              ARFDieEffect = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath:
              ARFNotifyDeath = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience:
              ARFAdjustExperience = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.Destroy:
              ARFDestroy = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget:
              ARFTeleportToTarget = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+        case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
              ARFAttackWizard = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange:
              DRFWhileTargetNotInRange = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange:
              DRFWhileTargetInRange = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
              DRFDuration = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive:
              DRFWhileAlive = reset;
              break;
-        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator:
+        case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative:
              DRFWhileNotCreative = reset;
              break;
         default:
@@ -958,22 +954,22 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
     {
         if (target != null)
         {
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTargetAction, "DragonSeekTargetAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StopAction, "StopAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, "StartAnimationAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction, "WaitAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.DieEffectAction, "DieEffectAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeathAction, "NotifyDeathAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperienceAction, "AdjustExperienceAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.DestroyAction, "DestroyAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTargetAction, "TeleportToTargetAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, "AttackWizardAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRangeDecorator, "WhileTargetNotInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRangeDecorator, "WhileTargetInRangeDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator, "DurationDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAliveDecorator, "WhileAliveDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreativeDecorator, "WhileNotCreativeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.DragonSeekTarget, "DragonSeekTargetAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Stop, "StopAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, "StartAnimationAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Wait, "WaitAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir, "FlyRandomDirAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.DieEffect, "DieEffectAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.NotifyDeath, "NotifyDeathAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AdjustExperience, "AdjustExperienceAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Destroy, "DestroyAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.TeleportToTarget, "TeleportToTargetAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, "AttackWizardAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetNotInRange, "WhileTargetNotInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileTargetInRange, "WhileTargetInRangeDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration, "DurationDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileAlive, "WhileAliveDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotCreative, "WhileNotCreativeDecorator");
         }
     }
 
@@ -1083,9 +1079,9 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                 return BehaveResult.Running;
            // Any child failure fails the whole root and rewinds it. On the next tick the alive
            // branch runs again from the start.
-           case BehaveResult.Failed:
+           case BehaveResult.Failure:
                 Reset0(sender);
-                return BehaveResult.Failed;
+                return BehaveResult.Failure;
         }
         return BehaveResult.Running;
     }
@@ -1127,15 +1123,15 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     case BehaveResult.Success:
                         Reset1(sender);
                         return BehaveResult.Success;
-                    case BehaveResult.Failed:
+                    case BehaveResult.Failure:
                         Reset1(sender);
-                        return BehaveResult.Failed;
+                        return BehaveResult.Failure;
                 }
                 init1 = false;
                 return BehaveResult.Running;
-            // Decorator Failed is turned into Success on purpose. Returning Failed here would make
+            // Decorator Failure is turned into Success on purpose. Returning Failure here would make
             // Tick0 rewind instead of running the wrap-up tree.
-            case BehaveResult.Failed:
+            case BehaveResult.Failure:
                 Reset1(sender);
                 return BehaveResult.Success;
             // This covers Running or any other decorator result. When the child finishes here,
@@ -1146,7 +1142,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                 switch (comp2)
                 {
                     case BehaveResult.Success: Reset2(sender); break;
-                    case BehaveResult.Failed: Reset2(sender); break;
+                    case BehaveResult.Failure: Reset2(sender); break;
                 }
                 init1 = false;
                 return BehaveResult.Running;
@@ -1198,9 +1194,9 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     return BehaveResult.Success;
                 }
                 return BehaveResult.Running;
-           case BehaveResult.Failed:
+           case BehaveResult.Failure:
                 Reset2(sender);
-                return BehaveResult.Failed;
+                return BehaveResult.Failure;
         }
         return BehaveResult.Running;
     }
@@ -1216,7 +1212,7 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
 
     /// <summary>
     /// WhileNotCreative decorator (id 32) around tree ref4. It follows the same rules as Tick1:
-    /// decorator Failed becomes Success, so the sequence goes on to ref5 when the condition stops
+    /// decorator Failure becomes Success, so the sequence goes on to ref5 when the condition stops
     /// holding.
     /// </summary>
     BehaveResult Tick3(Tree sender)
@@ -1235,23 +1231,23 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     case BehaveResult.Success:
                         Reset3(sender);
                         return BehaveResult.Success;
-                    case BehaveResult.Failed:
+                    case BehaveResult.Failure:
                         Reset3(sender);
-                        return BehaveResult.Failed;
+                        return BehaveResult.Failure;
                 }
                 init3 = false;
                 return BehaveResult.Running;
-            case BehaveResult.Failed:
+            case BehaveResult.Failure:
                 Reset3(sender);
                 return BehaveResult.Success;
-            // A child that finishes while the decorator is not Success or Failed only resets ref4,
+            // A child that finishes while the decorator is not Success or Failure only resets ref4,
             // and ref4 starts over on the next tick.
             default:
                 BehaveResult comp2 = Tick4(sender);
                 switch (comp2)
                 {
                     case BehaveResult.Success: Reset4(sender); break;
-                    case BehaveResult.Failed: Reset4(sender); break;
+                    case BehaveResult.Failure: Reset4(sender); break;
                 }
                 init3 = false;
                 return BehaveResult.Running;
@@ -1287,10 +1283,10 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     Reset4(sender);
                     return BehaveResult.Success;
                 }
-            case BehaveResult.Failed:
+            case BehaveResult.Failure:
                 {
                     Reset4(sender);
-                    return BehaveResult.Failed;
+                    return BehaveResult.Failure;
                 }
         }
         return BehaveResult.Running;
@@ -1319,10 +1315,10 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     Reset5(sender);
                     return BehaveResult.Success;
                 }
-            case BehaveResult.Failed:
+            case BehaveResult.Failure:
                 {
                     Reset5(sender);
-                    return BehaveResult.Failed;
+                    return BehaveResult.Failure;
                 }
         }
         return BehaveResult.Running;
@@ -1352,10 +1348,10 @@ public class BTBehaviourLibraryDragonLordT15 : Tree
                     Reset6(sender);
                     return BehaveResult.Success;
                 }
-            case BehaveResult.Failed:
+            case BehaveResult.Failure:
                 {
                     Reset6(sender);
-                    return BehaveResult.Failed;
+                    return BehaveResult.Failure;
                 }
         }
         return BehaveResult.Running;

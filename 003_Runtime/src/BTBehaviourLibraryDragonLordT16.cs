@@ -170,24 +170,24 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 		activeFloatParameter = floatParameter;
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 				// An init forward that fails ends the action with Failure and skips the tick
 				// forward; without any forward, the agent's own Tick handles the action.
 				if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure) result = BehaveResult.Failure;
 				else if (ATFStop != null) result = ATFStop(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 				if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure) result = BehaveResult.Failure;
 				else if (ATFStartAnimation != null) result = ATFStartAnimation(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 				if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure) result = BehaveResult.Failure;
 				else if (ATFWait != null) result = ATFWait(sender);
 				else result = sender.ActiveAgent.Tick(sender);
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 				if (init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure) result = BehaveResult.Failure;
 				else if (ATFAttackWizard != null) result = ATFAttackWizard(sender);
 				else result = sender.ActiveAgent.Tick(sender);
@@ -215,19 +215,19 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 		activeFloatParameter = floatParameter;
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 				// A reset forward replaces the agent's generic Reset; activeID is cleared before
 				// the early return, but the string and float parameters stay set until the next
 				// call.
 				if (ARFStop != null) { ARFStop(sender); activeID = -1; return; }
 				else break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 				if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
 				else break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 				if (ARFWait != null) { ARFWait(sender); activeID = -1; return; }
 				else break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 				if (ARFAttackWizard != null) { ARFAttackWizard(sender); activeID = -1; return; }
 				else break;
                 }
@@ -244,16 +244,16 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 				AIFStop = init;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 				AIFStartAnimation = init;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 				AIFWait = init;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 				AIFAttackWizard = init;
 				break;
 			default:
@@ -265,16 +265,16 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 				ATFStop = tick;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 				ATFStartAnimation = tick;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 				ATFWait = tick;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 				ATFAttackWizard = tick;
 				break;
 			default:
@@ -287,16 +287,16 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		switch (id)
 		{
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 				ARFStop = reset;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 				ARFStartAnimation = reset;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 				ARFWait = reset;
 				break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 				ARFAttackWizard = reset;
 				break;
 			default:
@@ -311,10 +311,10 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
  	public override void ReflectForwards(object target)
 	{
 		if (target == null) return;
-		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StopAction, "StopAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, "StartAnimationAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction, "WaitAction");
-		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, "AttackWizardAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Stop, "StopAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, "StartAnimationAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Wait, "WaitAction");
+		base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, "AttackWizardAction");
 	}
 	/// <summary>
 	/// Clears only the forwards bound to this target, so handlers from other targets stay in place.
@@ -400,8 +400,8 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		rst1 = true;
 		SetActiveComponent(1);
-		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StopAction, init1, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.StopAction;
+		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.Stop, init1, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.Stop;
 		// init1 stays false only while the action is Running, so the init forward fires just on
 		// the first tick of each new run.
 		init1 = !(__result == BehaveResult.Running);
@@ -413,15 +413,15 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		if (!rst1) return;
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.Stop, sender, string.Empty, 0f);
 		rst1 = false;
 	}
 	private BehaveResult Tick2(Tree sender)
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, init2, sender, "Twist", 0f);
-		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction;
+		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, init2, sender, "Twist", 0f);
+		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.StartAnimation;
 		init2 = !(__result == BehaveResult.Running);
 		if (__result == BehaveResult.Success) { Reset2(sender); return BehaveResult.Success; }
 		if (__result == BehaveResult.Failure) { Reset2(sender); return BehaveResult.Failure; }
@@ -431,7 +431,7 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		if (!rst2) return;
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, sender, "Twist", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, sender, "Twist", 0f);
 		rst2 = false;
 	}
 	private BehaveResult Tick3(Tree sender)
@@ -439,8 +439,8 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 		rst3 = true;
 		SetActiveComponent(3);
 		// The string parameter names the spell for the attack handler.
-		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, init3, sender, "MagicBlast", 0f);
-		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction;
+		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, init3, sender, "MagicBlast", 0f);
+		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.AttackWizard;
 		init3 = !(__result == BehaveResult.Running);
 		if (__result == BehaveResult.Success) { Reset3(sender); return BehaveResult.Success; }
 		if (__result == BehaveResult.Failure) { Reset3(sender); return BehaveResult.Failure; }
@@ -450,7 +450,7 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 	{
 		if (!rst3) return;
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, sender, "MagicBlast", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, sender, "MagicBlast", 0f);
 		rst3 = false;
 	}
 	private BehaveResult Tick4(Tree sender)
@@ -459,8 +459,8 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 		SetActiveComponent(4);
 		// The float parameter 1 is the wait length passed to the wait handler, with a Frequency of
 		// 1.0.
-		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.WaitAction, init4, sender, string.Empty, 1f);
-		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.WaitAction;
+		BehaveResult __result = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.Wait, init4, sender, string.Empty, 1f);
+		sender.LastTickedAction = (int) BLBehaviourLibraryDragonLord.ActionType.Wait;
 		init4 = !(__result == BehaveResult.Running);
 		if (__result == BehaveResult.Success) { Reset4(sender); return BehaveResult.Success; }
 		if (__result == BehaveResult.Failure) { Reset4(sender); return BehaveResult.Failure; }
@@ -472,7 +472,7 @@ public class BTBehaviourLibraryDragonLordT16 : Tree
 		init4 = true;
 		// Reset passes the same parameters as the tick, so the handler can tell which step it is
 		// resetting.
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.WaitAction, sender, string.Empty, 1f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.Wait, sender, string.Empty, 1f);
 		rst4 = false;
 	}
 	#endregion

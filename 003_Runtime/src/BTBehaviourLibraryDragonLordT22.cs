@@ -381,7 +381,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch(id) {
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget:{
 				// The init callback runs only on the first tick. If it returns Failure, the tick
 				// callback is skipped and the node fails at once.
 				if(init && AIFEvadeTarget != null) {
@@ -399,7 +399,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:{
 				if(init && AIFJump != null) {
 					if(AIFJump(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -414,7 +414,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:{
 				if(init && AIFFly != null) {
 					if(AIFFly(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -429,7 +429,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Attack:{
 				if(init && AIFAttack != null) {
 					if(AIFAttack(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -444,7 +444,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:{
 				if(init && AIFAttackWizard != null) {
 					if(AIFAttackWizard(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -459,7 +459,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:{
 				if(init && AIFStartAnimation != null) {
 					if(AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -474,7 +474,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:{
 				if(init && AIFStop != null) {
 					if(AIFStop(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -489,7 +489,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:{
 				if(init && DIFDuration != null) {
 					if(DIFDuration(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -504,7 +504,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:{
 				if(init && DIFIfRandom != null) {
 					if(DIFIfRandom(sender) == Behave.Runtime.BehaveResult.Failure) {
 						st = Behave.Runtime.BehaveResult.Failure;
@@ -541,7 +541,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch(id) {
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget:{
 				// When a reset callback is bound it replaces the agent reset. The method then
 				// returns early, and the string and float parameters are not cleared on that path.
 				if(ARFEvadeTarget != null) {
@@ -551,7 +551,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:{
 				if(ARFJump != null) {
 					ARFJump(sender);
 					this.activeID = -1;
@@ -559,7 +559,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:{
 				if(ARFFly != null) {
 					ARFFly(sender);
 					this.activeID = -1;
@@ -567,7 +567,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Attack:{
 				if(ARFAttack != null) {
 					ARFAttack(sender);
 					this.activeID = -1;
@@ -575,7 +575,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:{
 				if(ARFAttackWizard != null) {
 					ARFAttackWizard(sender);
 					this.activeID = -1;
@@ -583,7 +583,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:{
 				if(ARFStartAnimation != null) {
 					ARFStartAnimation(sender);
 					this.activeID = -1;
@@ -591,7 +591,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:{
 				if(ARFStop != null) {
 					ARFStop(sender);
 					this.activeID = -1;
@@ -599,7 +599,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:{
 				if(DRFDuration != null) {
 					DRFDuration(sender);
 					this.activeID = -1;
@@ -607,7 +607,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 				}
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:{
 				if(DRFIfRandom != null) {
 					DRFIfRandom(sender);
 					this.activeID = -1;
@@ -626,39 +626,39 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 	//asigns a function delegate to a tree node, returns false if ID is invalid.
 	public override bool SetInitForward(int id, Behave.Runtime.TickForward init) {
 		switch(id) {
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget:{
 				AIFEvadeTarget = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:{
 				AIFJump = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:{
 				AIFFly = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Attack:{
 				AIFAttack = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:{
 				AIFAttackWizard = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:{
 				AIFStartAnimation = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:{
 				AIFStop = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:{
 				DIFDuration = init;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:{
 				DIFIfRandom = init;
 				break;
 			}
@@ -670,39 +670,39 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 	//asigns a function delegate to a tree node, returns false if ID is invalid.
 	public override bool SetTickForward(int id, Behave.Runtime.TickForward tick) {
 		switch(id) {
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget:{
 				ATFEvadeTarget = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:{
 				ATFJump = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:{
 				ATFFly = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Attack:{
 				ATFAttack = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:{
 				ATFAttackWizard = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:{
 				ATFStartAnimation = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:{
 				ATFStop = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:{
 				DTFDuration = tick;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:{
 				DTFIfRandom = tick;
 				break;
 			}
@@ -714,39 +714,39 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 	//asigns a reset-callback function delegate to a tree node, returns false if ID is invalid.
 	public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset) {
 		switch(id) {
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget:{
 				ARFEvadeTarget = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:{
 				ARFJump = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:{
 				ARFFly = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Attack:{
 				ARFAttack = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:{
 				ARFAttackWizard = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:{
 				ARFStartAnimation = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:{
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:{
 				ARFStop = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:{
 				DRFDuration = reset;
 				break;
 			}
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:{
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:{
 				DRFIfRandom = reset;
 				break;
 			}
@@ -761,15 +761,15 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 		// Binding is by name: each ID is matched to handlers on target named after the action or
 		// decorator. A null target binds nothing.
 		if(target != null) {
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.AttackAction, "AttackAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, "AttackWizardAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.StopAction, "StopAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTargetAction, "EvadeTargetAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction, "JumpAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction, "FlyAction");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator, "DurationDecorator");
-			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.Attack, "AttackAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, "AttackWizardAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.EvadeTarget, "EvadeTargetAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.Jump, "JumpAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.ActionType.Fly, "FlyAction");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration, "DurationDecorator");
+			base.ReflectForwards(target,  (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom, "IfRandomDecorator");
 		}		
 	}
 	//resets all function delegates from a custom object with callback functions
@@ -871,9 +871,8 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 		// The plan is chosen only on the first tick after a reset. While the chosen child reports
 		// Running, init1 stays false and later ticks keep the same idx1 instead of choosing again.
 		if(init1) {
-			// SelectTopPriority gets the weight array and returns an index cast to PriorityType.
-			// Declaration order sets that index, so index 0 is PriorityOutput2 and index 2 is
-			// PriorityOutput1. Reordering the enum members changes which plan each index picks.
+			// SelectTopPriority returns one of the ids given, which are this library's PriorityType
+			// values: 1 is PriorityOutput2, 2 PriorityOutput3, 0 PriorityOutput1 and 5 PriorityOutput4.
 			switch((BLBehaviourLibraryDragonLord.PriorityType)sender.ActiveAgent.SelectTopPriority(sender,new int[] {1,2,0,5,1,2,5,6,7,8,9,10,11,12,13})) {
 				//Functional calls
 				case BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput2:{
@@ -1219,7 +1218,7 @@ public class BTBehaviourLibraryDragonLordT22 : Behave.Runtime.Tree {
 		// 18 is the StopAction value in ActionType. init10 is true only on the first tick of this
 		// action, so the agent's init callback runs once per activation.
 		Behave.Runtime.BehaveResult rs = sender.TickAgent(18,init10,sender,string.Empty,0.0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.StopAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.Stop;
 		// init10 stays false only while the action reports Running. Any finished result arms the
 		// init callback again for the next activation.
 		init10 = (rs == Behave.Runtime.BehaveResult.Running ? false : true);

@@ -370,7 +370,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
         SetActiveComponent(1);
 
         // The string parameter is handed to the agent's handler through ActiveStringParameter.
-        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, init1, sender, @"attack_fly_2", 0.0f);
+        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, init1, sender, @"attack_fly_2", 0.0f);
         sender.LastTickedAction = 17;
         // The init flag stays false only while the action reports Running. The first tick after
         // any finish or reset passes init true, so the init forwarder runs again.
@@ -397,7 +397,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
             return;
 
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, sender, @"attack_fly_2", 0.0f);
+        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, sender, @"attack_fly_2", 0.0f);
         rst1 = false;
     }
 
@@ -407,7 +407,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
         rst2 = true;
         SetActiveComponent(2);
 
-        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, init2, sender, @"PhoenixFireballs", 0.0f);
+        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, init2, sender, @"PhoenixFireballs", 0.0f);
         sender.LastTickedAction = 4;
         init2 = (___res___ != BehaveResult.Running);
         if (___res___ == BehaveResult.Success)
@@ -430,7 +430,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
             return;
 
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, sender, @"PhoenixFireballs", 0.0f);
+        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, sender, @"PhoenixFireballs", 0.0f);
         rst2 = false;
     }
 
@@ -440,7 +440,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
         rst3 = true;
         SetActiveComponent(3);
 
-        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.StopAction, init3, sender, string.Empty, 0.0f);
+        BehaveResult ___res___ = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.Stop, init3, sender, string.Empty, 0.0f);
         sender.LastTickedAction = 18;
         init3 = (___res___ != BehaveResult.Running);
         if (___res___ == BehaveResult.Success)
@@ -463,7 +463,7 @@ public class BTBehaviourLibraryDragonLordT33 : Tree {
             return;
 
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.StopAction, sender, string.Empty, 0.0f);
+        sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.Stop, sender, string.Empty, 0.0f);
         rst3 = false;
     }
 

@@ -362,7 +362,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch(id){
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 			// The init forward runs only on the first tick of an activation. If it returns
 			// Running, the tick forward is skipped for that tick. Otherwise it falls through to
 			// the tick forward, or to the agent's generic Tick when no forward is bound.
@@ -378,7 +378,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 			if(init && AIFStartAnimation!=null && AIFStartAnimation(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -389,7 +389,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 			if(init && AIFWait!=null && AIFWait(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -400,7 +400,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath:
 			if(init && AIFEnableBreath!=null && AIFEnableBreath(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -411,7 +411,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir:
 			if(init && AIFWalkRandomDir!=null && AIFWalkRandomDir(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -422,7 +422,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
 			if(init && AIFFlyRandomDir!=null && AIFFlyRandomDir(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -433,7 +433,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal:
 			if(init && AIFFlyRandomDirHorisontal!=null && AIFFlyRandomDirHorisontal(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -444,7 +444,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying:
 			if(init && AIFStopFlying!=null && AIFStopFlying(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -455,7 +455,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard:
 			if(init && AIFAnimateWizard!=null && AIFAnimateWizard(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -466,7 +466,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 			if(init && AIFAttackWizard!=null && AIFAttackWizard(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -477,7 +477,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:
 			if(init && AIFJump!=null && AIFJump(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -488,7 +488,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:
 			if(init && AIFFly!=null && AIFFly(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -499,7 +499,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
 			if(init && DIFDuration!=null && DIFDuration(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -510,7 +510,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth:
 			if(init && DIFWhileNotHealth!=null && DIFWhileNotHealth(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -521,7 +521,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth:
 			if(init && DIFWhileHealth!=null && DIFWhileHealth(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -532,7 +532,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded:
 			if(init && DIFIfGrounded!=null && DIFIfGrounded(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -543,7 +543,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:
 			if(init && DIFIfRandom!=null && DIFIfRandom(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -554,7 +554,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying:
 			if(init && DIFIfNotFlying!=null && DIFIfNotFlying(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -565,7 +565,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				ret = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying:
 			if(init && DIFIfFlying!=null && DIFIfFlying(sender)==Behave.Runtime.BehaveResult.Running){
 				ret = Behave.Runtime.BehaveResult.Running;
 			}
@@ -599,7 +599,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		activeStringParameter = stringParameter;
 		activeFloatParameter = floatParameter;
 		switch(id){
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 			// A bound reset forward replaces the agent's generic Reset. The early return skips
 			// clearing the string and float parameters, and only activeID is restored.
 			if(ARFStop!=null){
@@ -608,126 +608,126 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 			if(ARFStartAnimation!=null){
 				ARFStartAnimation(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 			if(ARFWait!=null){
 				ARFWait(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath:
 			if(ARFEnableBreath!=null){
 				ARFEnableBreath(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir:
 			if(ARFWalkRandomDir!=null){
 				ARFWalkRandomDir(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
 			if(ARFFlyRandomDir!=null){
 				ARFFlyRandomDir(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal:
 			if(ARFFlyRandomDirHorisontal!=null){
 				ARFFlyRandomDirHorisontal(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying:
 			if(ARFStopFlying!=null){
 				ARFStopFlying(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard:
 			if(ARFAnimateWizard!=null){
 				ARFAnimateWizard(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 			if(ARFAttackWizard!=null){
 				ARFAttackWizard(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:
 			if(ARFJump!=null){
 				ARFJump(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:
 			if(ARFFly!=null){
 				ARFFly(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
 			if(DRFDuration!=null){
 				DRFDuration(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth:
 			if(DRFWhileNotHealth!=null){
 				DRFWhileNotHealth(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth:
 			if(DRFWhileHealth!=null){
 				DRFWhileHealth(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded:
 			if(DRFIfGrounded!=null){
 				DRFIfGrounded(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:
 			if(DRFIfRandom!=null){
 				DRFIfRandom(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying:
 			if(DRFIfNotFlying!=null){
 				DRFIfNotFlying(sender);
 				activeID = -1;
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying:
 			if(DRFIfFlying!=null){
 				DRFIfFlying(sender);
 				activeID = -1;
@@ -748,61 +748,61 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	/// </summary>
 	public override bool SetInitForward(int id, Behave.Runtime.TickForward init){
 		switch(id){
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 			AIFStop = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 			AIFWait = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath:
 			AIFEnableBreath = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir:
 			AIFWalkRandomDir = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
 			AIFFlyRandomDir = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal:
 			AIFFlyRandomDirHorisontal = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying:
 			AIFStopFlying = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard:
 			AIFAnimateWizard = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 			AIFAttackWizard = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:
 			AIFJump = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:
 			AIFFly = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
 			DIFDuration = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth:
 			DIFWhileNotHealth = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth:
 			DIFWhileHealth = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded:
 			DIFIfGrounded = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:
 			DIFIfRandom = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying:
 			DIFIfNotFlying = init;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying:
 			DIFIfFlying = init;
 			break;
 			default:
@@ -812,61 +812,61 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	}
 	public override bool SetTickForward(int id, Behave.Runtime.TickForward tick){
 		switch(id){
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 			ATFStop = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 			ATFWait = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath:
 			ATFEnableBreath = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir:
 			ATFWalkRandomDir = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
 			ATFFlyRandomDir = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal:
 			ATFFlyRandomDirHorisontal = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying:
 			ATFStopFlying = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard:
 			ATFAnimateWizard = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 			ATFAttackWizard = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:
 			ATFJump = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:
 			ATFFly = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
 			DTFDuration = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth:
 			DTFWhileNotHealth = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth:
 			DTFWhileHealth = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded:
 			DTFIfGrounded = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:
 			DTFIfRandom = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying:
 			DTFIfNotFlying = tick;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying:
 			DTFIfFlying = tick;
 			break;
 			default:
@@ -876,61 +876,61 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	}
 	public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset){
 		switch(id){
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Stop:
 			ARFStop = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Wait:
 			ARFWait = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath:
 			ARFEnableBreath = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir:
 			ARFWalkRandomDir = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir:
 			ARFFlyRandomDir = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal:
 			ARFFlyRandomDirHorisontal = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying:
 			ARFStopFlying = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard:
 			ARFAnimateWizard = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard:
 			ARFAttackWizard = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Jump:
 			ARFJump = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction:
+			case (int)BLBehaviourLibraryDragonLord.ActionType.Fly:
 			ARFFly = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration:
 			DRFDuration = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth:
 			DRFWhileNotHealth = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth:
 			DRFWhileHealth = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded:
 			DRFIfGrounded = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom:
 			DRFIfRandom = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying:
 			DRFIfNotFlying = reset;
 			break;
-			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator:
+			case (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying:
 			DRFIfFlying = reset;
 			break;
 			default:
@@ -944,25 +944,25 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	/// </summary>
 	public override void ReflectForwards(object target){
 		if(target!=null){
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StopAction, "StopAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.WaitAction, "WaitAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreathAction, "EnableBreathAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDirAction, "WalkRandomDirAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontalAction, "FlyRandomDirHorisontalAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StopFlyingAction, "StopFlyingAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizardAction, "AnimateWizardAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizardAction, "AttackWizardAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction, "JumpAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction, "FlyAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.DurationDecorator, "DurationDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealthDecorator, "WhileNotHealthDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealthDecorator, "WhileHealthDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGroundedDecorator, "IfGroundedDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator, "IfNotFlyingDecorator");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator, "IfFlyingDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Wait, "WaitAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.EnableBreath, "EnableBreathAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.WalkRandomDir, "WalkRandomDirAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDir, "FlyRandomDirAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.FlyRandomDirHorisontal, "FlyRandomDirHorisontalAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.StopFlying, "StopFlyingAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AnimateWizard, "AnimateWizardAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.AttackWizard, "AttackWizardAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Jump, "JumpAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.ActionType.Fly, "FlyAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.Duration, "DurationDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileNotHealth, "WhileNotHealthDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.WhileHealth, "WhileHealthDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfGrounded, "IfGroundedDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom, "IfRandomDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying, "IfNotFlyingDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying, "IfFlyingDecorator");
 		}
 	}
 	/// <summary>
@@ -1106,8 +1106,8 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		SetActiveComponent(1);
 		// The decorator gets init1 as its init flag: it is true on the first tick after a reset,
 		// and false while the guarded branch keeps returning Running.
-		Behave.Runtime.BehaveResult ret1 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator, init1, sender, string.Empty, 0.000000f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator;
+		Behave.Runtime.BehaveResult ret1 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying, init1, sender, string.Empty, 0.000000f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying;
 		switch(ret1){
 			case Behave.Runtime.BehaveResult.Success:
 			switch(Tick2(sender)){
@@ -1146,7 +1146,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		// init1 is re-armed before the decorator's reset, so the next tick after a reset is
 		// reported as an initial tick.
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlyingDecorator, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfNotFlying, sender, string.Empty, 0.000000f);
 		Reset2(sender);
 		rst1 = false;
 	}
@@ -1179,8 +1179,8 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender){
 		rst3 = true;
 		SetActiveComponent(3);
-		Behave.Runtime.BehaveResult ret3 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator, init3, sender, string.Empty, 0.000000f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator;
+		Behave.Runtime.BehaveResult ret3 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying, init3, sender, string.Empty, 0.000000f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying;
 		switch(ret3){
 			case Behave.Runtime.BehaveResult.Success:
 			switch(Tick4(sender)){
@@ -1213,7 +1213,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 			return;
 		}
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlyingDecorator, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfFlying, sender, string.Empty, 0.000000f);
 		Reset4(sender);
 		rst3 = false;
 	}
@@ -1244,8 +1244,8 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		SetActiveComponent(5);
 		// The 0.2 float parameter is handed to the random decorator. What it means depends on the
 		// game's decorator handler, which reads it through ActiveFloatParameter.
-		Behave.Runtime.BehaveResult ret5 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator, init5, sender, string.Empty, 0.200000f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator;
+		Behave.Runtime.BehaveResult ret5 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom, init5, sender, string.Empty, 0.200000f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom;
 		switch(ret5){
 			case Behave.Runtime.BehaveResult.Success:
 			switch(Tick6(sender)){
@@ -1280,7 +1280,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 		init5 = true;
 		// Reset passes the same 0.2 so that the reset handler sees the parameter it was ticked
 		// with.
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandomDecorator, sender, string.Empty, 0.200000f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.DecoratorType.IfRandom, sender, string.Empty, 0.200000f);
 		Reset6(sender);
 		rst5 = false;
 	}
@@ -1336,8 +1336,8 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick7(Behave.Runtime.Tree sender){
 		rst7 = true;
 		SetActiveComponent(7);
-		Behave.Runtime.BehaveResult ret7 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.JumpAction, init7, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.JumpAction;
+		Behave.Runtime.BehaveResult ret7 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.Jump, init7, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.Jump;
 		// The init flag stays false only while the action is Running. Any finished result re-arms
 		// it, so the next tick runs the init forward again.
 		init7 = !(ret7==Behave.Runtime.BehaveResult.Running);
@@ -1356,14 +1356,14 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 			return;
 		}
 		init7 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.JumpAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.Jump, sender, string.Empty, 0.000000f);
 		rst7 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick8(Behave.Runtime.Tree sender){
 		rst8 = true;
 		SetActiveComponent(8);
-		Behave.Runtime.BehaveResult ret8 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.FlyAction, init8, sender, string.Empty, 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.FlyAction;
+		Behave.Runtime.BehaveResult ret8 = sender.TickAgent((int)BLBehaviourLibraryDragonLord.ActionType.Fly, init8, sender, string.Empty, 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryDragonLord.ActionType.Fly;
 		// Same rule as Jump. Fly gets a fresh init after every completion.
 		init8 = !(ret8==Behave.Runtime.BehaveResult.Running);
 		if (ret8 == Behave.Runtime.BehaveResult.Success) {
@@ -1381,7 +1381,7 @@ public class BTBehaviourLibraryDragonLordT8 : Behave.Runtime.Tree {
 			return;
 		}
 		init8 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.FlyAction, sender, string.Empty, 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryDragonLord.ActionType.Fly, sender, string.Empty, 0.000000f);
 		rst8 = false;
 	}
 }

@@ -1,6 +1,6 @@
 namespace Behave.Runtime {
 	using System;
-	using BLBehaviourLibraryDragonLord = global::BehaviourLibraryDragonLord;
+	using BLBehaviourLibraryDragonLord = global::BLBehaviourLibraryDragonLord;
 	public class BTBehaviourLibraryDragonLordT20 : global::Behave.Runtime.Tree {
 		private int activeComponent = -1;
 		private int activeID = -1;
