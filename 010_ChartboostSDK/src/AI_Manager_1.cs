@@ -1,9 +1,6 @@
 using RAIN.BehaviorTrees;
 using RAIN.Core;
-using RAIN.Navigation;
 using UnityEngine;
-using com.blocksters.statistic;
-using Action = RAIN.BehaviorTrees.Action;
 
 /// <summary>
 /// Empty activation manager; init and pre-action do nothing.

@@ -1,4 +1,3 @@
-using Boxit;
 using UnityEngine;
 
 /// <summary>

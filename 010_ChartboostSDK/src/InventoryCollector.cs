@@ -2,12 +2,10 @@ using UnityEngine;
 using System.Collections.Generic;
 using Syravia.Games.Common;
 using Syravia.Terrain.chunk;
-using SimpleJSON;
 using System;
 using System.Linq;
 using Syravia.MathLib;
 using Syravia.Terrain.renderer;
-using Storage;
 
 /// <summary>
 /// Inventory collector enables logic for collecting items.

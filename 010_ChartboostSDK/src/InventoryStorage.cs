@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Syravia.Games.Common;
-using Storage;
 
 /// <summary>
 /// Player's inventory logic.

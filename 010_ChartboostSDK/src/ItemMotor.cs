@@ -1,6 +1,5 @@
 using UnityEngine;
 using Syravia.Terrain.chunk;
-using Storage;
 
 /// <summary>
 /// Animation and physics behavior for blocks or items.

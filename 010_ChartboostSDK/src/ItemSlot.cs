@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Storage;
 using Syravia.Games.Common;
 
 /// <summary>

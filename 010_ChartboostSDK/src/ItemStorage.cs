@@ -3,14 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using Syravia.Games.Common;
 using Syravia.Terrain.chunk;
-using SimpleJSON;
 using System;
 using System.Linq;
 using Syravia.Games.CharacterCreator;
 using Syravia.Games.Rpg.Behaviour;
-using bad副本.Core;
 using Syravia.Terrain.renderer;
-using Storage;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Boxit;
 
 /// <summary>
 /// Input field whose text is loaded from PlayerPrefs under playerPrefsField and written back on

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 
-using Boxit.Constants;
 using Blocksters.MathLib;
 using Blocksters.Performance;
 using com.quavarex.i18n;

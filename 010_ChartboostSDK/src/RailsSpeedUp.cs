@@ -4,7 +4,6 @@ using System.Xml.Schema;
 
 using UnityEngine;
 using com.quavarex;
-using com.mojang;
 
 using Blocksters.MathLib;
 using Blocksters.Logger;

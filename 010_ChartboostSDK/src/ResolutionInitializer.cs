@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Boxit;
 
 [RequireComponent(typeof(UIRadios))]
 public class ResolutionInitializer : MonoBehaviour

@@ -5,7 +5,6 @@ using System.Xml.Schema;
 
 using UnityEngine;
 using com.quavarex;
-using com.mojang;
 
 using Blocksters.MathLib;
 using Blocksters.Logger;

@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using UnityEngine;
 using com.quavarex;
 using com.quavarex.i18n;
-using com.mojang;
 
 using Blocksters.MathLib;
 using Blocksters.Logger;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
 using Blocksters;
-using Mivelor;
 
 public class WorldVehicles : MonoBehaviour
 {
