@@ -215,7 +215,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
         activeFloatParameter = floatParameter;
         switch(id)
         {
-            case (int)BLBehaviourLibraryWater.ActionType.StopAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Stop :
                 if(init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else
@@ -224,7 +224,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     else
                         result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WaitAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Wait :
                 if(init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else
@@ -233,7 +233,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     else
                         result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction :
+            case (int)BLBehaviourLibraryWater.ActionType.StartAnimation :
                 if(init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else
@@ -242,7 +242,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     else
                         result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction :
+            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir :
                 if(init && AIFWalkRandomDir != null && AIFWalkRandomDir(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else
@@ -251,7 +251,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     else
                         result = sender.ActiveAgent.Tick(sender);
                 break;
-            case (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator :
+            case (int)BLBehaviourLibraryWater.DecoratorType.Duration :
                 if(init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else
@@ -283,7 +283,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
         activeFloatParameter = floatParameter;
         switch(id)
         {
-            case (int)BLBehaviourLibraryWater.ActionType.StopAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Stop :
                 if(ARFStop != null)
                 {
                     ARFStop(sender);
@@ -291,7 +291,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WaitAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Wait :
                 if(ARFWait != null)
                 {
                     ARFWait(sender);
@@ -299,7 +299,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction :
+            case (int)BLBehaviourLibraryWater.ActionType.StartAnimation :
                 if(ARFStartAnimation != null)
                 {
                     ARFStartAnimation(sender);
@@ -307,7 +307,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction :
+            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir :
                 if(ARFWalkRandomDir != null)
                 {
                     ARFWalkRandomDir(sender);
@@ -315,7 +315,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator :
+            case (int)BLBehaviourLibraryWater.DecoratorType.Duration :
                 if(DRFDuration != null)
                 {
                     DRFDuration(sender);
@@ -339,19 +339,19 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         switch(id)
         {
-            case (int)BLBehaviourLibraryWater.ActionType.StopAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Stop :
                 AIFStop = init;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WaitAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Wait :
                 AIFWait = init;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction :
+            case (int)BLBehaviourLibraryWater.ActionType.StartAnimation :
                 AIFStartAnimation = init;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction :
+            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir :
                 AIFWalkRandomDir = init;
                 break;
-            case (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator :
+            case (int)BLBehaviourLibraryWater.DecoratorType.Duration :
                 DIFDuration = init;
                 break;
             default:
@@ -363,19 +363,19 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         switch(id)
         {
-            case (int)BLBehaviourLibraryWater.ActionType.StopAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Stop :
                 ATFStop = tick;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WaitAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Wait :
                 ATFWait = tick;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction :
+            case (int)BLBehaviourLibraryWater.ActionType.StartAnimation :
                 ATFStartAnimation = tick;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction :
+            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir :
                 ATFWalkRandomDir = tick;
                 break;
-            case (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator :
+            case (int)BLBehaviourLibraryWater.DecoratorType.Duration :
                 DTFDuration = tick;
                 break;
             default:
@@ -387,19 +387,19 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         switch(id)
         {
-            case (int)BLBehaviourLibraryWater.ActionType.StopAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Stop :
                 ARFStop = reset;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WaitAction :
+            case (int)BLBehaviourLibraryWater.ActionType.Wait :
                 ARFWait = reset;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction :
+            case (int)BLBehaviourLibraryWater.ActionType.StartAnimation :
                 ARFStartAnimation = reset;
                 break;
-            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction :
+            case (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir :
                 ARFWalkRandomDir = reset;
                 break;
-            case (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator :
+            case (int)BLBehaviourLibraryWater.DecoratorType.Duration :
                 DRFDuration = reset;
                 break;
             default:
@@ -415,11 +415,11 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(target == null)
             return;
-        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.StopAction, @"StopAction");
-        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.WaitAction, @"WaitAction");
-        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction, @"StartAnimationAction");
-        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction, @"WalkRandomDirAction");
-        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator, @"DurationDecorator");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.Stop, @"StopAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.Wait, @"WaitAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.StartAnimation, @"StartAnimationAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir, @"WalkRandomDirAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryWater.DecoratorType.Duration, @"DurationDecorator");
     }
     /// <summary>
     /// Clears only delegates that belong to target, leaving forwards bound to other objects in
@@ -559,8 +559,8 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimationAction, init2, sender, @"swim", 0.000000f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimation, init2, sender, @"swim", 0.000000f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.StartAnimation;
         // init2 stays true after Success or Failure, so the next run of this action initialises
         // again; it is false only while the action keeps running.
         init2 = result != BehaveResult.Running;
@@ -572,7 +572,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst2) return;
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimationAction, sender, @"swim", 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimation, sender, @"swim", 0.000000f);
         rst2 = false;
     }
     /// <summary>
@@ -584,8 +584,8 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator, init3, sender, string.Empty, 3.000000f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.DecoratorType.Duration, init3, sender, string.Empty, 3.000000f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryWater.DecoratorType.Duration;
         switch(result)
         {
             case BehaveResult.Success:
@@ -630,7 +630,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst3) return;
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.DecoratorType.DurationDecorator, sender, string.Empty, 3.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.DecoratorType.Duration, sender, string.Empty, 3.000000f);
         Reset4(sender);
         rst3 = false;
     }
@@ -640,8 +640,8 @@ public class BTBehaviourLibraryWaterT10 : Tree
         SetActiveComponent(4);
         // Float parameter 1 is passed to WalkRandomDirAction; the total duration comes from the
         // enclosing decorator, not from this value.
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction, init4, sender, string.Empty, 1.000000f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.WalkRandomDir, init4, sender, string.Empty, 1.000000f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.WalkRandomDir;
         init4 = result != BehaveResult.Running;
         if(result == BehaveResult.Success) { Reset4(sender); return BehaveResult.Success; }
         if(result == BehaveResult.Failure) { Reset4(sender); return BehaveResult.Failure; }
@@ -651,7 +651,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst4) return;
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.WalkRandomDirAction, sender, string.Empty, 1.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.WalkRandomDir, sender, string.Empty, 1.000000f);
         rst4 = false;
     }
     /// <summary>
@@ -702,8 +702,8 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         rst6 = true;
         SetActiveComponent(6);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.StopAction, init6, sender, string.Empty, 0.000000f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.StopAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.Stop, init6, sender, string.Empty, 0.000000f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.Stop;
         init6 = result != BehaveResult.Running;
         if(result == BehaveResult.Success) { Reset6(sender); return BehaveResult.Success; }
         if(result == BehaveResult.Failure) { Reset6(sender); return BehaveResult.Failure; }
@@ -713,15 +713,15 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst6) return;
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.StopAction, sender, string.Empty, 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.Stop, sender, string.Empty, 0.000000f);
         rst6 = false;
     }
     private BehaveResult Tick7(Tree sender)// Action
     {
         rst7 = true;
         SetActiveComponent(7);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimationAction, init7, sender, @"eat", 0.000000f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimation, init7, sender, @"eat", 0.000000f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.StartAnimation;
         init7 = result != BehaveResult.Running;
         if(result == BehaveResult.Success) { Reset7(sender); return BehaveResult.Success; }
         if(result == BehaveResult.Failure) { Reset7(sender); return BehaveResult.Failure; }
@@ -731,7 +731,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst7) return;
         init7 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimationAction, sender, @"eat", 0.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.StartAnimation, sender, @"eat", 0.000000f);
         rst7 = false;
     }
     private BehaveResult Tick8(Tree sender)// Action
@@ -739,8 +739,8 @@ public class BTBehaviourLibraryWaterT10 : Tree
         rst8 = true;
         SetActiveComponent(8);
         // Float parameter 2 is passed to WaitAction, which gives the two-second wait.
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.WaitAction, init8, sender, string.Empty, 2.000000f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.WaitAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryWater.ActionType.Wait, init8, sender, string.Empty, 2.000000f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryWater.ActionType.Wait;
         init8 = result != BehaveResult.Running;
         if(result == BehaveResult.Success) { Reset8(sender); return BehaveResult.Success; }
         if(result == BehaveResult.Failure) { Reset8(sender); return BehaveResult.Failure; }
@@ -750,7 +750,7 @@ public class BTBehaviourLibraryWaterT10 : Tree
     {
         if(!rst8) return;
         init8 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.WaitAction, sender, string.Empty, 2.000000f);
+        sender.ResetAgent((int)BLBehaviourLibraryWater.ActionType.Wait, sender, string.Empty, 2.000000f);
         rst8 = false;
     }
     #endregion BehaviourTree

@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Runtime.SMT;
 
 	/// <summary>
 	/// Behaviour tree "WATER/SharkEvade": a two-step sequence that first ticks StartAnimation with

@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Runtime.SMT;
 
 	/// <summary>
 	/// Behaviour tree "WATER/SharkWander": a sequence of StartAnimation with "Medium Swim", then a
