@@ -206,27 +206,27 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         switch (id2)
         {
-            case (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StopFlying:
             {
                 AIFStopFlying = init;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimation:
             {
                 AIFStartAnimation = init;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir:
             {
                 AIFFlyRandomDir = init;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.Duration:
             {
                 DIFDuration = init;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded:
             {
                 DIFIfGrounded = init;
                 break;
@@ -255,27 +255,27 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         switch (id2)
         {
-            case (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StopFlying:
             {
                 ATFStopFlying = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimation:
             {
                 ATFStartAnimation = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir:
             {
                 ATFFlyRandomDir = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.Duration:
             {
                 DTFDuration = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded:
             {
                 DTFIfGrounded = tick;
                 break;
@@ -305,27 +305,27 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         switch (id2)
         {
-            case (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StopFlying:
             {
                 ARFStopFlying = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimation:
             {
                 ARFStartAnimation = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir:
             {
                 ARFFlyRandomDir = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.Duration:
             {
                 DRFDuration = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded:
             {
                 DRFIfGrounded = reset;
                 break;
@@ -361,7 +361,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         switch (id2)
         {
-            case (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StopFlying:
             {
                 // Init runs only when the node's init flag is true. An init Failure ends the node
                 // without calling its tick handler. If the init handler is missing, the node goes
@@ -383,7 +383,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimation:
             {
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                 {
@@ -400,7 +400,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir:
             {
                 if (init && AIFFlyRandomDir != null && AIFFlyRandomDir(sender) == BehaveResult.Failure)
                 {
@@ -417,7 +417,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.Duration:
             {
                 if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure)
                 {
@@ -434,7 +434,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded:
             {
                 if (init && DIFIfGrounded != null && DIFIfGrounded(sender) == BehaveResult.Failure)
                 {
@@ -488,7 +488,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         switch (id2)
         {
-            case (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StopFlying:
             {
                 if (ARFStopFlying != null)
                 {
@@ -498,7 +498,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.StartAnimation:
             {
                 if (ARFStartAnimation != null)
                 {
@@ -508,7 +508,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir:
             {
                 if (ARFFlyRandomDir != null)
                 {
@@ -518,7 +518,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.Duration:
             {
                 if (DRFDuration != null)
                 {
@@ -528,7 +528,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator:
+            case (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded:
             {
                 if (DRFIfGrounded != null)
                 {
@@ -562,11 +562,11 @@ public class BTBehaviourLibraryByrdsT4 : Tree
     {
         if (target != null)
         {
-            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction, "StopFlyingAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction, "StartAnimationAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-            ReflectForwards(target, (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator, "DurationDecorator");
-            ReflectForwards(target, (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator, "IfGroundedDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.StopFlying, "StopFlyingAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.StartAnimation, "StartAnimationAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir, "FlyRandomDirAction");
+            ReflectForwards(target, (int)BLBehaviourLibraryByrds.DecoratorType.Duration, "DurationDecorator");
+            ReflectForwards(target, (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded, "IfGroundedDecorator");
         }
     }
 
@@ -720,8 +720,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         rst2 = true;
         SetActiveComponent(2);
                             
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction, init2, sender, "WLObjEagle_Flyding", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimation, init2, sender, "WLObjEagle_Flyding", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StartAnimation;
         // init2 stays false while the action runs, so the agent's init handler fires only on the
         // first tick of each run.
         init2 = (r != BehaveResult.Running);
@@ -751,7 +751,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         init2 = true;
         // The reset carries the same string parameter as the tick, so a shared
         // StartAnimationAction reset handler can tell the flapping node from the gliding one.
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction, sender, "WLObjEagle_Flyding", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimation, sender, "WLObjEagle_Flyding", 0f);
 
         rst2 = false;
     }
@@ -761,8 +761,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         rst3 = true;
         SetActiveComponent(3);
                             
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction, init3, sender, "WLObjEagle_Gliding", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimation, init3, sender, "WLObjEagle_Gliding", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StartAnimation;
         init3 = (r != BehaveResult.Running);
                           
         if (r == BehaveResult.Success)
@@ -789,7 +789,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         init3 = true;
         // Same handler as Reset2, told apart only by the animation string parameter.
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimationAction, sender, "WLObjEagle_Gliding", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StartAnimation, sender, "WLObjEagle_Gliding", 0f);
 
         rst3 = false;
     }
@@ -801,8 +801,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         // The 2f float parameter is handed to the Duration handler as-is; this code gives it no
         // units.
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator, init4, sender, string.Empty, 2f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.DecoratorType.Duration, init4, sender, string.Empty, 2f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryByrds.DecoratorType.Duration;
         
         // Decorator pattern: Success or Running from the decorator ticks the child. Decorator
         // Failure skips the child and still counts as Success, so the root sequence moves on.
@@ -862,7 +862,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         init4 = true;
         // The decorator's own reset handler runs before its child's, so the child (Reset5) is
         // reset afterward.
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.DecoratorType.DurationDecorator, sender, string.Empty, 2f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.DecoratorType.Duration, sender, string.Empty, 2f);
         Reset5(sender);
         rst4 = false;
     }
@@ -873,8 +873,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         SetActiveComponent(5);
                             
         // FlyRandomDirAction gets the same 2f float parameter as its Duration decorator.
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction, init5, sender, string.Empty, 2f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir, init5, sender, string.Empty, 2f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir;
         init5 = (r != BehaveResult.Running);
                           
         if (r == BehaveResult.Success)
@@ -900,7 +900,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         }
         
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.FlyRandomDirAction, sender, string.Empty, 2f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.FlyRandomDir, sender, string.Empty, 2f);
 
         rst5 = false;
     }
@@ -912,8 +912,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         
         // Grounded check: if the handler reports Failure, StopFlying is skipped and the step still
         // counts as Success.
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator, init6, sender, string.Empty, 0f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded, init6, sender, string.Empty, 0f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded;
         
         switch (r)
         {
@@ -966,7 +966,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         }
         
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.DecoratorType.IfGroundedDecorator, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.DecoratorType.IfGrounded, sender, string.Empty, 0f);
         Reset7(sender);
         rst6 = false;
     }
@@ -976,8 +976,8 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         rst7 = true;
         SetActiveComponent(7);
                             
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction, init7, sender, string.Empty, 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryByrds.ActionType.StopFlying, init7, sender, string.Empty, 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryByrds.ActionType.StopFlying;
         init7 = (r != BehaveResult.Running);
                           
         if (r == BehaveResult.Success)
@@ -1003,7 +1003,7 @@ public class BTBehaviourLibraryByrdsT4 : Tree
         }
         
         init7 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StopFlyingAction, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryByrds.ActionType.StopFlying, sender, string.Empty, 0f);
 
         rst7 = false;
     }    

@@ -1,6 +1,4 @@
 using Behave.Runtime;
-using Behave.Runtime.Core;
-using BLBehaviourLibraryByrds = Behave.Runtime.Plugin.Libraries.BehaviourLibraryByrds;
 
 public class BTBehaviourLibraryByrdsT5 : Tree
 {
