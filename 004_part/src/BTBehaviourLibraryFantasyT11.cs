@@ -1,5 +1,7 @@
 using Behave.Runtime;
-using BLBehaviourLibraryFantasy;
+using ActionType = BLBehaviourLibraryFantasy.ActionType;
+using DecoratorType = BLBehaviourLibraryFantasy.DecoratorType;
+using ContextType = BLBehaviourLibraryFantasy.ContextType;
 public class BTBehaviourLibraryFantasyT11 : Tree
 {
 protected int activeComponent = -1;

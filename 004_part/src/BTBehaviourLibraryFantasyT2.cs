@@ -1042,8 +1042,8 @@ public class BTBehaviourLibraryFantasyT2 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction, init2, sender, "run4leg", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimation, init2, sender, "run4leg", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation;
         // init2 stays false only while the action keeps running. Success or Failure makes the next
         // call start over with init.
         init2 = !(result == BehaveResult.Running);
@@ -1078,7 +1078,7 @@ public class BTBehaviourLibraryFantasyT2 : Tree
         }
 
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction, sender, "run4leg", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimation, sender, "run4leg", 0f);
         rst2 = false;
     }
 
@@ -1090,8 +1090,8 @@ public class BTBehaviourLibraryFantasyT2 : Tree
     {
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction, init3, sender, "run2leg", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimation, init3, sender, "run2leg", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation;
         init3 = !(result == BehaveResult.Running);
         if (result == BehaveResult.Success)
         {
@@ -1120,7 +1120,7 @@ public class BTBehaviourLibraryFantasyT2 : Tree
         }
 
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction, sender, "run2leg", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimation, sender, "run2leg", 0f);
         rst3 = false;
     }
 
@@ -1132,8 +1132,8 @@ public class BTBehaviourLibraryFantasyT2 : Tree
     {
         rst4 = true;
         SetActiveComponent(4);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.SeekTargetAction, init4, sender, string.Empty, 2f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.SeekTargetAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryFantasy.ActionType.SeekTarget, init4, sender, string.Empty, 2f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.SeekTarget;
         init4 = !(result == BehaveResult.Running);
         if (result == BehaveResult.Success)
         {
@@ -1162,7 +1162,7 @@ public class BTBehaviourLibraryFantasyT2 : Tree
         }
 
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.SeekTargetAction, sender, string.Empty, 2f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.SeekTarget, sender, string.Empty, 2f);
         rst4 = false;
     }
 

@@ -186,7 +186,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
         activeFloatParameter      = floatParameter;
         switch (id)
         {
-            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation:
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -196,7 +196,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                         result = sender.ActiveAgent.Tick(sender);
                 }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.StopAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Stop:
                 if (init && AIFStop != null && AIFStop(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -206,7 +206,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                         result = sender.ActiveAgent.Tick(sender);
                 }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.WaitAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Wait:
                 if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -216,7 +216,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                         result = sender.ActiveAgent.Tick(sender);
                 }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Attack:
                 if (init && AIFAttack != null && AIFAttack(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -226,7 +226,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                         result = sender.ActiveAgent.Tick(sender);
                 }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget:
                 if (init && AIFLookAtTarget != null && AIFLookAtTarget(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -236,7 +236,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                         result = sender.ActiveAgent.Tick(sender);
                 }
             break;
-            case (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryFantasy.DecoratorType.Duration:
                 if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else {
@@ -273,22 +273,22 @@ public class BTBehaviourLibraryFantasyT20 : Tree
         activeFloatParameter    = floatParameter;
         switch (id)
         {
-            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation:
                 if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.StopAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Stop:
                 if (ARFStop != null) { ARFStop(sender); activeID = -1; return; }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.WaitAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Wait:
                 if (ARFWait != null) { ARFWait(sender); activeID = -1; return; }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.Attack:
                 if (ARFAttack != null) { ARFAttack(sender); activeID = -1; return; }
             break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction:
+            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget:
                 if (ARFLookAtTarget != null) { ARFLookAtTarget(sender); activeID = -1; return; }
             break;
-            case (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryFantasy.DecoratorType.Duration:
                 if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; }
             break;
         }
@@ -305,12 +305,12 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.StopAction: AIFStop = init; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.WaitAction: AIFWait = init; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.AttackAction: AIFAttack = init; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction: AIFLookAtTarget = init; break;
-            case (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator: DIFDuration = init; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Stop: AIFStop = init; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Wait: AIFWait = init; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Attack: AIFAttack = init; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget: AIFLookAtTarget = init; break;
+            case (int)BLBehaviourLibraryFantasy.DecoratorType.Duration: DIFDuration = init; break;
             default: return false;
         }
         return true;
@@ -320,12 +320,12 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.StopAction: ATFStop = tick; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.WaitAction: ATFWait = tick; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.AttackAction: ATFAttack = tick; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction: ATFLookAtTarget = tick; break;
-            case (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator: DTFDuration = tick; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Stop: ATFStop = tick; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Wait: ATFWait = tick; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Attack: ATFAttack = tick; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget: ATFLookAtTarget = tick; break;
+            case (int)BLBehaviourLibraryFantasy.DecoratorType.Duration: DTFDuration = tick; break;
             default: return false;
         }
         return true;
@@ -335,12 +335,12 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.StopAction: ARFStop = reset; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.WaitAction: ARFWait = reset; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.AttackAction: ARFAttack = reset; break;
-            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction: ARFLookAtTarget = reset; break;
-            case (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator: DRFDuration = reset; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Stop: ARFStop = reset; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Wait: ARFWait = reset; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.Attack: ARFAttack = reset; break;
+            case (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget: ARFLookAtTarget = reset; break;
+            case (int)BLBehaviourLibraryFantasy.DecoratorType.Duration: DRFDuration = reset; break;
             default: return false;
         }
         return true;
@@ -355,22 +355,22 @@ public class BTBehaviourLibraryFantasyT20 : Tree
         if (target != null)
         {
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.ActionType.StopAction,
+                (int)BLBehaviourLibraryFantasy.ActionType.Stop,
                 "StopAction");
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction,
+                (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation,
                 "StartAnimationAction");
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.ActionType.WaitAction,
+                (int)BLBehaviourLibraryFantasy.ActionType.Wait,
                 "WaitAction");
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.ActionType.AttackAction,
+                (int)BLBehaviourLibraryFantasy.ActionType.Attack,
                 "AttackAction");
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction,
+                (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget,
                 "LookAtTargetAction");
             ReflectForwards(target,
-                (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator,
+                (int)BLBehaviourLibraryFantasy.DecoratorType.Duration,
                 "DurationDecorator");
         }
     }
@@ -518,13 +518,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst1 = true;
         SetActiveComponent(1);
         BehaveResult result1 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.ActionType.StopAction,
+            (int)BLBehaviourLibraryFantasy.ActionType.Stop,
             init1,
             sender,
             string.Empty,
             0
             );
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StopAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.Stop;
         // Parses as (result1 == Running) == false: init stays true after a completed tick, so the
         // next activation calls the init handler again, and goes false while the action is
         // running.
@@ -542,7 +542,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst1) return;
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StopAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.Stop, sender, string.Empty, 0);
         
                 rst1 = false;
     }
@@ -556,13 +556,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst2 = true;
         SetActiveComponent(2);
         BehaveResult result2 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator,
+            (int)BLBehaviourLibraryFantasy.DecoratorType.Duration,
             init2,
             sender,
             string.Empty,
             0.20f
             );
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator;
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryFantasy.DecoratorType.Duration;
         switch (result2)
         {
             case BehaveResult.Success: switch (Tick3(sender)) {
@@ -593,7 +593,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst2) return;
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator, sender, string.Empty, 0.20f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.DecoratorType.Duration, sender, string.Empty, 0.20f);
         Reset3(sender);
         
                 rst2 = false;
@@ -603,13 +603,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst3 = true;
         SetActiveComponent(3);
         BehaveResult result3 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction,
+            (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget,
             init3,
             sender,
             string.Empty,
             0
             );
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget;
         init3 = result3 == BehaveResult.Running == false;
         if (result3 == BehaveResult.Success) {
             Reset3(sender);
@@ -624,7 +624,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst3) return;
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.LookAtTargetAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.LookAtTarget, sender, string.Empty, 0);
         
                 rst3 = false;
     }
@@ -637,13 +637,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst4 = true;
         SetActiveComponent(4);
         BehaveResult result4 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction,
+            (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation,
             init4,
             sender,
             "Attack_1",
             0
             );
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.StartAnimation;
         init4 = result4 == BehaveResult.Running == false;
         if (result4 == BehaveResult.Success) {
             Reset4(sender);
@@ -658,7 +658,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst4) return;
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimationAction, sender, "Attack_1", 0);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.StartAnimation, sender, "Attack_1", 0);
         
                 rst4 = false;
     }
@@ -667,13 +667,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst5 = true;
         SetActiveComponent(5);
         BehaveResult result5 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.ActionType.AttackAction,
+            (int)BLBehaviourLibraryFantasy.ActionType.Attack,
             init5,
             sender,
             "0",
             0
             );
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.AttackAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.Attack;
         init5 = result5 == BehaveResult.Running == false;
         if (result5 == BehaveResult.Success) {
             Reset5(sender);
@@ -688,7 +688,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst5) return;
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.AttackAction, sender, "0", 0);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.Attack, sender, "0", 0);
         
                 rst5 = false;
     }
@@ -700,13 +700,13 @@ public class BTBehaviourLibraryFantasyT20 : Tree
                 rst6 = true;
         SetActiveComponent(6);
         BehaveResult result6 = sender.TickAgent(
-            (int)BLBehaviourLibraryFantasy.ActionType.WaitAction,
+            (int)BLBehaviourLibraryFantasy.ActionType.Wait,
             init6,
             sender,
             string.Empty,
             0.50f
             );
-        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.WaitAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryFantasy.ActionType.Wait;
         init6 = result6 == BehaveResult.Running == false;
         if (result6 == BehaveResult.Success) {
             Reset6(sender);
@@ -721,7 +721,7 @@ public class BTBehaviourLibraryFantasyT20 : Tree
     {
         if (!rst6) return;
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.WaitAction, sender, string.Empty, 0.50f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.ActionType.Wait, sender, string.Empty, 0.50f);
         
                 rst6 = false;
     }

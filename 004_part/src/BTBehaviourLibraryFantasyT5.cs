@@ -772,8 +772,8 @@ public class BTBehaviourLibraryFantasyT5 : Tree {
         SetActiveComponent(15);
         // State machine for decorator "Action DurationDecorator"
 
-        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator, init15, sender, string.Empty, 1.5f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator;
+        BehaveResult r = sender.TickAgent((int)BLBehaviourLibraryFantasy.DecoratorType.Duration, init15, sender, string.Empty, 1.5f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryFantasy.DecoratorType.Duration;
         switch (r) {
         case BehaveResult.Success:
             // DecoratorPipe
@@ -798,7 +798,7 @@ public class BTBehaviourLibraryFantasyT5 : Tree {
     void Reset15(Tree sender) {
         if (!rst15) return;
         init15 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryFantasy.DecoratorType.DurationDecorator, sender, string.Empty, 1.5f);
+        sender.ResetAgent((int)BLBehaviourLibraryFantasy.DecoratorType.Duration, sender, string.Empty, 1.5f);
         Reset16(sender);
         rst15 = false;
     }
