@@ -5,7 +5,6 @@
 using System;
 
 using Behave.Runtime;
-using Behave.Assets;
 
 public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 {
@@ -373,7 +372,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Stop:
 			if(init && AIFStop != null && AIFStop(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -387,7 +386,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 			if(init && AIFStartAnimation != null && AIFStartAnimation(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -401,7 +400,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Wait:
 			if(init && AIFWait != null && AIFWait(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -415,7 +414,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
 			if(init && AIFLookAtTarget != null && AIFLookAtTarget(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -429,7 +428,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction:
+			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket:
 			if(init && AIFAttackMechRocket != null && AIFAttackMechRocket(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -443,7 +442,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				result = sender.ActiveAgent.Tick(sender);
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
 			if(init && DIFDuration != null && DIFDuration(sender)==BehaveResult.Failure)
 			{
 				result = BehaveResult.Failure;
@@ -484,7 +483,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Stop:
 			if(ARFStop != null)
 			{
 				ARFStop(sender);
@@ -492,7 +491,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 			if(ARFStartAnimation != null)
 			{
 				ARFStartAnimation(sender);
@@ -500,7 +499,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Wait:
 			if(ARFWait != null)
 			{
 				ARFWait(sender);
@@ -508,7 +507,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
 			if(ARFLookAtTarget != null)
 			{
 				ARFLookAtTarget(sender);
@@ -516,7 +515,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction:
+			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket:
 			if(ARFAttackMechRocket != null)
 			{
 				ARFAttackMechRocket(sender);
@@ -524,7 +523,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 				return;
 			}
 			break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
 			if(DRFDuration != null)
 			{
 				DRFDuration(sender);
@@ -549,22 +548,22 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Stop:
 			AIFStop = init;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 			AIFStartAnimation = init;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Wait:
 			AIFWait = init;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
 			AIFLookAtTarget = init;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction:
+			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket:
 			AIFAttackMechRocket = init;
 			break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
 			DIFDuration = init;
 			break;
 			default:
@@ -577,22 +576,22 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Stop:
 			ATFStop = tick;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 			ATFStartAnimation = tick;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Wait:
 			ATFWait = tick;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
 			ATFLookAtTarget = tick;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction:
+			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket:
 			ATFAttackMechRocket = tick;
 			break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
 			DTFDuration = tick;
 			break;
 			default:
@@ -605,22 +604,22 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Stop:
 			ARFStop = reset;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 			ARFStartAnimation = reset;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.WaitAction:
+			case (int)BLBehaviourLibraryPets.ActionType.Wait:
 			ARFWait = reset;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.LookAtTarget:
 			ARFLookAtTarget = reset;
 			break;
-			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction:
+			case (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket:
 			ARFAttackMechRocket = reset;
 			break;
-			case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+			case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
 			DRFDuration = reset;
 			break;
 			default:
@@ -637,12 +636,12 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		if (target != null)
 		{
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopAction, "StopAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.WaitAction, "WaitAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction, "LookAtTargetAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction, "AttackMechRocketAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, "DurationDecorator");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Wait, "WaitAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.LookAtTarget, "LookAtTargetAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket, "AttackMechRocketAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.Duration, "DurationDecorator");
 		}
 	}
 
@@ -755,8 +754,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		rst1 = true;
 		SetActiveComponent(1);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction, init1, sender, string.Empty , 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackMechRocket, init1, sender, string.Empty , 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackMechRocket;
 		// The init flag stays false only while the action is Running. Any finished result re-arms
 		// it, so the init handler runs on the next fresh start. The same pattern is used in Tick3
 		// to Tick6.
@@ -785,7 +784,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackMechRocketAction, sender, string.Empty , 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackMechRocket, sender, string.Empty , 0.000000f);
 		rst1 = false;
 	}
 
@@ -797,8 +796,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, init2, sender, string.Empty , 0.200000f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, init2, sender, string.Empty , 0.200000f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.Duration;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -844,7 +843,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, sender, string.Empty , 0.200000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, sender, string.Empty , 0.200000f);
 		// Resetting the decorator also resets its look-at child, because the child runs only under
 		// the decorator.
 		Reset3(sender);
@@ -855,8 +854,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		rst3 = true;
 		SetActiveComponent(3);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction, init3, sender, string.Empty , 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.LookAtTarget, init3, sender, string.Empty , 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.LookAtTarget;
 		init3 = result!=BehaveResult.Running;
 		if(result==BehaveResult.Success)
 		{
@@ -878,7 +877,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.LookAtTargetAction, sender, string.Empty , 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.LookAtTarget, sender, string.Empty , 0.000000f);
 		rst3 = false;
 	}
 
@@ -887,8 +886,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 		rst4 = true;
 		SetActiveComponent(4);
 		// The wait step's float parameter is 1.0, matching the one-second wait after the attack.
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init4, sender, string.Empty , 1.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init4, sender, string.Empty , 1.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 		init4 = result!=BehaveResult.Running;
 		if(result==BehaveResult.Success)
 		{
@@ -910,7 +909,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty , 1.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty , 1.000000f);
 		rst4 = false;
 	}
 
@@ -918,8 +917,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 	{
 		rst5 = true;
 		SetActiveComponent(5);
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init5, sender, string.Empty , 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init5, sender, string.Empty , 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 		init5 = result!=BehaveResult.Running;
 		if(result==BehaveResult.Success)
 		{
@@ -941,7 +940,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init5 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty , 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty , 0.000000f);
 		rst5 = false;
 	}
 
@@ -950,8 +949,8 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 		rst6 = true;
 		SetActiveComponent(6);
 		// The animation step passes "Idle" as its string parameter on both tick and reset.
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init6, sender, "Idle" , 0.000000f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init6, sender, "Idle" , 0.000000f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 		init6 = result!=BehaveResult.Running;
 		if(result==BehaveResult.Success)
 		{
@@ -973,7 +972,7 @@ public class BTBehaviourLibraryPetsT100:Behave.Runtime.Tree
 			return;
 		}
 		init6 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Idle" , 0.000000f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Idle" , 0.000000f);
 		rst6 = false;
 	}
 #endregion

@@ -606,7 +606,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
         // active agent.
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 if(init && AIFStop != null)
                 { 
                     if(AIFStop(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -623,7 +623,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if(init && AIFStartAnimation != null)
                 { 
                     if(AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -640,7 +640,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 if(init && AIFEvadeTarget != null)
                 { 
                     if(AIFEvadeTarget(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -657,7 +657,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 if(init && AIFFlyRandomDir != null)
                 { 
                     if(AIFFlyRandomDir(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -674,7 +674,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 if(init && AIFFlyRandomDirHorisontal != null)
                 { 
                     if(AIFFlyRandomDirHorisontal(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -691,7 +691,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard:
                 if(init && AIFAttackWizard != null)
                 { 
                     if(AIFAttackWizard(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -708,7 +708,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
                 if(init && AIFAttack != null)
                 { 
                     if(AIFAttack(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -725,7 +725,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 if(init && DIFDuration != null)
                 { 
                     if(DIFDuration(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -742,7 +742,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     res = sender.ActiveAgent.Tick(sender);
                 } 
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 if(init && DIFIfRandom != null)
                 { 
                     if(DIFIfRandom(sender) == Behave.Runtime.BehaveResult.Failure)
@@ -788,7 +788,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
 
     switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 if(ARFStop != null)
                 { 
                     ARFStop(sender);
@@ -800,7 +800,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if(ARFStartAnimation != null)
                 { 
                     ARFStartAnimation(sender);
@@ -809,7 +809,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 if(ARFEvadeTarget != null)
                 { 
                     ARFEvadeTarget(sender);
@@ -818,7 +818,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 if(ARFFlyRandomDir != null)
                 { 
                     ARFFlyRandomDir(sender);
@@ -827,7 +827,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 if(ARFFlyRandomDirHorisontal != null)
                 { 
                     ARFFlyRandomDirHorisontal(sender);
@@ -836,7 +836,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard:
                 if(ARFAttackWizard != null)
                 { 
                     ARFAttackWizard(sender);
@@ -845,7 +845,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
                 if(ARFAttack != null)
                 { 
                     ARFAttack(sender);
@@ -854,7 +854,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 if(DRFDuration != null)
                 { 
                     DRFDuration(sender);
@@ -863,7 +863,7 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 if(DRFIfRandom != null)
                 { 
                     DRFIfRandom(sender);
@@ -893,31 +893,31 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
         // was not stored. The tick and reset setters below follow the same rule.
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 AIFStop = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 AIFStartAnimation = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 AIFEvadeTarget = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 AIFFlyRandomDir = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 AIFFlyRandomDirHorisontal = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard:
                 AIFAttackWizard = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
                 AIFAttack = init;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 DIFDuration = init;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 DIFIfRandom = init;
                 break;
             default:
@@ -936,31 +936,31 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 ATFStop = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ATFStartAnimation = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 ATFEvadeTarget = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 ATFFlyRandomDir = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 ATFFlyRandomDirHorisontal = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard:
                 ATFAttackWizard = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
                 ATFAttack = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 DTFDuration = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 DTFIfRandom = tick;
                 break;
             default:
@@ -979,31 +979,31 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
                 ARFStop = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ARFStartAnimation = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
                 ARFEvadeTarget = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir:
                 ARFFlyRandomDir = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction:
+            case (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal:
                 ARFFlyRandomDirHorisontal = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction:
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard:
                 ARFAttackWizard = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
                 ARFAttack = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
                 DRFDuration = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
                 DRFIfRandom = reset;
                 break;
             default:
@@ -1023,15 +1023,15 @@ public class BTBehaviourLibraryPetsT104 : Behave.Runtime.Tree
         // null target leaves every forward as it is.
         if (target != null)
         {
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopAction, "StopAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, "EvadeTargetAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction, "FlyRandomDirAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontalAction, "FlyRandomDirHorisontalAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction, "AttackWizardAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackAction, "AttackAction");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, "DurationDecorator");
-        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTarget, "EvadeTargetAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir, "FlyRandomDirAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirHorisontal, "FlyRandomDirHorisontalAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackWizard, "AttackWizardAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Attack, "AttackAction");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.Duration, "DurationDecorator");
+        this.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandom, "IfRandomDecorator");
         }
 
     }

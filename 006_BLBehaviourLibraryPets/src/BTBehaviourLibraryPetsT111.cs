@@ -590,8 +590,8 @@ public class BTBehaviourLibraryPetsT111 : Tree {
     BehaveResult Tick2(Tree sender) {//Action StartAnimationAction
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init2, sender, @"fly", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init2, sender, @"fly", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
         // The next tick is an init tick only if this one finished. A Running result keeps the
         // action in its tick phase. Success or Failure re-arms init, and Reset2 also re-arms it.
         init2 = newState != BehaveResult.Running;
@@ -611,15 +611,15 @@ public class BTBehaviourLibraryPetsT111 : Tree {
         if (!rst2)
             return;
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, @"fly", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, @"fly", 0f);
         rst2 = false;
     }
 
     BehaveResult Tick3(Tree sender) {//Action SeekTargetAction
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, init3, sender, string.Empty, 1f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction;
+        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, init3, sender, string.Empty, 1f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTarget;
         init3 = newState != BehaveResult.Running;
             
         if (newState == BehaveResult.Success) {
@@ -637,7 +637,7 @@ public class BTBehaviourLibraryPetsT111 : Tree {
         if (!rst3)
             return;
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, sender, string.Empty, 1f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, sender, string.Empty, 1f);
         rst3 = false;
     }
 
@@ -650,8 +650,8 @@ public class BTBehaviourLibraryPetsT111 : Tree {
     BehaveResult Tick4(Tree sender) {//IfGrounded
         rst4 = true;
         SetActiveComponent(4);
-        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator, init4, sender, string.Empty, 0f);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator;
+        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfGrounded, init4, sender, string.Empty, 0f);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfGrounded;
         switch(newState) {
             case BehaveResult.Success: 
                 switch (Tick5(sender)) {
@@ -695,7 +695,7 @@ public class BTBehaviourLibraryPetsT111 : Tree {
             return;
         // Setting init4 back to true makes the next grounded check begin with an init phase.
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfGroundedDecorator, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfGrounded, sender, string.Empty, 0f);
         Reset5(sender);
         rst4 = false;
     }
@@ -703,8 +703,8 @@ public class BTBehaviourLibraryPetsT111 : Tree {
     BehaveResult Tick5(Tree sender) {//Action StopFlyingAction
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopFlyingAction, init5, sender, string.Empty, 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopFlyingAction;
+        BehaveResult newState = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopFlying, init5, sender, string.Empty, 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopFlying;
         init5 = newState != BehaveResult.Running;
             
         if (newState == BehaveResult.Success) {
@@ -722,7 +722,7 @@ public class BTBehaviourLibraryPetsT111 : Tree {
         if (!rst5)
             return;
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopFlyingAction, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopFlying, sender, string.Empty, 0f);
         rst5 = false;
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Compression;
 using Behave.Runtime;
-using BehaveInternal;
 
 #pragma warning disable 162
 #pragma warning disable 219

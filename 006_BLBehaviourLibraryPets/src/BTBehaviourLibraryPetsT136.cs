@@ -182,7 +182,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         activeFloatParameter = floatParameter;
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Stop:
             {
                 // The init handler runs only on the first tick of a run. If it fails, the action
                 // fails without calling the tick handler. On success or Running, the same tick
@@ -192,35 +192,35 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
                 else result = sender.ActiveAgent.Tick(sender);
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             {
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure) result = Behave.Runtime.BehaveResult.Failure;
                 else if (ATFStartAnimation != null) result = ATFStartAnimation(sender);
                 else result = sender.ActiveAgent.Tick(sender);
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             {
                 if (init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == Behave.Runtime.BehaveResult.Failure) result = Behave.Runtime.BehaveResult.Failure;
                 else if (ATFEvadeTarget != null) result = ATFEvadeTarget(sender);
                 else result = sender.ActiveAgent.Tick(sender);
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction:
+            case (int)BLBehaviourLibraryPets.ActionType.Attack:
             {
                 if (init && AIFAttack != null && AIFAttack(sender) == Behave.Runtime.BehaveResult.Failure) result = Behave.Runtime.BehaveResult.Failure;
                 else if (ATFAttack != null) result = ATFAttack(sender);
                 else result = sender.ActiveAgent.Tick(sender);
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration:
             {
                 if (init && DIFDuration != null && DIFDuration(sender) == Behave.Runtime.BehaveResult.Failure) result = Behave.Runtime.BehaveResult.Failure;
                 else if (DTFDuration != null) result = DTFDuration(sender);
                 else result = sender.ActiveAgent.Tick(sender);
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator:
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom:
             {
                 if (init && DIFIfRandom != null && DIFIfRandom(sender) == Behave.Runtime.BehaveResult.Failure) result = Behave.Runtime.BehaveResult.Failure;
                 else if (DTFIfRandom != null) result = DTFIfRandom(sender);
@@ -247,12 +247,12 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         {
             // A bound reset handler replaces the agent's default Reset for that action. The
             // agent's Reset is called only when no handler is bound.
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: if (ARFStop != null) { ARFStop(sender); activeID = -1; return; } else break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; } else break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: if (ARFEvadeTarget != null) { ARFEvadeTarget(sender); activeID = -1; return; } else break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: if (ARFAttack != null) { ARFAttack(sender); activeID = -1; return; } else break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; } else break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: if (DRFIfRandom != null) { DRFIfRandom(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: if (ARFStop != null) { ARFStop(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: if (ARFEvadeTarget != null) { ARFEvadeTarget(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: if (ARFAttack != null) { ARFAttack(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: if (DRFDuration != null) { DRFDuration(sender); activeID = -1; return; } else break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: if (DRFIfRandom != null) { DRFIfRandom(sender); activeID = -1; return; } else break;
         }
         // This line is reached for unbound actions and for any id not listed above.
         sender.ActiveAgent.Reset(sender);
@@ -269,12 +269,12 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: AIFStop = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: AIFAttack = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DIFDuration = init; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DIFIfRandom = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: AIFStop = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: AIFAttack = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DIFDuration = init; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DIFIfRandom = init; break;
             default: return false;
         }
         return true;
@@ -284,12 +284,12 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: ATFStop = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: ATFAttack = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DTFDuration = tick; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DTFIfRandom = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ATFStop = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ATFAttack = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DTFDuration = tick; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DTFIfRandom = tick; break;
             default: return false;
         }
         return true;
@@ -299,12 +299,12 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: ARFStop = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: ARFAttack = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: DRFDuration = reset; break;
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator: DRFIfRandom = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: ARFStop = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: ARFAttack = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: DRFDuration = reset; break;
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfRandom: DRFIfRandom = reset; break;
             default: return false;
         }
         return true;
@@ -317,12 +317,12 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (target != null)
         {
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopAction, "StopAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, "EvadeTargetAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackAction, "AttackAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, "DurationDecorator");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator, "IfRandomDecorator");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTarget, "EvadeTargetAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Attack, "AttackAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.Duration, "DurationDecorator");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfRandom, "IfRandomDecorator");
         }
     }
 
@@ -414,10 +414,10 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         rst1 = true;
         SetActiveComponent(1);
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init1, sender, string.Empty, 0f);
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init1, sender, string.Empty, 0f);
         // The recorded id also updates LastTicked through the setter, so LastTicked shows the most
         // recent action or decorator.
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
         // init1 is true on the first tick of a fresh run and stays false while the action is
         // Running. This lets the init forward fire exactly once per run.
         init1 = result != Behave.Runtime.BehaveResult.Running;
@@ -432,7 +432,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst1) return;
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
         rst1 = false;
     }
     private Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender)
@@ -540,8 +540,8 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         SetActiveComponent(4);
         // The animation name travels as the string parameter. The reset call must use the same
         // name so a bound handler can tell the two animation nodes apart.
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init4, sender, "attack1", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init4, sender, "attack1", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
         init4 = result != Behave.Runtime.BehaveResult.Running;
         switch (result)
         {
@@ -554,15 +554,15 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst4) return;
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "attack1", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "attack1", 0f);
         rst4 = false;
     }
     private Behave.Runtime.BehaveResult Tick5(Behave.Runtime.Tree sender)
     {
         rst5 = true;
         SetActiveComponent(5);
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, init5, sender, string.Empty, 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackAction;
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Attack, init5, sender, string.Empty, 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Attack;
         init5 = result != Behave.Runtime.BehaveResult.Running;
         switch (result)
         {
@@ -575,7 +575,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst5) return;
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Attack, sender, string.Empty, 0f);
         rst5 = false;
     }
     private Behave.Runtime.BehaveResult Tick6(Behave.Runtime.Tree sender)
@@ -650,8 +650,8 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         SetActiveComponent(7);
         // This node shares the StartAnimation action with the attack1 node. Only the "attack2"
         // string distinguishes it from that node for any bound handler.
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init7, sender, "attack2", 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init7, sender, "attack2", 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
         init7 = result != Behave.Runtime.BehaveResult.Running;
         switch (result)
         {
@@ -664,7 +664,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst7) return;
         init7 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "attack2", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "attack2", 0f);
         rst7 = false;
     }
     private Behave.Runtime.BehaveResult Tick8(Behave.Runtime.Tree sender)
@@ -673,8 +673,8 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         SetActiveComponent(8);
         // This is the same AttackAction as the attack1 branch. A handler sees no parameter
         // difference between the two strikes.
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, init8, sender, string.Empty, 0f);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackAction;
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Attack, init8, sender, string.Empty, 0f);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Attack;
         init8 = result != Behave.Runtime.BehaveResult.Running;
         switch (result)
         {
@@ -687,7 +687,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst8) return;
         init8 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, sender, string.Empty, 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Attack, sender, string.Empty, 0f);
         rst8 = false;
     }
     private Behave.Runtime.BehaveResult Tick9(Behave.Runtime.Tree sender)
@@ -696,9 +696,9 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
         SetActiveComponent(9);
         // The float parameter is the value the IfRandom decorator receives on every tick and
         // reset. The reset call passes the same value, so the two must be changed together.
-        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator, init9, sender, string.Empty, 0.5f);
+        Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfRandom, init9, sender, string.Empty, 0.5f);
         // The decorator is recorded in LastTickedDecorator, which also overwrites LastTicked.
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator;
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfRandom;
         switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
@@ -730,7 +730,7 @@ public class BTBehaviourLibraryPetsT136 : Behave.Runtime.Tree
     {
         if (!rst9) return;
         init9 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator, sender, string.Empty, 0.5f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfRandom, sender, string.Empty, 0.5f);
         // The decorator is reset before its subtree, so the subtree is always cleared whenever the
         // decorator is.
         Reset10(sender);

@@ -81,7 +81,7 @@ public class BTBehaviourLibraryPetsT14 : Tree
 	{
 		Core.Init();
 		// Nothing to reset
-		Base.Init(agent);
+		base.Init(agent);
 		// With reflectAgent false, no handler is bound, and every action goes to the agent's
 		// generic Tick and Reset.
 		if (reflectAgent) ReflectForwards(agent);
@@ -90,7 +90,7 @@ public class BTBehaviourLibraryPetsT14 : Tree
 	internal BTBehaviourLibraryPetsT14(IAgent agent) : this(agent, true) {}
 	/// <summary>
 	/// This constructor binds no agent and no forwards, so it relies on them being set later
-	/// through Base.Init and ReflectForwards or the Set*Forward methods.
+	/// through base.Init and ReflectForwards or the Set*Forward methods.
 	/// </summary>
 	internal BTBehaviourLibraryPetsT14()
 	{

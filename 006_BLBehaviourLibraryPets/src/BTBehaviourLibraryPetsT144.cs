@@ -867,10 +867,10 @@ public class BTBehaviourLibraryPetsT144: Tree
 		SetActiveComponent(2);
 		// Ticks go through the sender tree, so a host tree that references this one receives the
 		// agent call and its forwards.
-		BehaveResult result1Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init2, sender, string.Empty, 0f);
+		BehaveResult result1Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init2, sender, string.Empty, 0f);
 		// The setter also updates LastTicked, so LastTicked tracks whichever action or decorator
 		// was reported last.
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 
 		// The init flag is true on the first tick of an action and stays false only while the
 		// action keeps returning Running. Handlers use it, via TickAgent, to run their init
@@ -904,7 +904,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		init2 = true;
 		// The string and float passed here must match those passed to TickAgent for this node, so
 		// the handler can tell which instance is being reset.
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
 		rst2 = false;
 	}
 	
@@ -916,8 +916,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		SetActiveComponent(3);
 		// "idle" is passed as the string parameter to the StartAnimation handler. Other nodes pass
 		// "taunt", "jump" and "walk".
-		BehaveResult result2Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init3, sender, "idle", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result2Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init3, sender, "idle", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 
 		init3 = !(result2Local == BehaveResult.Running);
 
@@ -946,7 +946,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst3)
 			return;
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "idle", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "idle", 0f);
 		rst3 = false;
 	}
 	
@@ -958,8 +958,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		SetActiveComponent(4);
 		// The float parameter given to the Wait handler is 2 here. The taunt and jump branches
 		// pass 0.1.
-		BehaveResult result3Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init4, sender, string.Empty, 2f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		BehaveResult result3Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init4, sender, string.Empty, 2f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 
 		init4 = !(result3Local == BehaveResult.Running);
 
@@ -988,7 +988,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst4)
 			return;
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 2f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 2f);
 		rst4 = false;
 	}
 	
@@ -1069,8 +1069,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst6 = true;
 		//Execution
 		SetActiveComponent(6);
-		BehaveResult result5Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init6, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		BehaveResult result5Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init6, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 
 		init6 = !(result5Local == BehaveResult.Running);
 
@@ -1099,7 +1099,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst6)
 			return;
 		init6 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
 		rst6 = false;
 	}
 	
@@ -1109,8 +1109,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst7 = true;
 		//Execution
 		SetActiveComponent(7);
-		BehaveResult result6Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init7, sender, "taunt", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result6Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init7, sender, "taunt", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 
 		init7 = !(result6Local == BehaveResult.Running);
 
@@ -1139,7 +1139,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst7)
 			return;
 		init7 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "taunt", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "taunt", 0f);
 		rst7 = false;
 	}
 	
@@ -1149,8 +1149,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst8 = true;
 		//Execution
 		SetActiveComponent(8);
-		BehaveResult result7Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init8, sender, string.Empty, 0.1f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		BehaveResult result7Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init8, sender, string.Empty, 0.1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 
 		init8 = !(result7Local == BehaveResult.Running);
 
@@ -1179,7 +1179,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst8)
 			return;
 		init8 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 0.1f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 0.1f);
 		rst8 = false;
 	}
 	
@@ -1260,8 +1260,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		SetActiveComponent(10);
 		// This node uses the stopAction ID (24), which is distinct from StopAction (25). Each ID
 		// has its own forwards and its own reflected method name.
-		BehaveResult result9Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.stopAction, init10, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.stopAction;
+		BehaveResult result9Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.stop, init10, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.stop;
 
 		init10 = !(result9Local == BehaveResult.Running);
 
@@ -1290,7 +1290,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst10)
 			return;
 		init10 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.stopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.stop, sender, string.Empty, 0f);
 		rst10 = false;
 	}
 	
@@ -1300,8 +1300,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst11 = true;
 		//Execution
 		SetActiveComponent(11);
-		BehaveResult result10Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init11, sender, "jump", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result10Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init11, sender, "jump", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 
 		init11 = !(result10Local == BehaveResult.Running);
 
@@ -1330,7 +1330,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst11)
 			return;
 		init11 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "jump", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "jump", 0f);
 		rst11 = false;
 	}
 	
@@ -1340,8 +1340,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst12 = true;
 		//Execution
 		SetActiveComponent(12);
-		BehaveResult result11Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init12, sender, string.Empty, 0.1f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		BehaveResult result11Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init12, sender, string.Empty, 0.1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 
 		init12 = !(result11Local == BehaveResult.Running);
 
@@ -1370,7 +1370,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst12)
 			return;
 		init12 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 0.1f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 0.1f);
 		rst12 = false;
 	}
 	
@@ -1451,8 +1451,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst14 = true;
 		//Execution
 		SetActiveComponent(14);
-		BehaveResult result13Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init14, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		BehaveResult result13Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init14, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 
 		init14 = !(result13Local == BehaveResult.Running);
 
@@ -1481,7 +1481,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst14)
 			return;
 		init14 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
 		rst14 = false;
 	}
 	
@@ -1491,8 +1491,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		rst15 = true;
 		//Execution
 		SetActiveComponent(15);
-		BehaveResult result14Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init15, sender, "walk", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result14Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init15, sender, "walk", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 
 		init15 = !(result14Local == BehaveResult.Running);
 
@@ -1521,7 +1521,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst15)
 			return;
 		init15 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "walk", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "walk", 0f);
 		rst15 = false;
 	}
 	
@@ -1532,8 +1532,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		//Execution
 		SetActiveComponent(16);
 		// Duration decorator with float parameter 1.5 wraps the random walk (Tick17).
-		BehaveResult result15Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, init16, sender, string.Empty, 1.5f);
-		sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator;
+		BehaveResult result15Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, init16, sender, string.Empty, 1.5f);
+		sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.Duration;
 
 		switch(result15Local)
 		{
@@ -1586,7 +1586,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst16)
 			return;
 		init16 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, sender, string.Empty, 1.5f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, sender, string.Empty, 1.5f);
 		// Resetting the decorator also resets its child, so an interrupted walk receives its reset
 		// forward.
 		Reset17(sender);
@@ -1600,8 +1600,8 @@ public class BTBehaviourLibraryPetsT144: Tree
 		//Execution
 		SetActiveComponent(17);
 		// Float parameter 0.5 goes to the WalkRandomDir handler on each activation.
-		BehaveResult result16Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction, init17, sender, string.Empty, 0.5f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction;
+		BehaveResult result16Local = (BehaveResult)sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WalkRandomDir, init17, sender, string.Empty, 0.5f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir;
 
 		init17 = !(result16Local == BehaveResult.Running);
 
@@ -1630,7 +1630,7 @@ public class BTBehaviourLibraryPetsT144: Tree
 		if(!rst17)
 			return;
 		init17 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction, sender, string.Empty, 0.5f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WalkRandomDir, sender, string.Empty, 0.5f);
 		rst17 = false;
 	}
 			

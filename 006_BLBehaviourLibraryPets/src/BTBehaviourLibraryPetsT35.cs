@@ -348,7 +348,7 @@ void SetActiveComponent(int id)
 		 {
 			//action-tick:
 
-			case ((int)BLBehaviourLibraryPets.ActionType.StopAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Stop):
 			{
 				if(init && AIFStop!=null && AIFStop(sender)==BehaveResult.Failure) 
 				{
@@ -369,7 +369,7 @@ void SetActiveComponent(int id)
 			}
 
 
-			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimation):
 			{
 				if(init && AIFStartAnimation!=null && AIFStartAnimation(sender)==BehaveResult.Failure) 
 				{
@@ -388,7 +388,7 @@ void SetActiveComponent(int id)
 			}
 
 
-			case ((int)BLBehaviourLibraryPets.ActionType.WaitAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Wait):
 			{
 				if(init && AIFWait!=null && AIFWait(sender)==BehaveResult.Failure) 
 				{
@@ -407,7 +407,7 @@ void SetActiveComponent(int id)
 			}
 
 
-			case ((int)BLBehaviourLibraryPets.ActionType.AttackAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Attack):
 			{
 				if(init && AIFAttack!=null && AIFAttack(sender)==BehaveResult.Failure) 
 				{
@@ -456,7 +456,7 @@ void SetActiveComponent(int id)
 		 switch(id) 
 		 {
 			//action-reset:
-			case ((int)BLBehaviourLibraryPets.ActionType.StopAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Stop):
 			{
 				if(ARFStop!=null) 
 				{
@@ -466,7 +466,7 @@ void SetActiveComponent(int id)
 				}
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimation):
 			{
 				if(ARFStartAnimation!=null) 
 				{
@@ -476,7 +476,7 @@ void SetActiveComponent(int id)
 				}
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.WaitAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Wait):
 			{
 				if(ARFWait!=null) 
 				{
@@ -486,7 +486,7 @@ void SetActiveComponent(int id)
 				}
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.AttackAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Attack):
 			{
 				if(ARFAttack!=null) 
 				{
@@ -518,22 +518,22 @@ void SetActiveComponent(int id)
 	{
 		switch(id) 
 		 {
-			case ((int)BLBehaviourLibraryPets.ActionType.StopAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Stop):
 			{
 				AIFStop = init;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimation):
 			{
 				AIFStartAnimation = init;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.WaitAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Wait):
 			{
 				AIFWait = init;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.AttackAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Attack):
 			{
 				AIFAttack = init;
 				break;
@@ -547,22 +547,22 @@ void SetActiveComponent(int id)
 	{
 		switch(id) 
 		 {
-			case ((int)BLBehaviourLibraryPets.ActionType.StopAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Stop):
 			{
 				ATFStop = tick;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimation):
 			{
 				ATFStartAnimation = tick;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.WaitAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Wait):
 			{
 				ATFWait = tick;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.AttackAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Attack):
 			{
 				ATFAttack = tick;
 				break;
@@ -576,22 +576,22 @@ void SetActiveComponent(int id)
 	{
 		switch(id) 
 		 {
-			case ((int)BLBehaviourLibraryPets.ActionType.StopAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Stop):
 			{
 				ARFStop = reset;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.StartAnimation):
 			{
 				ARFStartAnimation = reset;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.WaitAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Wait):
 			{
 				ARFWait = reset;
 				break;
 			}
-			case ((int)BLBehaviourLibraryPets.ActionType.AttackAction):
+			case ((int)BLBehaviourLibraryPets.ActionType.Attack):
 			{
 				ARFAttack = reset;
 				break;
@@ -608,10 +608,10 @@ void SetActiveComponent(int id)
 	public override void ReflectForwards(object target)
 	{
 	if(target==null) return;
-	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopAction, "StopAction");
-	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.WaitAction, "WaitAction");
-	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.AttackAction, "AttackAction");
+	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
+	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Wait, "WaitAction");
+	ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Attack, "AttackAction");
 	}
 
 	/// <summary>
@@ -750,8 +750,8 @@ bool rst4 = false;
 		rst1 = true;
 		SetActiveComponent(1);
 		//action-node:
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init1, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init1, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 		// The init flag is true on the first tick of an action and after it finishes. It stays
 		// false while the action reports Running, so the init hook in TickAgent fires only once
 		// per run.
@@ -769,7 +769,7 @@ bool rst4 = false;
 		if (!rst1)
 			return;
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0);
 		rst1 = false;
 	}
 
@@ -778,8 +778,8 @@ bool rst4 = false;
 		rst2 = true;
 		SetActiveComponent(2);
 		//action-node:
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init2, sender, "Attack1", 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init2, sender, "Attack1", 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 		init2 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -794,7 +794,7 @@ bool rst4 = false;
 		if (!rst2)
 			return;
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Attack1", 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Attack1", 0);
 		rst2 = false;
 	}
 
@@ -803,8 +803,8 @@ bool rst4 = false;
 		rst3 = true;
 		SetActiveComponent(3);
 		//action-node:
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, init3, sender, string.Empty, 0);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Attack, init3, sender, string.Empty, 0);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Attack;
 		init3 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -819,7 +819,7 @@ bool rst4 = false;
 		if (!rst3)
 			return;
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, sender, string.Empty, 0);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Attack, sender, string.Empty, 0);
 		rst3 = false;
 	}
 
@@ -828,8 +828,8 @@ bool rst4 = false;
 		rst4 = true;
 		SetActiveComponent(4);
 		//action-node:
-		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init4, sender, string.Empty, 1);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init4, sender, string.Empty, 1);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 		init4 = !(result == BehaveResult.Running);
 		switch (result)
 		{
@@ -844,7 +844,7 @@ bool rst4 = false;
 		if (!rst4)
 			return;
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 1);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 1);
 		rst4 = false;
 	}
 

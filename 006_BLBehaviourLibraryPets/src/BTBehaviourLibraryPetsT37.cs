@@ -485,8 +485,8 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick1(Behave.Runtime.Tree sender) {
 		rst1 = true;
 		SetActiveComponent(1);
-		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init1, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init1, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
 		// init stays false only while the action is Running. After Success or Failure it goes back
 		// to true, so the next entry calls the init forward again.
 		init1 = result != BehaveResult.Running;
@@ -505,14 +505,14 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 	private void Reset1(Behave.Runtime.Tree sender) {
 		if (!rst1) return;
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
 		rst1 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender) {
 		rst2 = true;
 		SetActiveComponent(2);
-		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init2, sender, "Whip tail", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init2, sender, "Whip tail", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 		init2 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success) {
 			Reset2(sender);
@@ -529,14 +529,14 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 	private void Reset2(Behave.Runtime.Tree sender) {
 		if (!rst2) return;
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Whip tail", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Whip tail", 0f);
 		rst2 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender) {
 		rst3 = true;
 		SetActiveComponent(3);
-		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, init3, sender, string.Empty, 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Attack, init3, sender, string.Empty, 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Attack;
 		init3 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success) {
 			Reset3(sender);
@@ -553,7 +553,7 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 	private void Reset3(Behave.Runtime.Tree sender) {
 		if (!rst3) return;
 		init3 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackAction, sender, string.Empty, 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Attack, sender, string.Empty, 0f);
 		rst3 = false;
 	}
 	private Behave.Runtime.BehaveResult Tick4(Behave.Runtime.Tree sender) {
@@ -561,8 +561,8 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 		SetActiveComponent(4);
 		// 1.5 is passed as the float parameter and read by the wait forward or the agent as the
 		// duration.
-		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init4, sender, string.Empty, 1.5f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+		Behave.Runtime.BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init4, sender, string.Empty, 1.5f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
 		init4 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success) {
 			Reset4(sender);
@@ -579,7 +579,7 @@ public class BTBehaviourLibraryPetsT37 : Behave.Runtime.Tree {
 	private void Reset4(Behave.Runtime.Tree sender) {
 		if (!rst4) return;
 		init4 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 1.5f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 1.5f);
 		rst4 = false;
 	}
 }

@@ -1091,10 +1091,10 @@ Reset8(sender);
 SetActiveComponent(1);
             // init1 is true only on the first tick of this step, or after it has been reset.
             // TickAgent runs the init forward only when this flag is true.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, init1, sender, string.Empty, 0);
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Stop, init1, sender, string.Empty, 0);
             // Recorded on the sender after the call, so LastTickedAction names this action even
             // when the forward fails.
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
                         // Once the action returns Running, the next tick of the same step is a
                         // continuation rather than a new start. Success or Failure makes the next
                         // run a fresh start again.
@@ -1122,7 +1122,7 @@ SetActiveComponent(1);
             init1 = true;
             // Must pass the same id and parameters as the tick call, so the handler can tell which
             // use of an action is being reset.
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0);
             rst1 = false;
         }
         private BehaveResult Tick10(Tree sender) {
@@ -1130,8 +1130,8 @@ SetActiveComponent(1);
             SetActiveComponent(10);
             // The float parameter 0.4 reaches the handler through ActiveFloatParameter. It must
             // match the value passed in Reset10.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.GlowAction, init10, sender, string.Empty, 0.4f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.GlowAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Glow, init10, sender, string.Empty, 0.4f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Glow;
             init10 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset10(sender);
@@ -1148,7 +1148,7 @@ SetActiveComponent(1);
                 return;
             }
             init10 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.GlowAction, sender, string.Empty, 0.4f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Glow, sender, string.Empty, 0.4f);
             rst10 = false;
         }
         private BehaveResult Tick2(Tree sender) {
@@ -1156,8 +1156,8 @@ SetActiveComponent(1);
             SetActiveComponent(2);
             // The animation name travels as the string parameter. Reset2 passes the same "Idle
             // breath" string.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init2, sender, "Idle breath", 0);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init2, sender, "Idle breath", 0);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
             init2 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset2(sender);
@@ -1174,7 +1174,7 @@ SetActiveComponent(1);
                 return;
             }
             init2 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Idle breath", 0);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Idle breath", 0);
             rst2 = false;
         }
         private BehaveResult Tick3(Tree sender) {
@@ -1182,8 +1182,8 @@ SetActiveComponent(1);
             SetActiveComponent(3);
             // Wait is used three times with different float parameters: 3 here and in Tick5, and 1
             // in Tick7. Each has its own init and reset flags, so the waits never share state.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init3, sender, string.Empty, 3);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init3, sender, string.Empty, 3);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
             init3 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset3(sender);
@@ -1200,7 +1200,7 @@ SetActiveComponent(1);
                 return;
             }
             init3 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 3);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 3);
             rst3 = false;
         }
         private BehaveResult Tick4(Tree sender) {
@@ -1208,8 +1208,8 @@ SetActiveComponent(1);
             SetActiveComponent(4);
             // EnableBreath is driven by the string "True" here and "False" in Tick6. The handler
             // receives it as text, not as a bool.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreathAction, init4, sender, "True", 0);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreath, init4, sender, "True", 0);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EnableBreath;
                         init4 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset4(sender);
@@ -1226,14 +1226,14 @@ SetActiveComponent(1);
                 return;
             }
             init4 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreathAction, sender, "True", 0);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreath, sender, "True", 0);
             rst4 = false;
         }
         private BehaveResult Tick5(Tree sender) {
             rst5 = true;
             SetActiveComponent(5);
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init5, sender, string.Empty, 3);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init5, sender, string.Empty, 3);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
             init5 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset5(sender);
@@ -1250,14 +1250,14 @@ SetActiveComponent(1);
                 return;
             }
             init5 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 3);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 3);
             rst5 = false;
         }
         private BehaveResult Tick6(Tree sender) {
             rst6 = true;
             SetActiveComponent(6);
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreathAction, init6, sender, "False", 0);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreath, init6, sender, "False", 0);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EnableBreath;
                         init6 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset6(sender);
@@ -1274,14 +1274,14 @@ SetActiveComponent(1);
                 return;
             }
             init6 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreathAction, sender, "False", 0);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EnableBreath, sender, "False", 0);
             rst6 = false;
         }
         private BehaveResult Tick7(Tree sender) {
             rst7 = true;
             SetActiveComponent(7);
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, init7, sender, string.Empty, 1);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Wait, init7, sender, string.Empty, 1);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
             init7 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset7(sender);
@@ -1298,14 +1298,14 @@ SetActiveComponent(1);
                 return;
             }
             init7 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 1);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 1);
             rst7 = false;
         }
         private BehaveResult Tick8(Tree sender) {
             rst8 = true;
             SetActiveComponent(8);
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init8, sender, "Stand", 0);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init8, sender, "Stand", 0);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
             init8 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset8(sender);
@@ -1322,7 +1322,7 @@ SetActiveComponent(1);
                 return;
             }
             init8 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Stand", 0);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Stand", 0);
             rst8 = false;
         }
         private BehaveResult Tick9(Tree sender) {
@@ -1330,8 +1330,8 @@ SetActiveComponent(1);
             SetActiveComponent(9);
             // The only step after which the sequence yields a tick before going on to the wait in
             // Tick5.
-            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackWizardAction, init9, sender, "EldriarFireballs", 0.7f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction;
+            BehaveResult result0 = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.AttackWizard, init9, sender, "EldriarFireballs", 0.7f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.AttackWizard;
             init9 = result0 != BehaveResult.Running;
             if (result0 == BehaveResult.Success) {
                 Reset9(sender);
@@ -1348,7 +1348,7 @@ SetActiveComponent(1);
                 return;
             }
             init9 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackWizardAction, sender, "EldriarFireballs", 0.7f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.AttackWizard, sender, "EldriarFireballs", 0.7f);
             rst9 = false;
         }
 

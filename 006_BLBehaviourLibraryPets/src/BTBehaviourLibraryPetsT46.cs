@@ -311,7 +311,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
         activeStringParameter = stringParameter;
         activeFloatParameter = floatParameter;
         switch(id) {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: {
                 // When init is true and an init forward is set, a Failure from that forward
                 // returns Failure without calling the tick forward. Any other result from the init
                 // forward is dropped, and the tick forward supplies the result.
@@ -324,7 +324,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: {
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFStartAnimation != null) {
@@ -334,7 +334,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: {
                 if (init && AIFWait != null && AIFWait(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFWait != null) {
@@ -344,7 +344,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: {
                 if (init && AIFAttack != null && AIFAttack(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFAttack != null) {
@@ -354,7 +354,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.GlowAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Glow: {
                 if (init && AIFGlow != null && AIFGlow(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFGlow != null) {
@@ -364,7 +364,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: {
                 if (init && AIFEnableBreath != null && AIFEnableBreath(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFEnableBreath != null) {
@@ -374,7 +374,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard: {
                 if (init && AIFAttackWizard != null && AIFAttackWizard(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFAttackWizard != null) {
@@ -384,7 +384,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: {
                 if (init && AIFWalkRandomDir != null && AIFWalkRandomDir(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFWalkRandomDir != null) {
@@ -394,7 +394,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: {
                 if (init && AIFJump != null && AIFJump(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFJump != null) {
@@ -404,7 +404,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: {
                 if (init && AIFFly != null && AIFFly(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFFly != null) {
@@ -414,7 +414,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget: {
                 if (init && AIFDragonSeekTarget != null && AIFDragonSeekTarget(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (ATFDragonSeekTarget != null) {
@@ -424,7 +424,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: {
                 if (init && DIFDuration != null && DIFDuration(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (DTFDuration != null) {
@@ -434,7 +434,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh: {
                 if (init && DIFIfTargetHigh != null && DIFIfTargetHigh(sender) == BehaveResult.Failure) {
                     result = BehaveResult.Failure;
                 } else if (DTFIfTargetHigh != null) {
@@ -464,7 +464,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
         activeStringParameter = stringParameter;
         activeFloatParameter = floatParameter;
         switch(id) {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: {
                 if (ARFStop != null) {
                     ARFStop(sender);
                     activeID = -1;
@@ -472,7 +472,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: {
                 if (ARFStartAnimation != null) {
                     ARFStartAnimation(sender);
                     activeID = -1;
@@ -480,7 +480,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: {
                 if (ARFWait != null) {
                     ARFWait(sender);
                     activeID = -1;
@@ -488,7 +488,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: {
                 if (ARFAttack != null) {
                     ARFAttack(sender);
                     activeID = -1;
@@ -496,7 +496,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.GlowAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Glow: {
                 if (ARFGlow != null) {
                     ARFGlow(sender);
                     activeID = -1;
@@ -504,7 +504,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: {
                 if (ARFEnableBreath != null) {
                     ARFEnableBreath(sender);
                     activeID = -1;
@@ -512,7 +512,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard: {
                 if (ARFAttackWizard != null) {
                     ARFAttackWizard(sender);
                     activeID = -1;
@@ -520,7 +520,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: {
                 if (ARFWalkRandomDir != null) {
                     ARFWalkRandomDir(sender);
                     activeID = -1;
@@ -528,7 +528,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: {
                 if (ARFJump != null) {
                     ARFJump(sender);
                     activeID = -1;
@@ -536,7 +536,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: {
                 if (ARFFly != null) {
                     ARFFly(sender);
                     activeID = -1;
@@ -544,7 +544,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget: {
                 if (ARFDragonSeekTarget != null) {
                     ARFDragonSeekTarget(sender);
                     activeID = -1;
@@ -552,7 +552,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: {
                 if (DRFDuration != null) {
                     DRFDuration(sender);
                     activeID = -1;
@@ -560,7 +560,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
                 }
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh: {
                 if (DRFIfTargetHigh != null) {
                     DRFIfTargetHigh(sender);
                     activeID = -1;
@@ -580,55 +580,55 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     /// </summary>
     public override bool SetInitForward(int id, TickForward init) {
         switch(id) {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: {
                 AIFStop = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: {
                 AIFStartAnimation = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: {
                 AIFWait = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: {
                 AIFAttack = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.GlowAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Glow: {
                 AIFGlow = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: {
                 AIFEnableBreath = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard: {
                 AIFAttackWizard = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: {
                 AIFWalkRandomDir = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: {
                 AIFJump = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: {
                 AIFFly = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget: {
                 AIFDragonSeekTarget = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: {
                 DIFDuration = init;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh: {
                 DIFIfTargetHigh = init;
                 break;
             }
@@ -638,55 +638,55 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     }
     public override bool SetTickForward(int id, TickForward tick) {
         switch(id) {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: {
                 ATFStop = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: {
                 ATFStartAnimation = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: {
                 ATFWait = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: {
                 ATFAttack = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.GlowAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Glow: {
                 ATFGlow = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: {
                 ATFEnableBreath = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard: {
                 ATFAttackWizard = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: {
                 ATFWalkRandomDir = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: {
                 ATFJump = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: {
                 ATFFly = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget: {
                 ATFDragonSeekTarget = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: {
                 DTFDuration = tick;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh: {
                 DTFIfTargetHigh = tick;
                 break;
             }
@@ -696,55 +696,55 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     }
     public override bool SetResetForward(int id, ResetForward reset) {
         switch(id) {
-            case (int)BLBehaviourLibraryPets.ActionType.StopAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Stop: {
                 ARFStop = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: {
                 ARFStartAnimation = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WaitAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Wait: {
                 ARFWait = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Attack: {
                 ARFAttack = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.GlowAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Glow: {
                 ARFGlow = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.EnableBreathAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.EnableBreath: {
                 ARFEnableBreath = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.AttackWizardAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.AttackWizard: {
                 ARFAttackWizard = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDirAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.WalkRandomDir: {
                 ARFWalkRandomDir = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.JumpAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Jump: {
                 ARFJump = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.FlyAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.Fly: {
                 ARFFly = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction: {
+            case (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget: {
                 ARFDragonSeekTarget = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.Duration: {
                 DRFDuration = reset;
                 break;
             }
-            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator: {
+            case (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh: {
                 DRFIfTargetHigh = reset;
                 break;
             }
@@ -902,8 +902,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick1(Tree sender) {
         rst1 = true;
         SetActiveComponent(1);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"), 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"), 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
         // init1 stays true until the action reports Running. This way the init forward runs only
         // on the first tick of each run of the action. While the action is Running the flag is
         // false, so the action is not initialised again.
@@ -927,7 +927,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"), 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"), 0);
         rst1 = false;
     }
     /// <summary>
@@ -937,8 +937,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick2(Tree sender) {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction, init2, sender, string.Empty, 2);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget, init2, sender, string.Empty, 2);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget;
         init2 = (result != BehaveResult.Running);
         if (result == BehaveResult.Success) {
             Reset2(sender);
@@ -955,7 +955,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction, sender, string.Empty, 2);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget, sender, string.Empty, 2);
         rst2 = false;
     }
     /// <summary>
@@ -965,8 +965,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick3(Tree sender) {
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator, init3, sender, string.Empty, 0);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh, init3, sender, string.Empty, 0);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh;
         switch(result) {
             case BehaveResult.Success: {
                 BehaveResult __result1 = Tick4(sender);
@@ -1018,7 +1018,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfTargetHighDecorator, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfTargetHigh, sender, string.Empty, 0);
         Reset4(sender);
         rst3 = false;
     }
@@ -1103,8 +1103,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick5(Tree sender) {
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.JumpAction, init5, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.JumpAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Jump, init5, sender, string.Empty, 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Jump;
         init5 = (result != BehaveResult.Running);
         if (result == BehaveResult.Success) {
             Reset5(sender);
@@ -1121,7 +1121,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init5 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.JumpAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Jump, sender, string.Empty, 0);
         rst5 = false;
     }
     /// <summary>
@@ -1130,8 +1130,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick6(Tree sender) {
         rst6 = true;
         SetActiveComponent(6);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init6, sender, string.Empty, 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init6, sender, string.Empty, 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
         init6 = (result != BehaveResult.Running);
         if (result == BehaveResult.Success) {
             Reset6(sender);
@@ -1148,7 +1148,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init6 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0);
         rst6 = false;
     }
     /// <summary>
@@ -1192,8 +1192,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick8(Tree sender) {
         rst8 = true;
         SetActiveComponent(8);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, init8, sender, string.Empty, 2);
-        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, init8, sender, string.Empty, 2);
+        sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.Duration;
         switch(result) {
             case BehaveResult.Success: {
                 BehaveResult __result1 = Tick9(sender);
@@ -1237,15 +1237,15 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init8 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, sender, string.Empty, 2);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, sender, string.Empty, 2);
         Reset9(sender);
         rst8 = false;
     }
     private BehaveResult Tick9(Tree sender) {
         rst9 = true;
         SetActiveComponent(9);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction, init9, sender, string.Empty, 2);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget, init9, sender, string.Empty, 2);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget;
         init9 = (result != BehaveResult.Running);
         if (result == BehaveResult.Success) {
             Reset9(sender);
@@ -1262,7 +1262,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init9 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTargetAction, sender, string.Empty, 2);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget, sender, string.Empty, 2);
         rst9 = false;
     }
     /// <summary>
@@ -1272,8 +1272,8 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
     private BehaveResult Tick10(Tree sender) {
         rst10 = true;
         SetActiveComponent(10);
-        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init10, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"+" "+"t"+"o"+" "+"f"+"l"+"y"), 0);
-        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+        BehaveResult result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init10, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"+" "+"t"+"o"+" "+"f"+"l"+"y"), 0);
+        sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
         init10 = (result != BehaveResult.Running);
         if (result == BehaveResult.Success) {
             Reset10(sender);
@@ -1290,7 +1290,7 @@ public class BTBehaviourLibraryPetsT46 :  Tree {
             return;
         }
         init10 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"+" "+"t"+"o"+" "+"f"+"l"+"y"), 0);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, ("R" + "u" + "n"+" "+"f"+"a"+"s"+"t"+" "+"t"+"o"+" "+"f"+"l"+"y"), 0);
         rst10 = false;
     }
 }

@@ -242,7 +242,7 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
         activeFloatParameter = floatParameter;
         int bik = id;
         switch (bik) {
-        case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == Behave.Runtime.BehaveResult.Failure) {
                 bij = Behave.Runtime.BehaveResult.Failure;
             } else if (ATFStartAnimation != null) {
@@ -251,7 +251,7 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
                 bij = sender.ActiveAgent.Tick(sender);
             }
             break;
-        case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+        case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             if (init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == Behave.Runtime.BehaveResult.Failure) {
                 bij = Behave.Runtime.BehaveResult.Failure;
             } else if (ATFEvadeTarget != null) {
@@ -281,14 +281,14 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
         activeFloatParameter = floatParameter;
         int bij = id;
         switch (bij) {
-        case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             if (ARFStartAnimation != null) {
                 ARFStartAnimation(sender);
                 activeID = -1;
                 return;
             }
             break;
-        case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+        case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             if (ARFEvadeTarget != null) {
                 ARFEvadeTarget(sender);
                 activeID = -1;
@@ -308,10 +308,10 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
     public override bool SetInitForward(int id, Behave.Runtime.TickForward init) {
         int bij = id;
         switch (bij) {
-        case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             AIFStartAnimation = init;
             break;
-        case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+        case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             AIFEvadeTarget = init;
             break;
         default:
@@ -322,10 +322,10 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
     public override bool SetTickForward(int id, Behave.Runtime.TickForward tick) {
         int bij = id;
         switch (bij) {
-        case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             ATFStartAnimation = tick;
             break;
-        case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+        case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             ATFEvadeTarget = tick;
             break;
         default:
@@ -336,10 +336,10 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
     public override bool SetResetForward(int id, Behave.Runtime.ResetForward reset) {
         int bij = id;
         switch (bij) {
-        case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
             ARFStartAnimation = reset;
             break;
-        case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+        case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
             ARFEvadeTarget = reset;
             break;
         default:
@@ -354,8 +354,8 @@ public class BTBehaviourLibraryPetsT52 : Behave.Runtime.Tree {
         if (target == null) {
             return ;
         }
-        base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-        base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, "EvadeTargetAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+        base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTarget, "EvadeTargetAction");
     }
     /// <summary>
     /// Clears the six forwards held by this tree for the given target.

@@ -1,6 +1,8 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibraryPets;
+using ContextType = BLBehaviourLibraryPets.ContextType;
+using ActionType = BLBehaviourLibraryPets.ActionType;
+using DecoratorType = BLBehaviourLibraryPets.DecoratorType;
 
 /// <summary>
 /// Tree for "ALSATO/FollowPlayer": start a run animation, seek the player, then if the player is

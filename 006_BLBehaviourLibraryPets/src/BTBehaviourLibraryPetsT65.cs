@@ -1,5 +1,4 @@
 using System;
-using KinematicCharacterController;
 using Behave.Runtime;
 
 /// <summary>

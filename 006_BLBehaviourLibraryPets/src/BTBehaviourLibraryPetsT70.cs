@@ -405,7 +405,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         this.activeComponent = id;
         // No component here has a reference subtree, so every ID falls to the default and
         // ActiveReferenceTree is always null for this tree.
-        switch ((BLBehaviourLibraryPets.LibraryAssets)id)
+        switch (id)
         {
             default:
                 activeReferenceTree = null;
@@ -444,7 +444,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFStartAnimation != null)
@@ -460,7 +460,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case BLBehaviourLibraryPets.ActionType.DieEffect:
                 if (init && AIFDieEffect != null && AIFDieEffect(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFDieEffect != null)
@@ -468,7 +468,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 if (init && AIFNotifyDeath != null && AIFNotifyDeath(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFNotifyDeath != null)
@@ -476,7 +476,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 if (init && AIFPetLoseExperience != null && AIFPetLoseExperience(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFPetLoseExperience != null)
@@ -484,7 +484,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case BLBehaviourLibraryPets.ActionType.Destroy:
                 if (init && AIFDestroy != null && AIFDestroy(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (ATFDestroy != null)
@@ -500,7 +500,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 if (init && DIFIfNotFlying != null && DIFIfNotFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfNotFlying != null)
@@ -508,7 +508,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                 else
                     result = sender.ActiveAgent.Tick(sender);
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 if (init && DIFIfFlying != null && DIFIfFlying(sender) == BehaveResult.Failure)
                     result = BehaveResult.Failure;
                 else if (DTFIfFlying != null)
@@ -558,7 +558,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (ARFStartAnimation != null)
                 {
                     ARFStartAnimation(sender);
@@ -574,7 +574,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case BLBehaviourLibraryPets.ActionType.DieEffect:
                 if (ARFDieEffect != null)
                 {
                     ARFDieEffect(sender);
@@ -582,7 +582,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 if (ARFNotifyDeath != null)
                 {
                     ARFNotifyDeath(sender);
@@ -590,7 +590,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 if (ARFPetLoseExperience != null)
                 {
                     ARFPetLoseExperience(sender);
@@ -598,7 +598,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case BLBehaviourLibraryPets.ActionType.Destroy:
                 if (ARFDestroy != null)
                 {
                     ARFDestroy(sender);
@@ -614,7 +614,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 if (DRFIfNotFlying != null)
                 {
                     DRFIfNotFlying(sender);
@@ -622,7 +622,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
                     return;
                 }
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 if (DRFIfFlying != null)
                 {
                     DRFIfFlying(sender);
@@ -652,31 +652,31 @@ public class BTBehaviourLibraryPetsT70 : Tree
             case BLBehaviourLibraryPets.ActionType.Stop:
                 AIFStop = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 AIFStartAnimation = init;
                 break;
             case BLBehaviourLibraryPets.ActionType.Wait:
                 AIFWait = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case BLBehaviourLibraryPets.ActionType.DieEffect:
                 AIFDieEffect = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 AIFNotifyDeath = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 AIFPetLoseExperience = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case BLBehaviourLibraryPets.ActionType.Destroy:
                 AIFDestroy = init;
                 break;
             case BLBehaviourLibraryPets.ActionType.StopFlying:
                 AIFStopFlying = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 DIFIfNotFlying = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 DIFIfFlying = init;
                 break;
             // The caller learns from the false result that the ID is unknown to this tree.
@@ -698,31 +698,31 @@ public class BTBehaviourLibraryPetsT70 : Tree
             case BLBehaviourLibraryPets.ActionType.Stop:
                 ATFStop = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ATFStartAnimation = tick;
                 break;
             case BLBehaviourLibraryPets.ActionType.Wait:
                 ATFWait = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case BLBehaviourLibraryPets.ActionType.DieEffect:
                 ATFDieEffect = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 ATFNotifyDeath = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 ATFPetLoseExperience = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case BLBehaviourLibraryPets.ActionType.Destroy:
                 ATFDestroy = tick;
                 break;
             case BLBehaviourLibraryPets.ActionType.StopFlying:
                 ATFStopFlying = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 DTFIfNotFlying = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 DTFIfFlying = tick;
                 break;
             default:
@@ -743,31 +743,31 @@ public class BTBehaviourLibraryPetsT70 : Tree
             case BLBehaviourLibraryPets.ActionType.Stop:
                 ARFStop = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ARFStartAnimation = reset;
                 break;
             case BLBehaviourLibraryPets.ActionType.Wait:
                 ARFWait = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DieEffectAction:
+            case BLBehaviourLibraryPets.ActionType.DieEffect:
                 ARFDieEffect = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.NotifyDeathAction:
+            case BLBehaviourLibraryPets.ActionType.NotifyDeath:
                 ARFNotifyDeath = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction:
+            case BLBehaviourLibraryPets.ActionType.PetLoseExperience:
                 ARFPetLoseExperience = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DestroyAction:
+            case BLBehaviourLibraryPets.ActionType.Destroy:
                 ARFDestroy = reset;
                 break;
             case BLBehaviourLibraryPets.ActionType.StopFlying:
                 ARFStopFlying = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfNotFlying:
                 DRFIfNotFlying = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfFlying:
                 DRFIfFlying = reset;
                 break;
             default:
@@ -791,15 +791,15 @@ public class BTBehaviourLibraryPetsT70 : Tree
             // decorators map to "IfNotFlyingDecorator" and "IfFlyingDecorator". Renaming an agent
             // method breaks this lookup without any compile error.
             base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Stop, "StopAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
             base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Wait, "WaitAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DieEffectAction, "DieEffectAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction, "NotifyDeathAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction, "PetLoseExperienceAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DestroyAction, "DestroyAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DieEffect, "DieEffectAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.NotifyDeath, "NotifyDeathAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.PetLoseExperience, "PetLoseExperienceAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Destroy, "DestroyAction");
             base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StopFlying, "StopFlyingAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING, "IfNotFlyingDecorator");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING, "IfFlyingDecorator");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying, "IfNotFlyingDecorator");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfFlying, "IfFlyingDecorator");
         }
     }
 
@@ -980,8 +980,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING, init2, sender, "", 0f);
-        sender.LastTickedDecorator = (int)(BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying, init2, sender, "", 0f);
+        sender.LastTickedDecorator = (int)(BLBehaviourLibraryPets.DecoratorType.IfNotFlying);
         switch (result)
         {
             case BehaveResult.Success:
@@ -1029,7 +1029,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst2 == false)
             return;
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_NOT_FLYING, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfNotFlying, sender, "", 0f);
         // Resetting the decorator also resets its child, so an interrupted "Death" animation is
         // undone together with the condition.
         Reset3(sender);
@@ -1044,8 +1044,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         SetActiveComponent(3);
         // The animation is chosen by the string parameter. This ground branch passes "Death", and
         // the reset below has to pass the same name.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init3, sender, "Death", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.StartAnimationAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init3, sender, "Death", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.StartAnimation);
         init3 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1065,7 +1065,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst3 == false)
             return;
         init3 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Death", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Death", 0f);
         rst3 = false;
     }
 
@@ -1076,8 +1076,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         SetActiveComponent(4);
         // The flying check follows the not-flying check in the root, and each one skips itself
         // when its condition fails.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING, init4, sender, "", 0f);
-        sender.LastTickedDecorator = (int)(BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfFlying, init4, sender, "", 0f);
+        sender.LastTickedDecorator = (int)(BLBehaviourLibraryPets.DecoratorType.IfFlying);
         switch (result)
         {
             case BehaveResult.Success:
@@ -1121,7 +1121,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst4 == false)
             return;
         init4 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DIEFFECT_IF_FLYING, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfFlying, sender, "", 0f);
         // This also resets the whole flying subsequence, including StopFlying and the "Fly death"
         // animation.
         Reset5(sender);
@@ -1220,8 +1220,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         SetActiveComponent(7);
         // The flying branch passes "Fly death" to the same StartAnimationAction ID, so the two
         // animation nodes differ only by this string.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init7, sender, "Fly death", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.StartAnimationAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init7, sender, "Fly death", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.StartAnimation);
         init7 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1241,7 +1241,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst7 == false)
             return;
         init7 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Fly death", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Fly death", 0f);
         rst7 = false;
     }
 
@@ -1252,8 +1252,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         SetActiveComponent(8);
         // The death effect plays after whichever animation branch ran, and before the death is
         // announced.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DieEffectAction, init8, sender, "", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.DieEffectAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DieEffect, init8, sender, "", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.DieEffect);
         init8 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1273,7 +1273,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst8 == false)
             return;
         init8 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DieEffectAction, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DieEffect, sender, "", 0f);
         rst8 = false;
     }
 
@@ -1282,8 +1282,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
     {
         rst9 = true;
         SetActiveComponent(9);
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction, init9, sender, "", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.NotifyDeathAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.NotifyDeath, init9, sender, "", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.NotifyDeath);
         init9 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1303,7 +1303,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst9 == false)
             return;
         init9 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.NotifyDeathAction, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.NotifyDeath, sender, "", 0f);
         rst9 = false;
     }
 
@@ -1313,8 +1313,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         rst10 = true;
         SetActiveComponent(10);
         // Experience is taken only after the death has been announced, and before the wait.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction, init10, sender, "", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.PetLoseExperience, init10, sender, "", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.PetLoseExperience);
         init10 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1334,7 +1334,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst10 == false)
             return;
         init10 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.PetLoseExperienceAction, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.PetLoseExperience, sender, "", 0f);
         rst10 = false;
     }
 
@@ -1379,8 +1379,8 @@ public class BTBehaviourLibraryPetsT70 : Tree
         rst12 = true;
         SetActiveComponent(12);
         // Destruction comes last, after the wait, and its success completes the root sequence.
-        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DestroyAction, init12, sender, "", 0f);
-        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.DestroyAction);
+        var result = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Destroy, init12, sender, "", 0f);
+        sender.LastTickedAction = (int)(BLBehaviourLibraryPets.ActionType.Destroy);
         init12 = (result != BehaveResult.Running);
         switch (result)
         {
@@ -1400,7 +1400,7 @@ public class BTBehaviourLibraryPetsT70 : Tree
         if (rst12 == false)
             return;
         init12 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DestroyAction, sender, "", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Destroy, sender, "", 0f);
         rst12 = false;
     }
     #endregion

@@ -89,8 +89,8 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
         {
             rst1 = true;
             SetActiveComponent(1);
-            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, "Run", 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, "Run", 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
             // Any finished result re-arms init for the next run.
             init1 = TAresult == BehaveResult.Running ? false : true;
             if(TAresult == BehaveResult.Success)
@@ -114,7 +114,7 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             if(!rst1)
                 return;
             init1 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Run", 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Run", 0f);
             rst1 = false;
         }
 
@@ -127,8 +127,8 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             rst2 = true;
             SetActiveComponent(2);
             // The float parameter 20 is the range passed to DragonSeekPlayerAction.
-            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction, init2, sender, string.Empty, 20f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction;
+            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayer, init2, sender, string.Empty, 20f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayer;
             init2 = TAresult == BehaveResult.Running ? false : true;
             if(TAresult == BehaveResult.Success)
             {
@@ -151,7 +151,7 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             if(!rst2)
                 return;
             init2 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction, sender, string.Empty, 20f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayer, sender, string.Empty, 20f);
             rst2 = false;
         }
 
@@ -167,8 +167,8 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
         {
             rst3 = true;
             SetActiveComponent(3);
-            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator, init3, sender, string.Empty, 0f);
-            sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator;
+            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh, init3, sender, string.Empty, 0f);
+            sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh;
             switch(TAresult)
             {
                 case BehaveResult.Success: {
@@ -207,7 +207,7 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             if(!rst3)
                 return;
             init3 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh, sender, string.Empty, 0f);
             // Resetting the decorator also resets the jump/fly sequence under it.
             Reset4(sender);
             rst3 = false;
@@ -273,8 +273,8 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
         {
             rst5 = true;
             SetActiveComponent(5);
-            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.JumpAction, init5, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.JumpAction;
+            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Jump, init5, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Jump;
             init5 = TAresult == BehaveResult.Running ? false : true;
             if(TAresult == BehaveResult.Success)
             {
@@ -297,7 +297,7 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             if(!rst5)
                 return;
             init5 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.JumpAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Jump, sender, string.Empty, 0f);
             rst5 = false;
         }
 
@@ -310,8 +310,8 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             rst6 = true;
             SetActiveComponent(6);
             // FlyAction is ticked only after JumpAction has succeeded in this sequence.
-            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, init6, sender, string.Empty, 0f);
-            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyAction;
+            BehaveResult TAresult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.Fly, init6, sender, string.Empty, 0f);
+            sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Fly;
             init6 = TAresult == BehaveResult.Running ? false : true;
             if(TAresult == BehaveResult.Success)
             {
@@ -334,7 +334,7 @@ public partial class BTBehaviourLibraryPetsT73 : Behave.Runtime.Tree
             if(!rst6)
                 return;
             init6 = true;
-            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyAction, sender, string.Empty, 0f);
+            sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Fly, sender, string.Empty, 0f);
             rst6 = false;
         }
 }

@@ -18,7 +18,7 @@ public partial class BTBehaviourLibraryPetsT73
 
         switch ((BLBehaviourLibraryPets.ActionType)id)
         {
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 // The init forward runs only on the first tick of a run; if it fails, the tick
                 // forward is skipped for that tick and Failure is returned.
                 if (init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
@@ -36,7 +36,7 @@ public partial class BTBehaviourLibraryPetsT73
                 }
 
                 break;
-            case BLBehaviourLibraryPets.ActionType.JumpAction:
+            case BLBehaviourLibraryPets.ActionType.Jump:
                 if (init && AIFJump != null && AIFJump(sender) == BehaveResult.Failure)
                 {
                     result = BehaveResult.Failure;
@@ -51,7 +51,7 @@ public partial class BTBehaviourLibraryPetsT73
                 }
 
                 break;
-            case BLBehaviourLibraryPets.ActionType.FlyAction:
+            case BLBehaviourLibraryPets.ActionType.Fly:
                 if (init && AIFFly != null && AIFFly(sender) == BehaveResult.Failure)
                 {
                     result = BehaveResult.Failure;
@@ -66,7 +66,7 @@ public partial class BTBehaviourLibraryPetsT73
                 }
 
                 break;
-            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction:
+            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayer:
                 if (init && AIFDragonSeekPlayer != null && AIFDragonSeekPlayer(sender) == BehaveResult.Failure)
                 {
                     result = BehaveResult.Failure;
@@ -81,7 +81,7 @@ public partial class BTBehaviourLibraryPetsT73
                 }
 
                 break;
-            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh:
                 if (init && DIFIfPlayerHigh != null && DIFIfPlayerHigh(sender) == BehaveResult.Failure)
                 {
                     result = BehaveResult.Failure;
@@ -123,21 +123,21 @@ public partial class BTBehaviourLibraryPetsT73
         this.activeFloatParameter = floatParameter;
         switch ((BLBehaviourLibraryPets.ActionType)id)
         {
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 // The early return leaves the string and float parameters set; only activeID is
                 // cleared on this path.
                 if (ARFStartAnimation != null) { ARFStartAnimation(sender); activeID = -1; return; }
                 break;
-            case BLBehaviourLibraryPets.ActionType.JumpAction:
+            case BLBehaviourLibraryPets.ActionType.Jump:
                 if (ARFJump != null) { ARFJump(sender); activeID = -1; return; }
                 break;
-            case BLBehaviourLibraryPets.ActionType.FlyAction:
+            case BLBehaviourLibraryPets.ActionType.Fly:
                 if (ARFFly != null) { ARFFly(sender); activeID = -1; return; }
                 break;
-            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction:
+            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayer:
                 if (ARFDragonSeekPlayer != null) { ARFDragonSeekPlayer(sender); activeID = -1; return; }
                 break;
-            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh:
                 if (DRFIfPlayerHigh != null) { DRFIfPlayerHigh(sender); activeID = -1; return; }
                 break;
         }

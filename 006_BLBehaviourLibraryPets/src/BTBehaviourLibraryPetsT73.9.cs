@@ -22,11 +22,11 @@ public partial class BTBehaviourLibraryPetsT73
     {
         if (target != null)
         {
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.JumpAction, "JumpAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.FlyAction, "FlyAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction, "DragonSeekPlayerAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator, "IfPlayerHighDecorator");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Jump, "JumpAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.Fly, "FlyAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.DragonSeekPlayer, "DragonSeekPlayerAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh, "IfPlayerHighDecorator");
         }
     }
 

@@ -27,21 +27,21 @@ public partial class BTBehaviourLibraryPetsT73
     {
         switch ((BLBehaviourLibraryPets.ActionType)id)
         {
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 AIFStartAnimation = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.JumpAction:
+            case BLBehaviourLibraryPets.ActionType.Jump:
                 AIFJump = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.FlyAction:
+            case BLBehaviourLibraryPets.ActionType.Fly:
                 AIFFly = init;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction:
+            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayer:
                 AIFDragonSeekPlayer = init;
                 break;
             // The decorator id is cast into the action enum so one switch covers both; this needs
             // the decorator value not to collide with any action value.
-            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh:
                 DIFIfPlayerHigh = init;
                 break;
             default:
@@ -59,19 +59,19 @@ public partial class BTBehaviourLibraryPetsT73
     {
         switch ((BLBehaviourLibraryPets.ActionType)id)
         {
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ATFStartAnimation = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.JumpAction:
+            case BLBehaviourLibraryPets.ActionType.Jump:
                 ATFJump = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.FlyAction:
+            case BLBehaviourLibraryPets.ActionType.Fly:
                 ATFFly = tick;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction:
+            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayer:
                 ATFDragonSeekPlayer = tick;
                 break;
-            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh:
                 DTFIfPlayerHigh = tick;
                 break;
             default:
@@ -85,19 +85,19 @@ public partial class BTBehaviourLibraryPetsT73
     {
         switch ((BLBehaviourLibraryPets.ActionType)id)
         {
-            case BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ARFStartAnimation = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.JumpAction:
+            case BLBehaviourLibraryPets.ActionType.Jump:
                 ARFJump = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.FlyAction:
+            case BLBehaviourLibraryPets.ActionType.Fly:
                 ARFFly = reset;
                 break;
-            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayerAction:
+            case BLBehaviourLibraryPets.ActionType.DragonSeekPlayer:
                 ARFDragonSeekPlayer = reset;
                 break;
-            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHighDecorator:
+            case (BLBehaviourLibraryPets.ActionType)BLBehaviourLibraryPets.DecoratorType.IfPlayerHigh:
                 DRFIfPlayerHigh = reset;
                 break;
             default:

@@ -498,7 +498,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
     rst3 = true;
     SetActiveComponent(3);
     BehaveResult t1 = sender.TickAgent(25, init3, sender, string.Empty, 0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
     // init3 stays false only while the action is Running. Any finished result makes the next call
     // to the agent an init call again.
     init3 = !(t1 == BehaveResult.Running);
@@ -514,14 +514,14 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset3(Tree sender) {
     if (!rst3) return;
     init3 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
     rst3 = false;
   }
   BehaveResult Tick4(Tree sender) {
     rst4 = true;
     SetActiveComponent(4);
     BehaveResult t1 = sender.TickAgent(23, init4, sender, "Fly", 0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
     init4 = !(t1 == BehaveResult.Running);
     if (t1 == BehaveResult.Success) {
       Reset4(sender);
@@ -535,14 +535,14 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset4(Tree sender) {
     if (!rst4) return;
     init4 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Fly", 0f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Fly", 0f);
     rst4 = false;
   }
   BehaveResult Tick5(Tree sender) {
     rst5 = true;
     SetActiveComponent(5);
     BehaveResult t1 = sender.TickAgent(29, init5, sender, string.Empty, 1f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.WaitAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Wait;
     init5 = !(t1 == BehaveResult.Running);
     if (t1 == BehaveResult.Success) {
       Reset5(sender);
@@ -556,7 +556,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset5(Tree sender) {
     if (!rst5) return;
     init5 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.WaitAction, sender, string.Empty, 1f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Wait, sender, string.Empty, 1f);
     rst5 = false;
   }
   /// <summary>
@@ -615,7 +615,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
     rst7 = true;
     SetActiveComponent(7);
     BehaveResult t1 = sender.TickAgent(23, init7, sender, "Fly", 0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
     init7 = !(t1 == BehaveResult.Running);
     if (t1 == BehaveResult.Success) {
       Reset7(sender);
@@ -629,7 +629,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset7(Tree sender) {
     if (!rst7) return;
     init7 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "Fly", 0f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "Fly", 0f);
     rst7 = false;
   }
   /// <summary>
@@ -641,7 +641,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
     rst8 = true;
     SetActiveComponent(8);
     BehaveResult t1 = sender.TickAgent(32, init8, sender, string.Empty, 1.5f);
-    sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator;
+    sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.Duration;
     // A Success from the decorator passes the child's result through unchanged, and a Running
     // child keeps the decorator from re-initialising.
     switch (t1) {
@@ -678,7 +678,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset8(Tree sender) {
     if (!rst8) return;
     init8 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.DurationDecorator, sender, string.Empty, 1.5f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.DecoratorType.Duration, sender, string.Empty, 1.5f);
     Reset9(sender);
     rst8 = false;
   }
@@ -686,7 +686,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
     rst9 = true;
     SetActiveComponent(9);
     BehaveResult t1 = sender.TickAgent(13, init9, sender, string.Empty, 0.2f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.FlyRandomDir;
     init9 = !(t1 == BehaveResult.Running);
     if (t1 == BehaveResult.Success) {
       Reset9(sender);
@@ -700,14 +700,14 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset9(Tree sender) {
     if (!rst9) return;
     init9 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyRandomDirAction, sender, string.Empty, 0.2f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.FlyRandomDir, sender, string.Empty, 0.2f);
     rst9 = false;
   }
   BehaveResult Tick10(Tree sender) {
     rst10 = true;
     SetActiveComponent(10);
     BehaveResult t1 = sender.TickAgent(25, init10, sender, string.Empty, 0f);
-    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StopAction;
+    sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.Stop;
     init10 = !(t1 == BehaveResult.Running);
     if (t1 == BehaveResult.Success) {
       Reset10(sender);
@@ -721,7 +721,7 @@ public class BTBehaviourLibraryPetsT92 : Tree {
   void Reset10(Tree sender) {
     if (!rst10) return;
     init10 = true;
-    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StopAction, sender, string.Empty, 0f);
+    sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.Stop, sender, string.Empty, 0f);
     rst10 = false;
   }
 }

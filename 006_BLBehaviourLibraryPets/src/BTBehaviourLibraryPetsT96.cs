@@ -1,6 +1,8 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibraryPets;
+using ContextType = BLBehaviourLibraryPets.ContextType;
+using ActionType = BLBehaviourLibraryPets.ActionType;
+using DecoratorType = BLBehaviourLibraryPets.DecoratorType;
 
 public class BTBehaviourLibraryPetsT96 : Tree 
 {

@@ -1,8 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Asset;
-using Behave.Runtime.Types;
-using Behave.Runtime.Groups;
 
 public class BTBehaviourLibraryPetsT99 : Behave.Runtime.Tree
 {

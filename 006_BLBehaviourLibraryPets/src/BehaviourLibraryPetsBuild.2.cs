@@ -347,7 +347,7 @@ public class BTBehaviourLibraryPetsT127 : Tree
         
         switch (id)
         {
-        	case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        	case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
         		if ((init) && AIFStartAnimation != null)
         		{
         			if (AIFStartAnimation(sender) == BehaveResult.Failure)
@@ -363,7 +363,7 @@ public class BTBehaviourLibraryPetsT127 : Tree
         		}
         		res = sender.ActiveAgent.Tick(sender);
         		break;
-        	case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+        	case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
         		if ((init) && AIFSeekTarget != null)
         		{
         			if (AIFSeekTarget(sender) == BehaveResult.Failure)
@@ -407,7 +407,7 @@ public class BTBehaviourLibraryPetsT127 : Tree
         
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (ARFStartAnimation != null)
                 {
                     ARFStartAnimation(sender);
@@ -415,7 +415,7 @@ public class BTBehaviourLibraryPetsT127 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 if (ARFSeekTarget != null)
                 {
                     ARFSeekTarget(sender);
@@ -441,10 +441,10 @@ public class BTBehaviourLibraryPetsT127 : Tree
     {        
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 AIFStartAnimation = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 AIFSeekTarget = init;
                 break;
             default:
@@ -457,10 +457,10 @@ public class BTBehaviourLibraryPetsT127 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ATFStartAnimation = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 ATFSeekTarget = tick;
                 break;
             default:
@@ -473,10 +473,10 @@ public class BTBehaviourLibraryPetsT127 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ARFStartAnimation = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 ARFSeekTarget = reset;
                 break;
             default:
@@ -492,8 +492,8 @@ public class BTBehaviourLibraryPetsT127 : Tree
     {
         if (target != null)
         {
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, "SeekTargetAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTarget, "SeekTargetAction");
         }
     }
     
@@ -579,8 +579,8 @@ Reset2(sender);
         // init1 is true on the first tick of this leaf and after every reset, so the init handler
         // runs once per activation; "Run" and 0 are passed through as the string and float
         // parameters.
-        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, @"Run", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction; 
+        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, @"Run", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation; 
         // Stays false only while the leaf keeps reporting Running; any finished result re-arms
         // init for the next activation.
         init1 = !(res == BehaveResult.Running);
@@ -608,7 +608,7 @@ Reset2(sender);
             return;
         }
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, @"Run", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, @"Run", 0f);
         rst1 = false;
     }
     
@@ -617,8 +617,8 @@ Reset2(sender);
         rst2 = true;
         SetActiveComponent(2);
         // The seek leaf is ticked with an empty string parameter and a float parameter of 1.
-        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, init2, sender, string.Empty, 1f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction; 
+        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, init2, sender, string.Empty, 1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTarget; 
         // Same init rule as the animation leaf: cleared while Running, set again on Success or
         // Failure.
         init2 = !(res == BehaveResult.Running);
@@ -645,7 +645,7 @@ Reset2(sender);
             return;
         }
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, sender, string.Empty, 1f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, sender, string.Empty, 1f);
         rst2 = false;
     }
 }
@@ -974,7 +974,7 @@ public class BTBehaviourLibraryPetsT128 : Tree
         
         switch (id)
         {
-        	case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+        	case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
         		if ((init) && AIFStartAnimation != null)
         		{
         			if (AIFStartAnimation(sender) == BehaveResult.Failure)
@@ -990,7 +990,7 @@ public class BTBehaviourLibraryPetsT128 : Tree
         		}
         		res = sender.ActiveAgent.Tick(sender);
         		break;
-        	case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+        	case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
         		if ((init) && AIFSeekTarget != null)
         		{
         			if (AIFSeekTarget(sender) == BehaveResult.Failure)
@@ -1030,7 +1030,7 @@ public class BTBehaviourLibraryPetsT128 : Tree
         
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 if (ARFStartAnimation != null)
                 {
                     ARFStartAnimation(sender);
@@ -1038,7 +1038,7 @@ public class BTBehaviourLibraryPetsT128 : Tree
                     return;
                 }
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 if (ARFSeekTarget != null)
                 {
                     ARFSeekTarget(sender);
@@ -1058,10 +1058,10 @@ public class BTBehaviourLibraryPetsT128 : Tree
     {        
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 AIFStartAnimation = init;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 AIFSeekTarget = init;
                 break;
             default:
@@ -1074,10 +1074,10 @@ public class BTBehaviourLibraryPetsT128 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ATFStartAnimation = tick;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 ATFSeekTarget = tick;
                 break;
             default:
@@ -1090,10 +1090,10 @@ public class BTBehaviourLibraryPetsT128 : Tree
     {
         switch (id)
         {
-            case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+            case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
                 ARFStartAnimation = reset;
                 break;
-            case (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction:
+            case (int)BLBehaviourLibraryPets.ActionType.SeekTarget:
                 ARFSeekTarget = reset;
                 break;
             default:
@@ -1106,8 +1106,8 @@ public class BTBehaviourLibraryPetsT128 : Tree
     {
         if (target != null)
         {
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, "SeekTargetAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+            base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekTarget, "SeekTargetAction");
         }
     }
     
@@ -1183,8 +1183,8 @@ Reset2(sender);
         SetActiveComponent(1);
         // Init flag and "Run" parameter follow the same once-per-activation rule as the chase
         // tree.
-        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, @"Run", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction; 
+        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, @"Run", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation; 
         init1 = !(res == BehaveResult.Running);
         switch (res)
         {
@@ -1209,7 +1209,7 @@ Reset2(sender);
             return;
         }
         init1 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, @"Run", 0f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, @"Run", 0f);
         rst1 = false;
     }
     
@@ -1218,8 +1218,8 @@ Reset2(sender);
         rst2 = true;
         SetActiveComponent(2);
         // Seek leaf ticked with an empty string and a float parameter of 1, as in the chase tree.
-        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, init2, sender, string.Empty, 1f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTargetAction; 
+        BehaveResult res = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, init2, sender, string.Empty, 1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekTarget; 
         init2 = !(res == BehaveResult.Running);
         switch (res)
         {
@@ -1244,7 +1244,7 @@ Reset2(sender);
             return;
         }
         init2 = true;
-        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTargetAction, sender, string.Empty, 1f);
+        sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekTarget, sender, string.Empty, 1f);
         rst2 = false;
     }
 }

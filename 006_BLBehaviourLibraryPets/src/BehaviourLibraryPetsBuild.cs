@@ -134,7 +134,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 		activeFloatParameter = floatParameter;
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 				// On the first tick of a run, the init forward can veto the action. A Failure from
 				// it fails the action without calling the tick forward. Any other result falls
 				// through to the tick forward on that same call.
@@ -152,7 +152,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 					tickResult = sender.ActiveAgent.Tick(sender);
 				}
 				break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
 				if(init && AIFEvadeTarget != null && AIFEvadeTarget(sender) == BehaveResult.Failure)
 				{
 					tickResult = BehaveResult.Failure;
@@ -189,7 +189,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 		activeFloatParameter = floatParameter;
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 				if(ARFStartAnimation != null)
 				{
 					ARFStartAnimation(sender);
@@ -200,7 +200,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 					return;
 				}
 				break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction:
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget:
 				if(ARFEvadeTarget != null)
 				{
 					ARFEvadeTarget(sender);
@@ -224,8 +224,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: AIFEvadeTarget = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: AIFEvadeTarget = init; break;
 			default: return false;
 		}
 		return true;
@@ -234,8 +234,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ATFEvadeTarget = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ATFEvadeTarget = tick; break;
 			default: return false;
 		}
 		return true;
@@ -244,8 +244,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction: ARFEvadeTarget = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.EvadeTarget: ARFEvadeTarget = reset; break;
 			default: return false;
 		}
 		return true;
@@ -256,8 +256,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 		// Tick and Reset.
 		if(target != null)
 		{
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, "EvadeTargetAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.EvadeTarget, "EvadeTargetAction");
 		}
 	}
 	/// <summary>
@@ -348,8 +348,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 		SetActiveComponent(1);
 		// The string parameter "TrotInPlace" is passed straight to the animation action. Reset1
 		// must pass the same values, so change them in both places together.
-		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, "TrotInPlace", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, "TrotInPlace", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 		// init1 stays false while the action reports Running. The init forward therefore runs only
 		// on the first tick of each new run of the action: after Success, Failure or a reset,
 		// init1 is true again.
@@ -369,7 +369,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 	{
 		if(!rst1) { return; }
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "TrotInPlace", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "TrotInPlace", 0f);
 		rst1 = false;
 	}
 	
@@ -381,8 +381,8 @@ public class BTBehaviourLibraryPetsT30 : Tree
 		SetActiveComponent(2);
 		// The evade step passes 1 as its float parameter and an empty string. The agent or forward
 		// reads these values through ActiveFloatParameter and ActiveStringParameter.
-		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, init2, sender, string.Empty, 1f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction;
+		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.EvadeTarget, init2, sender, string.Empty, 1f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.EvadeTarget;
 		init2 = tickResult != BehaveResult.Running;
 		switch(tickResult)
 		{
@@ -399,7 +399,7 @@ public class BTBehaviourLibraryPetsT30 : Tree
 	{
 		if(!rst2) { return; }
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EvadeTargetAction, sender, string.Empty, 1f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.EvadeTarget, sender, string.Empty, 1f);
 		rst2 = false;
 	}
 }
@@ -519,7 +519,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 		activeFloatParameter = floatParameter;
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 				if(init && AIFStartAnimation != null && AIFStartAnimation(sender) == BehaveResult.Failure)
 				{
 					tickResult = BehaveResult.Failure;
@@ -531,7 +531,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 					tickResult = sender.ActiveAgent.Tick(sender);
 				}
 				break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction:
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer:
 				if(init && AIFSeekPlayer != null && AIFSeekPlayer(sender) == BehaveResult.Failure)
 				{
 					tickResult = BehaveResult.Failure;
@@ -560,7 +560,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 		activeFloatParameter = floatParameter;
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction:
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation:
 				if(ARFStartAnimation != null)
 				{
 					ARFStartAnimation(sender);
@@ -568,7 +568,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 					return;
 				}
 				break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction:
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer:
 				if(ARFSeekPlayer != null)
 				{
 					ARFSeekPlayer(sender);
@@ -586,8 +586,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: AIFStartAnimation = init; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: AIFSeekPlayer = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: AIFStartAnimation = init; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: AIFSeekPlayer = init; break;
 			default: return false;
 		}
 		return true;
@@ -596,8 +596,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ATFStartAnimation = tick; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: ATFSeekPlayer = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ATFStartAnimation = tick; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ATFSeekPlayer = tick; break;
 			default: return false;
 		}
 		return true;
@@ -606,8 +606,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		switch(id)
 		{
-			case (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction: ARFStartAnimation = reset; break;
-			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction: ARFSeekPlayer = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.StartAnimation: ARFStartAnimation = reset; break;
+			case (int)BLBehaviourLibraryPets.ActionType.SeekPlayer: ARFSeekPlayer = reset; break;
 			default: return false;
 		}
 		return true;
@@ -616,8 +616,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		if(target != null)
 		{
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, "StartAnimationAction");
-			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction, "SeekPlayerAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.StartAnimation, "StartAnimationAction");
+			base.ReflectForwards(target, (int)BLBehaviourLibraryPets.ActionType.SeekPlayer, "SeekPlayerAction");
 		}
 	}
 	public override void ResetForwards(object target)
@@ -683,8 +683,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		rst1 = true;
 		SetActiveComponent(1);
-		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, init1, sender, "TrotInPlace", 0f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimationAction;
+		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, init1, sender, "TrotInPlace", 0f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.StartAnimation;
 		init1 = tickResult != BehaveResult.Running;
 		switch(tickResult)
 		{
@@ -701,7 +701,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		if(!rst1) { return; }
 		init1 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimationAction, sender, "TrotInPlace", 0f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.StartAnimation, sender, "TrotInPlace", 0f);
 		rst1 = false;
 	}
 	
@@ -713,8 +713,8 @@ public class BTBehaviourLibraryPetsT31 : Tree
 		SetActiveComponent(2);
 		// The value 15 is handed to the seek action through ActiveFloatParameter. Reset2 passes
 		// the same value, so keep the two in step.
-		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction, init2, sender, string.Empty, 15f);
-		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction;
+		BehaveResult tickResult = sender.TickAgent((int)BLBehaviourLibraryPets.ActionType.SeekPlayer, init2, sender, string.Empty, 15f);
+		sender.LastTickedAction = (int)BLBehaviourLibraryPets.ActionType.SeekPlayer;
 		init2 = tickResult != BehaveResult.Running;
 		switch(tickResult)
 		{
@@ -731,7 +731,7 @@ public class BTBehaviourLibraryPetsT31 : Tree
 	{
 		if(!rst2) { return; }
 		init2 = true;
-		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekPlayerAction, sender, string.Empty, 15f);
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.SeekPlayer, sender, string.Empty, 15f);
 		rst2 = false;
 	}
 }

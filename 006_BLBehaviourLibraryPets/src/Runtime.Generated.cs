@@ -387,7 +387,7 @@ DRFIfRandom = reset;break;
             case 1: {
 var res_2 = Tick2(sender);
 if(res_2 == BehaveResult.Success) { idx0++; if(idx0 >= 2) { Reset0(sender); return BehaveResult.Success; }
-return BehaveResult.Continue;
+return BehaveResult.Running;
 }
 else if(res_2 == BehaveResult.Failure) { Reset0(sender);
 return BehaveResult.Failure;
@@ -406,7 +406,7 @@ return BehaveResult.Failure;
 break;
             }default: Reset0(sender); return BehaveResult.Success;
         }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset0(Tree sender) { 
@@ -422,16 +422,16 @@ break;
     private BehaveResult Tick1(Tree sender) {
         rst1 = true;SetActiveComponent(1);
         var res_1 = sender.TickAgent((int)25,init1,sender,string.Empty,(float)0);
-        // init1 stays false while Stop returns Continue, so the init handler fires only once per
+        // init1 stays false while Stop returns Running, so the init handler fires only once per
         // run of the action.
-        sender.LastTickedAction = 25; init1 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 25; init1 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset1(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset1(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset1(Tree sender) { 
@@ -480,9 +480,9 @@ return BehaveResult.Failure;
 }
 break;
             }}
-        // init2 is cleared only when a child returns Continue; success or failure resets the node
+        // init2 is cleared only when a child returns Running; success or failure resets the node
         // first and returns before this line.
-        init2 = false; return BehaveResult.Continue;
+        init2 = false; return BehaveResult.Running;
     }
     
     private void Reset2(Tree sender) { 
@@ -517,7 +517,7 @@ return BehaveResult.Failure;
 break;
             }default: Reset3(sender); return BehaveResult.Success;
         }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset3(Tree sender) { 
@@ -531,14 +531,14 @@ break;
     private BehaveResult Tick4(Tree sender) {
         rst4 = true;SetActiveComponent(4);
         var res_1 = sender.TickAgent((int)23,init4,sender,"Attack1",(float)0);
-        sender.LastTickedAction = 23; init4 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 23; init4 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset4(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset4(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset4(Tree sender) { 
@@ -551,14 +551,14 @@ return BehaveResult.Failure;
     private BehaveResult Tick5(Tree sender) {
         rst5 = true;SetActiveComponent(5);
         var res_1 = sender.TickAgent((int)1,init5,sender,string.Empty,(float)0);
-        sender.LastTickedAction = 1; init5 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 1; init5 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset5(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset5(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset5(Tree sender) { 
@@ -594,9 +594,9 @@ break;
             }case 0: {
 var res_0 = Tick11(sender);
 if(res_0 == BehaveResult.Success) { idx6++; if(idx6 >= 3) { Reset6(sender); return BehaveResult.Success; }
-// Unlike the step after Attack, finishing the move returns Continue, so Attack starts on the next
+// Unlike the step after Attack, finishing the move returns Running, so Attack starts on the next
 // tick rather than in the same frame.
-return BehaveResult.Continue;
+return BehaveResult.Running;
 }
 else if(res_0 == BehaveResult.Failure) { Reset6(sender);
 return BehaveResult.Failure;
@@ -604,7 +604,7 @@ return BehaveResult.Failure;
 break;
             }default: Reset6(sender); return BehaveResult.Success;
         }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset6(Tree sender) { 
@@ -617,14 +617,14 @@ break;
     private BehaveResult Tick7(Tree sender) {
         rst7 = true;SetActiveComponent(7);
         var res_1 = sender.TickAgent((int)23,init7,sender,"Attack2",(float)0);
-        sender.LastTickedAction = 23; init7 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 23; init7 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset7(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset7(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset7(Tree sender) { 
@@ -637,14 +637,14 @@ return BehaveResult.Failure;
     private BehaveResult Tick8(Tree sender) {
         rst8 = true;SetActiveComponent(8);
         var res_1 = sender.TickAgent((int)1,init8,sender,string.Empty,(float)0);
-        sender.LastTickedAction = 1; init8 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 1; init8 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset8(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset8(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset8(Tree sender) { 
@@ -667,10 +667,10 @@ switch(res_1) {
     case BehaveResult.Success: Reset9(sender); return BehaveResult.Success;
     case BehaveResult.Failure: Reset9(sender); return BehaveResult.Failure;
     default: init9 = false;
-    return BehaveResult.Continue;
+    return BehaveResult.Running;
 }
             }case BehaveResult.Failure: Reset9(sender); return BehaveResult.Success;
-            // On Continue the sub-tree is ticked anyway. If it finishes, only the sub-tree is
+            // On Running the sub-tree is ticked anyway. If it finishes, only the sub-tree is
             // reset and the decorator stays active, so the sub-tree can be ticked again on later
             // frames.
             default: {
@@ -680,7 +680,7 @@ switch(res_1) {
     case BehaveResult.Failure: Reset10(sender); break;
 }
 init9 = false;
-return BehaveResult.Continue;
+return BehaveResult.Running;
             }}
     }
     
@@ -702,7 +702,7 @@ return BehaveResult.Continue;
             case BehaveResult.Success: Reset10(sender);return BehaveResult.Success;
             case BehaveResult.Failure: Reset10(sender);return BehaveResult.Failure;
         }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset10(Tree sender) { 
@@ -771,7 +771,7 @@ return BehaveResult.Failure;
 }
 break;
             }}
-        init11 = false; return BehaveResult.Continue;
+        init11 = false; return BehaveResult.Running;
     }
     
     private void Reset11(Tree sender) { 
@@ -786,14 +786,14 @@ break;
     private BehaveResult Tick12(Tree sender) {
         rst12 = true;SetActiveComponent(12);
         var res_1 = sender.TickAgent((int)23,init12,sender,"Whip tail",(float)0);
-        sender.LastTickedAction = 23; init12 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 23; init12 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset12(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset12(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset12(Tree sender) { 
@@ -806,14 +806,14 @@ return BehaveResult.Failure;
     private BehaveResult Tick13(Tree sender) {
         rst13 = true;SetActiveComponent(13);
         var res_1 = sender.TickAgent((int)23,init13,sender,"Magic",(float)0);
-        sender.LastTickedAction = 23; init13 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 23; init13 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset13(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset13(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset13(Tree sender) { 
@@ -826,14 +826,14 @@ return BehaveResult.Failure;
     private BehaveResult Tick14(Tree sender) {
         rst14 = true;SetActiveComponent(14);
         var res_1 = sender.TickAgent((int)23,init14,sender,"Bite",(float)0);
-        sender.LastTickedAction = 23; init14 = res_1 != BehaveResult.Continue;
+        sender.LastTickedAction = 23; init14 = res_1 != BehaveResult.Running;
         if(res_1 == BehaveResult.Success) { Reset14(sender);
 return BehaveResult.Success;
 }
 else if(res_1 == BehaveResult.Failure) { Reset14(sender);
 return BehaveResult.Failure;
 }
-        return BehaveResult.Continue;
+        return BehaveResult.Running;
     }
     
     private void Reset14(Tree sender) { 
