@@ -112,7 +112,7 @@ namespace DropboxKit {
 		/// </summary>
 		IEnumerator _CustomDownload (string url, string arg, string savePath, Action<float> progress, Action callback, Action<string> errorhandle = null)
 		{
-			var uwr = new UnityWebRequest ("https://content.dropboxapi.com/2/files/download");
+			var uwr = new UnityWebRequest (url);
 			uwr.SetRequestHeader ("Authorization", "Bearer " + accessToken);//by default
 			uwr.SetRequestHeader ("Content-Type", "text/plain");//by default
 

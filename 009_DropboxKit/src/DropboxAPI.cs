@@ -65,7 +65,7 @@ namespace DropboxKit
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"limit\": 100}";
 			byte[] body = Encoding.Default.GetBytes(json);
 			// Passing a body makes WWW send a POST, which every endpoint here expects.
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/folder_users/list", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/folder_users/list", body, headers);
 			// Yielding the WWW suspends the coroutine until the request completes or fails, so the
 			// text and error fields are only read afterwards.
 			yield return www;
@@ -122,7 +122,7 @@ namespace DropboxKit
 			// same doc_id.
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"cursor\": \"" + cursor + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/folder_users/list/continue", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/folder_users/list/continue", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -169,7 +169,7 @@ namespace DropboxKit
 			headers["Content-Type"] = "application/json";
 			string json = "{\"doc_id\": \"" + doc_id + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/get_folder_info", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/get_folder_info", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -218,7 +218,7 @@ namespace DropboxKit
 			// fetched with DocsListContinue.
 			string json = "{\"filter_by\": \"" + filter_by + "\",\"sort_by\": \"" + sort_by + "\",\"sort_order\": \"" + sort_order + "\",\"limit\": 100}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/list", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/list", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -266,7 +266,7 @@ namespace DropboxKit
 			// The cursor alone identifies the listing, so no doc_id or filters are repeated here.
 			string json = "{\"cursor\": \"" + cursor + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/list/continue", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/list/continue", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -315,7 +315,7 @@ namespace DropboxKit
 			byte[] body = Encoding.Default.GetBytes(json);
 			// This deletes the document permanently, and nothing in this method asks for
 			// confirmation.
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/permanently_delete", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/permanently_delete", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -362,7 +362,7 @@ namespace DropboxKit
 			headers["Content-Type"] = "application/json";
 			string json = "{\"doc_id\": \"" + doc_id + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/sharing_policy/get", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/sharing_policy/get", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -407,9 +407,9 @@ namespace DropboxKit
 			Hashtable headers = new Hashtable();
 			headers["Authorization"] 	= "Bearer " + accessToken;
 			headers["Content-Type"] = "application/json";
-			string json = "{\"doc_id\": \"" + doc_id + "\",\"sharing_policy\": {\"public_sharing_policy\": \"people_with_link_can_edit\",\"" + public_sharing_policy + "\": \"" + team_sharing_policy + "\"}}";
+			string json = "{\"doc_id\": \"" + doc_id + "\",\"sharing_policy\": {\"public_sharing_policy\": \"" + public_sharing_policy + "\",\"team_sharing_policy\": \"" + team_sharing_policy + "\"}}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/sharing_policy/set", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/sharing_policy/set", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -460,10 +460,10 @@ namespace DropboxKit
 			// revision is written as a bare JSON number, and the other values are quoted strings.
 			// Example: revision 3 gives "revision": 3.
 			headers["Dropbox-API-Arg"] = "{\"doc_id\": \"" + doc_id + "\",\"doc_update_policy\": \"" + doc_update_policy + "\",\"revision\": " + revision + ",\"import_format\": \"" + import_format + "\"}";
-			headers["Content-Type"] = "application/json";
+			headers["Content-Type"] = "application/octet-stream";
 			// The caller's bytes are sent as given, with no encoding step, so they must already be
 			// in the format named by import_format.
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/update", bytes, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/update", bytes, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -513,7 +513,7 @@ namespace DropboxKit
 			// yields "True" or "False", so it is lowercased to form a JSON literal.
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"members\": [{\"member\": {\".tag\": \"email\",\"email\": \"" + email + "\"},\"permission_level\": \"" + permission_level + "\"}],\"custom_message\": \"" + custom_message + "\",\"quiet\": " + quiet.ToString().ToLower() + "}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/users/add", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/users/add", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -562,7 +562,7 @@ namespace DropboxKit
 			// still holds at most 100 users.
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"limit\": 100,\"filter_by\": \"" + filter_by + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/users/list", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/users/list", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -610,7 +610,7 @@ namespace DropboxKit
 			// The cursor must belong to a users/list reply for this same doc_id.
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"cursor\": \"" + cursor + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/users/list/continue", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/users/list/continue", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -658,7 +658,7 @@ namespace DropboxKit
 			// The member is identified only by email, using the same tagged form as users/add.
 			string json = "{\"doc_id\": \"" + doc_id + "\",\"member\": {\".tag\": \"email\",\"email\": \"" + email + "\"}}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/paper/docs/users/remove", body, headers);
+			WWW www = new WWW(apiHost + "/2/paper/docs/users/remove", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -728,7 +728,7 @@ namespace DropboxKit
 			// sent as false, and access_level applies to every member alike.
 			json += ",\"custom_message\": \"" + custom_message + "\",\"quiet\": " + quiet.ToString().ToLower() + ",\"access_level\": \"" + access_level + "\",\"add_message_as_comment\": false}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/sharing/add_file_member", body, headers);
+			WWW www = new WWW(apiHost + "/2/sharing/add_file_member", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -791,7 +791,7 @@ namespace DropboxKit
 			// The trailing fields follow the members array, which the loop has already closed.
 			json += ",\"custom_message\": \"" + custom_message + "\",\"quiet\": " + quiet.ToString().ToLower() + "}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/sharing/add_folder_member", body, headers);
+			WWW www = new WWW(apiHost + "/2/sharing/add_folder_member", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
@@ -843,7 +843,7 @@ namespace DropboxKit
 			headers["Content-Type"] = "application/json";
 			string json = "{\"async_job_id\": \"" + async_job_id + "\"}";
 			byte[] body = Encoding.Default.GetBytes(json);
-			WWW www = new WWW("https://api.dropboxapi.com/2/sharing/check_job_status", body, headers);
+			WWW www = new WWW(apiHost + "/2/sharing/check_job_status", body, headers);
 			yield return www;
 			if(string.IsNullOrEmpty(www.error))
 			{
