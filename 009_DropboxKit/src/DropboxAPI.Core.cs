@@ -34,7 +34,11 @@ namespace DropboxKit
 		{
 			get
 			{
-				if(shared == null) shared = new GameObject("DropboxAPI").AddComponent<DropboxAPI>();
+				if(shared == null)
+				{
+					shared = new GameObject("DropboxAPI").AddComponent<DropboxAPI>();
+					DontDestroyOnLoad(shared.gameObject);
+				}
 				return shared;
 			}
 		}

@@ -132,6 +132,8 @@ namespace DropboxServer
 			// Content calls carry their argument in a header (or the arg URL parameter), RPC calls in the body.
 			string argText = req.Headers ["Dropbox-API-Arg"] ?? req.QueryString ["arg"];
 			JsonNode arg = JsonNode.Parse (argText ?? (body.Length > 0 ? Encoding.UTF8.GetString (body) : "null"));
+			if ((route == "/2/files/upload" || route == "/2/paper/docs/update") && req.ContentType != "application/octet-stream")
+				throw new InvalidOperationException ("Bad HTTP \"Content-Type\" header: \"" + req.ContentType + "\". Expecting \"application/octet-stream\".");
 			string path = (string) arg? ["path"] ?? "";
 			string disk = Find (path);
 			bool exists = File.Exists (disk) || Directory.Exists (disk);

@@ -11,7 +11,8 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	// One request: progress runs from 0 to 1 as the body arrives; finish sees the reply before done is set.
+	// One request: progress runs from 0 to 1 as the body arrives; finish sees the reply before done is set,
+	// and an operation waiting on it is done after that.
 	class Transfer
 	{
 		static readonly HttpClient client = new HttpClient ();
@@ -21,7 +22,7 @@ namespace UnityEngine
 		public byte[] body = new byte [0];
 		public string error;
 
-		public Transfer (string url, string method, byte[] data, IEnumerable<KeyValuePair<string, string>> headers, Action<Transfer> finish = null)
+		public Transfer (string url, string method, byte[] data, IEnumerable<KeyValuePair<string, string>> headers, Action<Transfer> finish = null, AsyncOperation operation = null)
 		{
 			var list = headers.ToList ();
 			Task.Run (async () => {
@@ -45,6 +46,7 @@ namespace UnityEngine
 						while ((read = await stream.ReadAsync (buffer, 0, buffer.Length)) > 0) {
 							memory.Write (buffer, 0, read);
 							if (length > 0) progress = (float) memory.Length / length;
+							if (operation != null) operation.progress = progress;
 						}
 						body = memory.ToArray ();
 						if (status >= 400) error = status + " " + response.ReasonPhrase;
@@ -55,6 +57,7 @@ namespace UnityEngine
 				progress = 1;
 				if (finish != null) finish (this);
 				done = true;
+				if (operation != null) { operation.progress = 1; operation.isDone = true; }
 			});
 		}
 	}
@@ -100,16 +103,16 @@ namespace UnityEngine.Networking
 
 		public UnityWebRequestAsyncOperation SendWebRequest ()
 		{
+			var operation = new UnityWebRequestAsyncOperation { webRequest = this };
 			transfer = new Transfer (url, method, method == kHttpVerbPOST ? new byte [0] : null, headers, t => {
 				if (downloadHandler != null) downloadHandler.Receive (t.body, t.error == null);
-			});
-			return new UnityWebRequestAsyncOperation (this);
+			}, operation);
+			return operation;
 		}
 
 		public UnityWebRequestAsyncOperation Send () { return SendWebRequest (); }
 
-		public bool isDone { get { return transfer != null && transfer.done; } }
-		public float downloadProgress { get { return transfer == null ? 0 : transfer.progress; } }
+		bool isDone { get { return transfer != null && transfer.done; } }
 		public bool isNetworkError { get { return isDone && transfer.status == 0; } }
 		public bool isHttpError { get { return isDone && transfer.status >= 400; } }
 		public string error { get { return isDone ? transfer.error : null; } }
@@ -118,10 +121,7 @@ namespace UnityEngine.Networking
 
 	public class UnityWebRequestAsyncOperation : AsyncOperation
 	{
-		public readonly UnityWebRequest webRequest;
-		public UnityWebRequestAsyncOperation (UnityWebRequest request) { webRequest = request; }
-		public override bool isDone { get { return webRequest.isDone; } }
-		public override float progress { get { return webRequest.downloadProgress; } }
+		public UnityWebRequest webRequest { get; internal set; }
 	}
 
 	public class DownloadHandler

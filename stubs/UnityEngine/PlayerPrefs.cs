@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine.PlayerPrefs): the values are kept in PlayerPrefs.json in
-// Application.persistentDataPath, written at each change.
+// Stand-in for the Unity engine (UnityEngine.PlayerPrefs): the values are kept in PlayerPrefs.json in the
+// engine's data folder (Engine.DataFolder), written at each change.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -15,7 +15,7 @@ namespace UnityEngine
 		// Each value starts with "i:", "f:" or "s:", so that ints, floats and strings stay apart as in the engine.
 		static Dictionary<string, string> Values {
 			get {
-				string path = Path.Combine (Application.persistentDataPath, "PlayerPrefs.json");
+				string path = Path.Combine (Engine.DataFolder, "PlayerPrefs.json");
 				if (path != file) {
 					file = path;
 					values = File.Exists (path) ? JsonSerializer.Deserialize<Dictionary<string, string>> (File.ReadAllText (path)) : new Dictionary<string, string> ();
@@ -47,7 +47,7 @@ namespace UnityEngine
 		public static void Save ()
 		{
 			var all = Values;
-			Directory.CreateDirectory (Path.GetDirectoryName (Path.GetFullPath (file)));
+			Directory.CreateDirectory (Path.GetDirectoryName (file));
 			File.WriteAllText (file, JsonSerializer.Serialize (all));
 		}
 	}
