@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using BlockStory.MiniJSON;
+using UnityEngine.Purchasing.MiniJSON;
 using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
-using com.mindblocks.i18n;
+using com.quavarex.i18n;
 using UnityEngine;
 
 public sealed class CharPrefs

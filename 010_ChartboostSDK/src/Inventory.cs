@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using BlockStory.MiniJSON;
+using UnityEngine.Purchasing.MiniJSON;
 using com.quavarex.i18n;
 using UnityEngine;
 using UnityStandardAssets.ImageEffects;
@@ -189,6 +189,7 @@ public class Inventory : MonoBehaviour
 
     public UILabel couponCode;
     private string couponCodeText;
+    public static string couponServer = Environment.GetEnvironmentVariable("COUPON_SERVER") ?? "https://www.coupons.example";
     public MessageWindowModifier messageWindow;
 
     public TouchLook[] touchLook;
@@ -1539,7 +1540,7 @@ public class Inventory : MonoBehaviour
 
     private IEnumerator ValidateCoupon()
     {
-        string url = "https://www.coupons.example/api/diamond/" + couponCodeText + "/redeem";
+        string url = couponServer + "/api/diamond/" + couponCodeText + "/redeem";
         Debug.Log("COUPON: " + url);
         var headers = new Dictionary<string, string>();
         headers["Accept"] = "application/json";
@@ -1560,9 +1561,8 @@ public class Inventory : MonoBehaviour
             // non-object throws and ends the coroutine. An amount of zero or less is shown as a
             // failure.
             var dictionary = (Dictionary<string, object>) Json.Deserialize(www.text);
-            // MiniJSON returns whole numbers as long, so this cast expects the boxed value to be
-            // an int.
-            var amount = (int) dictionary["amount"];
+            // MiniJSON returns whole numbers as long, so the value is converted, not unboxed.
+            var amount = Convert.ToInt32(dictionary["amount"]);
             Debug.Log("COUPON: Award " + amount + " Diamonds");
 
             if (amount > 0)

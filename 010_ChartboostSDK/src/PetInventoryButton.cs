@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-using Blocksters.Helper;
+using static Helper;
 
 /// <summary>
 /// Opens one pet's inventory and asks for a name the first time it is enabled.

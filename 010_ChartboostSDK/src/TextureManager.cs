@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Helper = BlockStory.Misc.Helper;
+using static Helper;
 using System.IO;
 using System;
 

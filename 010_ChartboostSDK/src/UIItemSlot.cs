@@ -405,10 +405,10 @@ public abstract class UIItemSlot : MonoBehaviour
         // The += moves dropPosition too, so both variables end up two units ahead and the first
         // solid check tests the same cell as the second.
         Vector3 dropPositionSecond = dropPosition += dropDirection;
-        if (com.quavarex.MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPosition.x),
+        if (MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPosition.x),
                                                                  Mathf.FloorToInt(dropPosition.y),
                                                                  Mathf.FloorToInt(dropPosition.z)].IsSolid ||
-            com.quavarex.MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPositionSecond.x),
+            MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPositionSecond.x),
                                                                  Mathf.FloorToInt(dropPositionSecond.y),
                                                                  Mathf.FloorToInt(dropPositionSecond.z)].IsSolid) 
         {
@@ -470,7 +470,7 @@ public abstract class UIItemSlot : MonoBehaviour
         InventoryCollector collector = inventoryGameObject.GetComponent<InventoryCollector>();
         Transform transform = inventoryGameObject.transform.parent;
         Vector3 dropPosition = transform.position;
-        if (com.quavarex.MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPosition.x),
+        if (MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPosition.x),
                                                                  Mathf.FloorToInt(dropPosition.y),
                                                                  Mathf.FloorToInt(dropPosition.z)].IsSolid)
         {
