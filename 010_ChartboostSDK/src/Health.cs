@@ -196,7 +196,7 @@ public class Health : HealthBase {
 			// modify damage based on effects
 			foreach (InvEffect mod in effects){
 				if (mod.id == type){
-					if (mod.modifier == InvEffect.Modifier.Additive){
+					if (mod.modifier == InvEffect.Modifier.Added){
 						
 						adj += mod.amount;
 					} else if (mod.modifier == InvEffect.Modifier.Percent){

@@ -342,7 +342,7 @@ public class InvGameItem
 						InvGameItem.builder.Append(" ");
 						InvGameItem.builder.Append(T.ItemEffects(current2.id.ToString(), new object[]
 						{
-							(current2.modifier == InvStat.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, false) : Helper.FormatPercent(current2.amount, 0, false)
+							(current2.modifier == InvEffect.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, false) : Helper.FormatPercent(current2.amount, 0, false)
 						}));
 						if (current2.id == InvEffect.Identifier.HealthRegenMagic || current2.id == InvEffect.Identifier.ManaRegenMagic || current2.id == InvEffect.Identifier.BreathRegenMagic)
 						{
@@ -354,14 +354,14 @@ public class InvGameItem
 					{
 						InvGameItem.builder.Append(T.ItemEffects(current2.id.ToString(), new object[]
 						{
-							(current2.modifier == InvStat.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, false) : Helper.FormatPercent(current2.amount, 0, false)
+							(current2.modifier == InvEffect.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, false) : Helper.FormatPercent(current2.amount, 0, false)
 						}));
 					}
 					else
 					{
 						InvGameItem.builder.Append(T.ItemEffects(current2.id.ToString(), new object[]
 						{
-							(current2.modifier == InvStat.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, true) : Helper.FormatPercent(current2.amount, 0, true)
+							(current2.modifier == InvEffect.Modifier.Added) ? Helper.FormatValue(current2.amount, 0, true) : Helper.FormatPercent(current2.amount, 0, true)
 						}));
 					}
 					if (current2.duration > 0f)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Syravia.Games.Common;
 using Syravia.Terrain.chunk;
 using System;
 using System.Linq;
@@ -99,7 +98,7 @@ public class InventoryCollector : MonoBehaviour
         return empty;
     }
 
-    public int Count(string name, int data)
+    public int Count(string name, int data = 0)
     {
         var baseItem = InvDatabase.FindByName(name);
         var count = 0;
@@ -248,7 +247,7 @@ public class InventoryCollector : MonoBehaviour
     /// <param name="name">Name.</param>
     /// <param name="data">Data.</param>
     /// <param name="count">Count.</param>
-    public bool Consume(string name, int data, int count)
+    public bool Consume(string name, int data = 0, int count = 1)
     {
         var baseItem = InvDatabase.FindByName(name);
         foreach (var invStorage in storage)
@@ -769,7 +768,7 @@ public class InventoryCollector : MonoBehaviour
         drop.BroadcastMessage("SetCount", count);
         drop.BroadcastMessage("SetPickup", pickup);
     }
-    public void DropLoot(Vector3 currentBlock, InvGameItem item, bool pickup)
+    public void DropLoot(Vector3 currentBlock, InvGameItem item, bool pickup = false)
     {
         DropLoot(currentBlock, item.name, item.data, item.count, pickup);
     }

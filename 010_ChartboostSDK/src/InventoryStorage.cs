@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Syravia.Games.Common;
 
 /// <summary>
 /// Player's inventory logic.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Syravia.Games.Common;
 
 /// <summary>
 /// Object which represent one slot of storage.
@@ -188,12 +187,12 @@ public class ItemSlotEquip : ItemSlot
     /// <summary>
     /// Used to notify objects when player unequip (change equip to another inventory item).
     /// </summary>
-    public event Action<Syravia.Games.Common.InvGameItem> OnUnequip;
+    public event Action<InvGameItem> OnUnequip;
 
     /// <summary>
     /// Used to notify objects when player equip (change hand item from inventory).
     /// </summary>
-    public event Action<Syravia.Games.Common.InvGameItem> OnEquip;
+    public event Action<InvGameItem> OnEquip;
 
     protected override void ChangeItem(InvGameItem item)
     {

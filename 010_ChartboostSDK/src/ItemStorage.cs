@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Syravia.Games.Common;
 using Syravia.Terrain.chunk;
 using System;
 using System.Linq;
-using Syravia.Games.CharacterCreator;
-using Syravia.Games.Rpg.Behaviour;
 using Syravia.Terrain.renderer;
 using System.Collections.Generic;
 

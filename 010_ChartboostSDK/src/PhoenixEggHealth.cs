@@ -127,7 +127,7 @@ public class PhoenixEggHealth : HealthBase
 		if(effects.Length > 0){
 			foreach(InvEffect effect in effects){
 				if(effect.id == type){
-					if(effect.modifier == InvEffect.Modifier.Value){
+					if(effect.modifier == InvEffect.Modifier.Added){
 						adj += effect.amount;
 					}else if(effect.modifier == InvEffect.Modifier.Percent){
 						adj *= effect.amount;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Blocksters.DataServer.Scripts;
 using Blocksters.MathLib;
 using com.quavarex.i18n;
 
