@@ -526,7 +526,7 @@ public class InvEquipment : PlayerItemStorage
 	/// The percentage applies to baseValue, not to the running sum. For example, base 100, added 10
 	/// and percent 0.2 gives 130.
 	/// </summary>
-	public float ApplyStats(InvStat.Identifier id, float baseValue)
+	public float ApplyStats(InvStat.Identifier id, float baseValue = 0f)
 	{
 		float num = baseValue;
 		byte key = InvStat.GetKey(id, InvStat.Modifier.Added);
