@@ -1,5 +1,6 @@
 using UnityEngine;
 using Blocksters.Terrain;
+using chunk = Blocksters.Terrain.chunk;
 
 /// <summary>
 /// Sets the breath regen rate from the block the head is in and the last biome, and hurts health

@@ -1,9 +1,9 @@
 using UnityEngine;
 using System.Collections;
-using Syravia.Terrain.chunk;
-using Syravia.Logger;
-using Syravia.Terrain.collider;
-using Syravia.MathLib;
+using Blocksters.Terrain.chunk;
+using Blocksters.Logger;
+using Blocksters.Terrain.collider;
+using Blocksters.MathLib;
 
 [RequireComponent(typeof(TerrainCharacterController))]
 [RequireComponent(typeof(CharacterController))]
@@ -211,7 +211,7 @@ public class CharacterMotor : MonoBehaviour
 			{
 				// Creative mode removes flying gravity, but only for the player, the mounted pet
 				// or a mounted vehicle.
-				if(TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.Creative)
+				if(TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.Creative)
 					return 0f;
 				
 				return equipment.ApplyStats(InSpace() ? InvStat.Identifier.SpaceFlyingGravity : InvStat.Identifier.FlyingGravity, InSpace() ? flying.gravitySpace : flying.gravity);
@@ -1215,7 +1215,7 @@ public class CharacterMotor : MonoBehaviour
 		Vector3i localVoxelPos = Vector3i.Floor(transform.position);
 		
 		int height;
-		Syravia.Terrain.SurfaceProperties biome = terrain.world.GetEnvironment(localVoxelPos, out height);
+		Blocksters.Terrain.SurfaceProperties biome = terrain.world.GetEnvironment(localVoxelPos, out height);
 
 		if(SpaceBiome(biome.biome))
 		{
@@ -1225,34 +1225,34 @@ public class CharacterMotor : MonoBehaviour
 		return false;
 	}
 
-	public bool SpaceBiome(Syravia.Terrain.Biome biome)
+	public bool SpaceBiome(Blocksters.Terrain.Biome biome)
 	{
 		switch (biome)
 		{
-			case Syravia.Terrain.Biome.Space1:
-			case Syravia.Terrain.Biome.Space2:
-			case Syravia.Terrain.Biome.Space3:
-			case Syravia.Terrain.Biome.Space4:
-			case Syravia.Terrain.Biome.Space5:
-			case Syravia.Terrain.Biome.Space6:
-			case Syravia.Terrain.Biome.Space7:
-			case Syravia.Terrain.Biome.Space8:
-			case Syravia.Terrain.Biome.Space9:
-			case Syravia.Terrain.Biome.Space10:
-			case Syravia.Terrain.Biome.Space11:
-			case Syravia.Terrain.Biome.Space12:
-			case Syravia.Terrain.Biome.Space13:
-			case Syravia.Terrain.Biome.Space14:
-			case Syravia.Terrain.Biome.Space15:
-			case Syravia.Terrain.Biome.Space16:
-			case Syravia.Terrain.Biome.Space17:
-			case Syravia.Terrain.Biome.Space18:
-			case Syravia.Terrain.Biome.Space19:
-			case Syravia.Terrain.Biome.Space20:
-			case Syravia.Terrain.Biome.Space21:
-			case Syravia.Terrain.Biome.Space22:
-			case Syravia.Terrain.Biome.Space23:
-			case Syravia.Terrain.Biome.Cloud:
+			case Blocksters.Terrain.Biome.Space1:
+			case Blocksters.Terrain.Biome.Space2:
+			case Blocksters.Terrain.Biome.Space3:
+			case Blocksters.Terrain.Biome.Space4:
+			case Blocksters.Terrain.Biome.Space5:
+			case Blocksters.Terrain.Biome.Space6:
+			case Blocksters.Terrain.Biome.Space7:
+			case Blocksters.Terrain.Biome.Space8:
+			case Blocksters.Terrain.Biome.Space9:
+			case Blocksters.Terrain.Biome.Space10:
+			case Blocksters.Terrain.Biome.Space11:
+			case Blocksters.Terrain.Biome.Space12:
+			case Blocksters.Terrain.Biome.Space13:
+			case Blocksters.Terrain.Biome.Space14:
+			case Blocksters.Terrain.Biome.Space15:
+			case Blocksters.Terrain.Biome.Space16:
+			case Blocksters.Terrain.Biome.Space17:
+			case Blocksters.Terrain.Biome.Space18:
+			case Blocksters.Terrain.Biome.Space19:
+			case Blocksters.Terrain.Biome.Space20:
+			case Blocksters.Terrain.Biome.Space21:
+			case Blocksters.Terrain.Biome.Space22:
+			case Blocksters.Terrain.Biome.Space23:
+			case Blocksters.Terrain.Biome.Cloud:
 				return true;
 				
 			default:

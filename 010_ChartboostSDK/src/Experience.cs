@@ -1,4 +1,4 @@
-using Syravia.Terrain;
+using Blocksters.Terrain;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
@@ -74,7 +74,7 @@ public class Experience : MonoBehaviour
 	
 	public void AddjustCurrentExperience(int adj) 
 	{
-		if(TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.WildCraft)
+		if(TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.WildCraft)
 		{
 			// No experience in wild craft
 			return;

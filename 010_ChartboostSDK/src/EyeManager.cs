@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections;
 using System.IO;
-using Syravia.Terrain.chunk;
-using Syravia.MathLib;
+using Blocksters.Terrain.chunk;
+using Blocksters.MathLib;
 
 /// <summary>
 /// At night, from time to time, places eyes at a distance from the player and later replaces them

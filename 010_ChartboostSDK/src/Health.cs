@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Blocksters.Terrain;
+using chunk = Blocksters.Terrain.chunk;
 
 /* USED FOR ENEMY HEALTH
  */

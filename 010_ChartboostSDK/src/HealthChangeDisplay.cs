@@ -1,4 +1,5 @@
 using UnityEngine;
+using chunk = Blocksters.Terrain.chunk;
 using System.Collections;
 
 public class HealthChangeDisplay : MonoBehaviour {

@@ -1,4 +1,5 @@
 using Blocksters.Terrain;
+using chunk = Blocksters.Terrain.chunk;
 using UnityEngine;
 
 public class IfNotCreativeDisable : MonoBehaviour {

@@ -1,10 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Syravia.Terrain.chunk;
+using Blocksters.Terrain.chunk;
 using System;
 using System.Linq;
-using Syravia.MathLib;
-using Syravia.Terrain.renderer;
+using Blocksters.MathLib;
+using Blocksters.Terrain.renderer;
 
 /// <summary>
 /// Inventory collector enables logic for collecting items.

@@ -66,7 +66,7 @@ public class InventoryStorage : PlayerItemStorage
         if (string.IsNullOrEmpty(storageName))
             storageName = this.gameObject.name;
             // Creative ownership in edit mode unlocks every slot and ignores the saved value.
-            if(IAPInventory.hasCreative && MasterDatabase.instance.terrain.world.Mode == Syravia.Terrain.chunk.WorldMode.Edit)
+            if(IAPInventory.hasCreative && MasterDatabase.instance.terrain.world.Mode == Blocksters.Terrain.chunk.WorldMode.Edit)
             {
                 return size;
             }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Syravia.Terrain.chunk;
+using Blocksters.Terrain.chunk;
 
 /// <summary>
 /// Animation and physics behavior for blocks or items.

@@ -1,10 +1,10 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Syravia.Terrain.chunk;
+using Blocksters.Terrain.chunk;
 using System;
 using System.Linq;
-using Syravia.Terrain.renderer;
+using Blocksters.Terrain.renderer;
 using System.Collections.Generic;
 
 /// <summary>

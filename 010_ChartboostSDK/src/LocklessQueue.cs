@@ -1,4 +1,5 @@
 using System;
+using Blocksters.Misc;
 
 /// <summary>
 /// Queue of linked fixed-size blocks; it has no locks, so a single reader and a single writer are

@@ -101,7 +101,7 @@ public class MobLvl : MonoBehaviour {
 		health.NameLabel.text = health.GetName() + "\n" + color + lvl + " lvl";
 		health.maxHealth = health.maxHealth * lvlStrModifier;
 
-		if (TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.EPIC) {
+		if (TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.EPIC) {
 			health.maxHealth *= 2f;
 		}
 
@@ -112,7 +112,7 @@ public class MobLvl : MonoBehaviour {
 		behave.attackDamage = behave.attackDamage * lvlStrModifier;
 		behave.fireball.demage = behave.fireball.demage * lvlStrModifier;
 
-		if (TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.EPIC) {
+		if (TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.EPIC) {
 			behave.attackDamage *= 2f;
 			behave.fireball.demage *= 2f;
 		}
@@ -120,7 +120,7 @@ public class MobLvl : MonoBehaviour {
 		// At least 1 experience survives the truncation.
 		behave.experienceGain = Mathf.Max((int) (behave.experienceGain * lvlExpModifier), 1);
 
-		if (TerrainLoader.Mode == Syravia.Terrain.chunk.WorldMode.EPIC) {
+		if (TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.EPIC) {
 			behave.experienceGain *= 2;
 		}
 

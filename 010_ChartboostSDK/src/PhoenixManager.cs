@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-using Syravia.MathLib;
+using Blocksters.MathLib;
 
 using UnityEngine;
 
@@ -84,7 +84,7 @@ public partial class PhoenixManager : MonoBehaviour
 		Vector3i coords = Vector3i.Floor(player.position);
 		int depth;
 
-		Syravia.Terrain.SurfaceProperties data = terrainLoader.world.GetEnvironment(coords, out depth);
+		Blocksters.Terrain.SurfaceProperties data = terrainLoader.world.GetEnvironment(coords, out depth);
 
 		// The biome is tested at the player's position, not at the egg's.
 		if (SpaceGreensBiome(data.biome))
@@ -93,11 +93,11 @@ public partial class PhoenixManager : MonoBehaviour
 		return false;
 	}
 
-	public bool SpaceGreensBiome(Syravia.Terrain.Biome biome)
+	public bool SpaceGreensBiome(Blocksters.Terrain.Biome biome)
 	{
 		switch (biome)
 		{
-			case Syravia.Terrain.Biome.spaceGreens:
+			case Blocksters.Terrain.Biome.spaceGreens:
 				return true;
 
 			default:

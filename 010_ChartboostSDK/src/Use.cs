@@ -62,7 +62,7 @@ public class Use : MonoBehaviour {
 	}
 	
 	protected BlockHit HitBlocks(Vector3 pos, Vector3 dir) {
-		IWorld world = terrain.world;
+		Blocksters.Terrain.chunk.IWorld world = terrain.world;
 		foreach (RayTracer.Hit tracerHit in RayTracer.trace(pos, dir)) {
 			// Distance is measured to the voxel centre, hence the +0.5.
 			double dx = tracerHit.x + 0.5 - pos.x;

@@ -1,0 +1,62 @@
+namespace Blocksters.Terrain.chunk
+{
+	/// <summary>
+	/// Creature kinds. A name is also the prefab name under Resources/&lt;ResourceType&gt;/ and
+	/// the value indexes MOBManagement.mobs; a spawner with data 255 has no mob.
+	/// </summary>
+	public enum MOBTypes : byte
+	{
+		Goblin,
+		Golem,
+		Hugo,
+		Insect,
+		Skeletons,
+		Spider,
+		Worm,
+		Bat,
+		Dragon,
+		IceDragon,
+		Eagle,
+		Eldriar,
+		Jellyfish,
+		Manowar,
+		Raven,
+		Wren,
+		SwampSnake,
+		Snake,
+		Basilisk,
+		Bug,
+		Hydra,
+		TRex,
+		Duck,
+		Fish,
+		Shark,
+		WaterDino,
+		Lizard,
+		Horse,
+		Dog,
+		Cat,
+		AlienDog,
+		Alsato,
+		Galnorel,
+		Mech,
+		Snowman,
+		Mati,
+		Phoenix,
+		Baby_Gryphon,
+		AngelGoblin,
+		GoblinWarrior,
+		FWarrior,
+		MWarrior,
+		Skeleton,
+		SourceOfLife,
+		Thief,
+		Viking,
+		Wizard,
+		Ship,
+		ShipViking,
+		ShipShadowHunter,
+		Visitors,
+		Ashkore
+	}
+}
