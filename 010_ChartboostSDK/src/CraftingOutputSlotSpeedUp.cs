@@ -13,14 +13,15 @@ public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
     public static Vector3i location;
 
     /// <summary>
-    /// Names the PlayerPrefs key, world name plus this, that holds when the inputs run out; empty
-    /// writes none.
+    /// Names the PlayerPrefs key, world name plus this, that holds when the inputs run out (read
+    /// by DeviceNotificationManager); empty writes none.
     /// </summary>
     public string notification = "Furnace";
     public UIFilledSprite progress;
 
     bool busy;
     float nextCheck;
+    string lastFinish;
 
     FurnaceItemStorage furnace { get { return (FurnaceItemStorage)storage; } }
 
@@ -122,10 +123,12 @@ public class CraftingOutputSlotSpeedUp : CraftingOutputSlot
         {
             progress.fillAmount = working ? (float)((now - start).TotalMinutes / recipe.minutes) : 0f;
         }
-        if (!string.IsNullOrEmpty(notification))
+        string finish = working ? start.AddMinutes(recipe.minutes * Batches(recipe)).ToString("o") : null;
+        if (!string.IsNullOrEmpty(notification) && finish != lastFinish)
         {
+            lastFinish = finish;
             string key = WorldManager.loadedWorldName + notification;
-            if (working) PlayerPrefs.SetString(key, start.AddMinutes(recipe.minutes * Batches(recipe)).ToString("o"));
+            if (finish != null) PlayerPrefs.SetString(key, finish);
             else PlayerPrefs.DeleteKey(key);
         }
         busy = false;
