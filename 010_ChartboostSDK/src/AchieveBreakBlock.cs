@@ -57,7 +57,7 @@ public class AchieveBreakBlock : AchieveOption
 		}
 	}
 
-	void OnDestroyBlock(Syravia.Terrain.chunk.Block block, Syravia.MathLib.Vector3i pos)
+	void OnDestroyBlock(Blocksters.Terrain.chunk.Block block, Blocksters.MathLib.Vector3i pos)
 	{
 		AchievementManager manager = AchievementManager.instance;
 

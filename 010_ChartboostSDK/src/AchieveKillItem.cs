@@ -1,5 +1,5 @@
 using UnityEngine;
-using Syravia.Terrain;
+using chunk = Blocksters.Terrain.chunk;
 
 public class AchieveKillItem : AchieveKill
 {

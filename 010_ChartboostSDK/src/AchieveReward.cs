@@ -103,3 +103,37 @@ public sealed class AchieveRewardRecipe : AchieveReward
 		Object.Destroy(obj.GetComponent<UIPanel>());
 	}
 }
+
+public sealed class AchieveRewardItem : AchieveReward
+{
+	private InvGameItem item;
+
+	public AchieveRewardItem(AchieveXml.Reward rewardXml)
+	{
+		item = InvDatabase.CreateItem(rewardXml.item, (byte)rewardXml.data, rewardXml.count);
+	}
+
+	public override void Activate()
+	{
+		AchievementManager.instance.collector.Collect(item);
+
+		Debug.Log("ACHIEVE REWARD: " + item.count + " " + item.name);
+	}
+
+	public override void CreateDrawable(Transform parent)
+	{
+		var manager = AchievementManager.instance;
+		var obj = Object.Instantiate(manager.rewardItemPrefab) as GameObject;
+		obj.transform.parent = parent;
+		obj.transform.localScale = Vector3.one;
+
+		var icon = obj.GetComponentInChildren<UISprite>();
+		icon.atlas = item.iconAtlas;
+		icon.spriteName = item.iconName;
+		icon.color = item.color;
+		var label = obj.GetComponentInChildren<UILabel>();
+		if (label != null)
+			label.text = item.count > 1 ? item.count.ToString() : string.Empty;
+		Object.Destroy(obj.GetComponent<UIPanel>());
+	}
+}

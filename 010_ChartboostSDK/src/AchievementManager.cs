@@ -99,7 +99,7 @@ public class AchievementManager : MonoBehaviour
 
     IEnumerator Start()
     {
-        // Outside creative mode this object is removed and nothing is set up.
+        // In creative mode this object is removed and nothing is set up.
         if (IfNotCreative.Kill(gameObject))
             yield break;
 
@@ -170,7 +170,7 @@ public class AchievementManager : MonoBehaviour
 
     void OnDestroy()
     {
-        // Null when Start never built the lists, e.g. when not in creative mode.
+        // Null when Start never built the lists, e.g. in creative mode.
         if (achievements != null)
             foreach (var category in Categories())
                 foreach (var achieve in achievements[category])
