@@ -42,7 +42,6 @@ public class MenuActions : MonoBehaviour
 	/// </summary>
 	public void LoadWorld(string name)
 	{
-		WorldManager.loadedWorldName = name;
 		TerrainLoader.GlobalPersistence = worldManager.Load(name);
 		LoadPlayScene();
 	}
