@@ -57,6 +57,7 @@ namespace UnityEngine
 				Time.time = fixedTime; Time.deltaTime = Time.fixedDeltaTime;
 				RunStarts ();
 				Each ("FixedUpdate");
+				Physics.Simulate ();
 				Resume (FixedPhase);
 			}
 			Time.time = time; Time.deltaTime = delta;
@@ -75,6 +76,7 @@ namespace UnityEngine
 				toDestroy.Clear ();
 				foreach (Object o in list) DestroyNow (o);
 			}
+			Input.EndFrame ();
 		}
 
 		public static void Reset ()
@@ -84,6 +86,7 @@ namespace UnityEngine
 			Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0; Time.timeScale = 1;
 			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null;
 			Application.openedURLs.Clear (); Application.quitRequested = false;
+			Input.Reset (); Physics.touching.Clear ();
 		}
 
 		internal static IEnumerable<GameObject> SceneObjects () => objects.Where (g => g.inScene).ToArray ();
@@ -294,13 +297,13 @@ namespace UnityEngine
 
 		static readonly Assembly engine = typeof (Engine).Assembly;
 
-		// Engine components keep all their state; the game's scripts what the engine serializes
-		// (public or [SerializeField] fields of plain, engine, list, array and [Serializable] types).
+		// What the engine serializes: fields of plain, engine object, list, array and [Serializable] types
+		// (all of the engine's own components, the public or [SerializeField] ones of the game's scripts).
 		static void CopyFields (object from, object to, Type type, Dictionary<Object, Object> map)
 		{
 			for (Type t = type; t != null && t != typeof (Component); t = t.BaseType)
 				if (t != typeof (MonoBehaviour)) foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (t.Assembly == engine || ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsDefined (typeof (NonSerializedAttribute)) && !f.IsInitOnly && Serialized (f.FieldType)))
+					if ((t.Assembly == engine || ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsInitOnly)) && !f.IsDefined (typeof (NonSerializedAttribute)) && Serialized (f.FieldType))
 						f.SetValue (to, CopyValue (f.GetValue (from), map));
 		}
 
@@ -326,7 +329,7 @@ namespace UnityEngine
 				return l;
 			}
 			Type t = v.GetType ();
-			if (t.IsValueType || t.Assembly == engine || t.Assembly == typeof (object).Assembly || !t.IsDefined (typeof (SerializableAttribute), false)) return v;
+			if (t.IsValueType || t.Assembly == typeof (object).Assembly || !t.IsDefined (typeof (SerializableAttribute), false)) return v;
 			object c = Activator.CreateInstance (t, true);
 			CopyFields (v, c, t, map);
 			return c;

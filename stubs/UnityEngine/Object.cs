@@ -56,7 +56,7 @@ namespace UnityEngine
 		}
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) => Instantiate<Object> (original, position, rotation);
 
-		internal Object CloneMembers () => (Object) MemberwiseClone ();
+		internal virtual Object CloneMembers () => (Object) MemberwiseClone ();
 	}
 
 	public class Component : Object
@@ -77,6 +77,17 @@ namespace UnityEngine
 		public void BroadcastMessage (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.BroadcastMessage (method, value, options);
 		public void BroadcastMessage (string method, SendMessageOptions options) => gameObject.BroadcastMessage (method, null, options);
 		public void SendMessageUpwards (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessageUpwards (method, value, options);
+
+		// The legacy shortcuts to a sibling component.
+		public AudioSource audio => GetComponent<AudioSource> ();
+		public Renderer renderer => GetComponent<Renderer> ();
+		public Collider collider => GetComponent<Collider> ();
+		public Rigidbody rigidbody => GetComponent<Rigidbody> ();
+		public Camera camera => GetComponent<Camera> ();
+		public Light light => GetComponent<Light> ();
+		public Animation animation => GetComponent<Animation> ();
+		public ParticleEmitter particleEmitter => GetComponent<ParticleEmitter> ();
+		public GUITexture guiTexture => GetComponent<GUITexture> ();
 
 		// Called when the owner's activity or the component's enabled state may have changed.
 		internal virtual void Refresh () {}
@@ -185,6 +196,15 @@ namespace UnityEngine
 			List<GameObject> chain = new List<GameObject> ();
 			for (Transform t = transform; t != null; t = t.parent) chain.Add (t.gameObject);
 			Engine.Message (chain, method, value, options);
+		}
+
+		public static GameObject CreatePrimitive (PrimitiveType type)
+		{
+			GameObject go = new GameObject (type.ToString ());
+			go.AddComponent<MeshFilter> ();
+			go.AddComponent<MeshRenderer> ();
+			if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider> (); else go.AddComponent<BoxCollider> ();
+			return go;
 		}
 	}
 }

@@ -102,6 +102,13 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 		public Vector4 (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+		public static Vector4 zero => new Vector4 (0, 0, 0, 0);
+		public static implicit operator Vector2 (Vector4 v) => new Vector2 (v.x, v.y);
+		public static implicit operator Vector4 (Vector3 v) => new Vector4 (v.x, v.y, v.z, 0);
+		public static bool operator == (Vector4 a, Vector4 b) => a.x == b.x && a.y == b.y && a.z == b.z && a.w == b.w;
+		public static bool operator != (Vector4 a, Vector4 b) => !(a == b);
+		public override bool Equals (object o) => o is Vector4 v && this == v;
+		public override int GetHashCode () => HashCode.Combine (x, y, z, w);
 	}
 
 	public struct Quaternion
