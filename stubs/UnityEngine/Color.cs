@@ -14,7 +14,6 @@ namespace UnityEngine
 		public static Color white => new Color (1, 1, 1);
 		public static Color black => new Color (0, 0, 0);
 		public static Color yellow => new Color (1, 0.92156863f, 0.015686275f);
-		public static Color clear => new Color (0, 0, 0, 0);
 		public static Color Lerp (Color x, Color y, float t) { t = Mathf.Clamp01 (t); return new Color (x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t); }
 		public static Color operator * (Color x, Color y) => new Color (x.r * y.r, x.g * y.g, x.b * y.b, x.a * y.a);
 		public static Color operator * (Color x, float d) => new Color (x.r * d, x.g * d, x.b * d, x.a * d);

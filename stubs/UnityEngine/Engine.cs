@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): the player loop, driven by the start program or a test.
 //   Engine.Frame () / RunFrames (n)   one frame: scene load, Start, FixedUpdate steps, Update, Invoke, coroutines, LateUpdate, end of frame, Destroy
 //   Engine.Reset ()                   drops every object, coroutine and invoke; time back to 0
+//   Engine.Pause (bool)                OnApplicationPause / OnApplicationFocus to every script
 //   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, Scenes, Assets, Prefab (name)
 using System;
 using System.Collections;
@@ -39,7 +40,7 @@ namespace UnityEngine
 		static string sceneToLoad;
 		static AsyncOperation sceneLoading;
 
-		internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; public Action action; }
+		internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
 
 		public static void RunFrames (int count) { for (int i = 0; i < count; i++) Frame (); }
 
@@ -66,7 +67,7 @@ namespace UnityEngine
 			foreach (Invocation i in invokes.ToArray ())
 				if (Time.time >= i.at && invokes.Contains (i)) {
 					if (i.rate > 0) i.at += i.rate; else invokes.Remove (i);
-					if (i.action != null) i.action (); else if (i.owner) Send (i.owner, i.method);
+					if (i.owner) Send (i.owner, i.method);
 				}
 			Resume (UpdatePhase);
 			Each ("LateUpdate");
@@ -89,6 +90,13 @@ namespace UnityEngine
 			Input.Reset (); Physics.touching.Clear ();
 		}
 
+		// The application going to the background (true) or coming back: OnApplicationPause and OnApplicationFocus to every script.
+		public static void Pause (bool paused)
+		{
+			Message (SceneObjects (), "OnApplicationPause", paused, SendMessageOptions.DontRequireReceiver);
+			Message (SceneObjects (), "OnApplicationFocus", !paused, SendMessageOptions.DontRequireReceiver);
+		}
+
 		internal static IEnumerable<GameObject> SceneObjects () => objects.Where (g => g.inScene).ToArray ();
 
 		static void RunStarts ()
@@ -107,8 +115,6 @@ namespace UnityEngine
 				if (b.live && b.started) Send (b, message);
 			}
 		}
-
-		internal static void Delay (float seconds, Action action) => invokes.Add (new Invocation { at = Time.time + seconds, action = action });
 
 		// Scenes
 
@@ -181,7 +187,7 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine, string methodName)
 		{
 			if (!owner.gameObject.activeInHierarchy) { Debug.LogError ("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!"); return null; }
-			Coroutine c = new Coroutine { owner = owner, routine = routine, methodName = methodName };
+			Coroutine c = new Coroutine { owner = owner, methodName = methodName };
 			c.stack.Push (routine);
 			coroutines.Add (c);
 			Step (c);

@@ -5,23 +5,18 @@ namespace UnityEngine
 {
 	public static class Mathf
 	{
-		public const float PI = M.PI, Deg2Rad = M.PI / 180f, Rad2Deg = 180f / M.PI, Infinity = float.PositiveInfinity, NegativeInfinity = float.NegativeInfinity, Epsilon = float.Epsilon;
+		public const float PI = M.PI, Deg2Rad = M.PI / 180f, Rad2Deg = 180f / M.PI, Infinity = float.PositiveInfinity;
+		const float Epsilon = float.Epsilon;
 		public static float Abs (float f) => M.Abs (f);
-		public static int Abs (int i) => System.Math.Abs (i);
 		public static float Sqrt (float f) => M.Sqrt (f);
 		public static float Pow (float f, float p) => M.Pow (f, p);
 		public static float Sin (float f) => M.Sin (f);
 		public static float Cos (float f) => M.Cos (f);
-		public static float Tan (float f) => M.Tan (f);
+		internal static float Tan (float f) => M.Tan (f);
 		public static float Asin (float f) => M.Asin (f);
 		public static float Acos (float f) => M.Acos (f);
-		public static float Atan (float f) => M.Atan (f);
 		public static float Atan2 (float y, float x) => M.Atan2 (y, x);
-		public static float Exp (float f) => M.Exp (f);
-		public static float Log (float f) => M.Log (f);
-		public static float Log (float f, float b) => M.Log (f, b);
 		public static float Floor (float f) => M.Floor (f);
-		public static float Ceil (float f) => M.Ceiling (f);
 		public static float Round (float f) => M.Round (f);
 		public static int FloorToInt (float f) => (int) M.Floor (f);
 		public static int CeilToInt (float f) => (int) M.Ceiling (f);
@@ -38,7 +33,7 @@ namespace UnityEngine
 		public static float Lerp (float a, float b, float t) => a + (b - a) * Clamp01 (t);
 		public static float InverseLerp (float a, float b, float v) => a != b ? Clamp01 ((v - a) / (b - a)) : 0;
 		public static float SmoothStep (float from, float to, float t) { t = Clamp01 (t); t = -2f * t * t * t + 3f * t * t; return to * t + from * (1f - t); }
-		public static float Repeat (float t, float length) => Clamp (t - Floor (t / length) * length, 0, length);
+		internal static float Repeat (float t, float length) => Clamp (t - Floor (t / length) * length, 0, length);
 		public static bool Approximately (float a, float b) => Abs (b - a) < Max (1e-6f * Max (Abs (a), Abs (b)), Epsilon * 8);
 	}
 }

@@ -29,17 +29,12 @@ namespace UnityEngine
 			return routine is IEnumerator e ? Engine.StartCoroutine (this, e, methodName) : null;
 		}
 		public void StopCoroutine (string methodName) => Engine.StopCoroutines (this, c => c.methodName == methodName);
-		public void StopCoroutine (IEnumerator routine) => Engine.StopCoroutines (this, c => c.routine == routine);
 		public void StopCoroutine (Coroutine routine) => Engine.StopCoroutines (this, c => c == routine);
 		public void StopAllCoroutines () => Engine.StopCoroutines (this, null);
 
 		public void Invoke (string methodName, float time) => InvokeRepeating (methodName, time, 0);
 		public void InvokeRepeating (string methodName, float time, float repeatRate) => Engine.invokes.Add (new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
 		public void CancelInvoke () => Engine.invokes.RemoveAll (i => i.owner == this);
-		public void CancelInvoke (string methodName) => Engine.invokes.RemoveAll (i => i.owner == this && i.method == methodName);
-		public bool IsInvoking (string methodName) => Engine.invokes.Exists (i => i.owner == this && i.method == methodName);
-
-		public static void print (object message) => Debug.Log (message);
 	}
 
 	public class YieldInstruction {}
@@ -47,7 +42,6 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
-		internal IEnumerator routine;
 		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator> ();
 		internal Func<bool> waitUntil;  // resumes once this says true

@@ -27,7 +27,6 @@ namespace UnityEngine
 
 		// Destroyed at the end of the frame (GameObjects with their children and components).
 		public static void Destroy (Object obj) { if (Alive (obj)) Engine.toDestroy.Add (obj); }
-		public static void Destroy (Object obj, float delay) { if (delay <= 0) Destroy (obj); else Engine.Delay (delay, () => Destroy (obj)); }
 		public static void DestroyImmediate (Object obj) => Engine.DestroyNow (obj);
 		public static void DontDestroyOnLoad (Object obj)
 		{
@@ -111,7 +110,6 @@ namespace UnityEngine
 
 		public GameObject () : this ("New Game Object") {}
 		public GameObject (string name) { this.name = name; AddComponent<Transform> (); Engine.objects.Add (this); }
-		public GameObject (string name, params Type [] components) : this (name) { foreach (Type t in components) AddComponent (t); }
 
 		public Transform transform => (Transform) components [0];
 		public GameObject gameObject => this;

@@ -29,14 +29,13 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = Vector3.one;
 		public override Bounds bounds {
 			get {
 				Vector3 s = Vector3.Scale (size, transform.lossyScale) * 0.5f;
 				Quaternion r = transform.rotation;
 				Vector3 x = r * new Vector3 (s.x, 0, 0), y = r * new Vector3 (0, s.y, 0), z = r * new Vector3 (0, 0, s.z);
-				return new Bounds { center = transform.TransformPoint (center), extents = new Vector3 (Abs3 (x.x, y.x, z.x), Abs3 (x.y, y.y, z.y), Abs3 (x.z, y.z, z.z)) };
+				return new Bounds { center = transform.position, extents = new Vector3 (Abs3 (x.x, y.x, z.x), Abs3 (x.y, y.y, z.y), Abs3 (x.z, y.z, z.z)) };
 			}
 		}
 		static float Abs3 (float a, float b, float c) => Mathf.Abs (a) + Mathf.Abs (b) + Mathf.Abs (c);
@@ -44,9 +43,8 @@ namespace UnityEngine
 
 	public class SphereCollider : Collider
 	{
-		public Vector3 center { get; set; }
 		public float radius { get; set; } = 0.5f;
-		Vector3 worldCenter => transform.TransformPoint (center);
+		Vector3 worldCenter => transform.position;
 		float worldRadius { get { Vector3 s = transform.lossyScale; return radius * Mathf.Max (Mathf.Abs (s.x), Mathf.Max (Mathf.Abs (s.y), Mathf.Abs (s.z))); } }
 		public override Bounds bounds => new Bounds (worldCenter, Vector3.one * (2 * worldRadius));
 		internal override bool Overlaps (Vector3 c, float r) => (c - worldCenter).sqrMagnitude <= (r + worldRadius) * (r + worldRadius);
@@ -78,7 +76,6 @@ namespace UnityEngine
 	{
 		public float radius { get; set; } = 0.5f;
 		public float height { get; set; } = 2f;
-		public Vector3 center { get; set; }
 		public float slopeLimit { get; set; } = 45f;
 		public float stepOffset { get; set; } = 0.3f;
 		public Vector3 velocity { get; private set; }
@@ -87,7 +84,7 @@ namespace UnityEngine
 		public override Bounds bounds {
 			get {
 				Vector3 s = transform.lossyScale;
-				return new Bounds { center = transform.TransformPoint (center), extents = new Vector3 (radius * Mathf.Abs (s.x), Mathf.Max (height / 2, radius) * Mathf.Abs (s.y), radius * Mathf.Abs (s.z)) };
+				return new Bounds { center = transform.position, extents = new Vector3 (radius * Mathf.Abs (s.x), Mathf.Max (height / 2, radius) * Mathf.Abs (s.y), radius * Mathf.Abs (s.z)) };
 			}
 		}
 

@@ -197,7 +197,6 @@ namespace UnityEngine
 	{
 		float? aspectValue;
 		public float fieldOfView { get; set; } = 60;
-		public float nearClipPlane { get; set; } = 0.3f;
 		public float orthographicSize { get; set; } = 5;
 		public RenderTexture targetTexture { get; set; }
 		public float aspect { get => aspectValue ?? (float) pixelWidth / pixelHeight; set => aspectValue = value; }
@@ -211,7 +210,7 @@ namespace UnityEngine
 			float t = Mathf.Tan (fieldOfView * 0.5f * Mathf.Deg2Rad);
 			Vector3 d = new Vector3 ((p.x / pixelWidth * 2 - 1) * t * aspect, (p.y / pixelHeight * 2 - 1) * t, 1);
 			Vector3 dir = transform.TransformDirection (d);
-			return new Ray (transform.position + dir * nearClipPlane, dir);
+			return new Ray (transform.position + dir * 0.3f, dir);
 		}
 	}
 

@@ -8,7 +8,6 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 zero => new Vector2 (0, 0);
-		public static Vector2 one => new Vector2 (1, 1);
 		public float sqrMagnitude => x * x + y * y;
 		public float magnitude => Mathf.Sqrt (sqrMagnitude);
 		public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
@@ -45,13 +44,10 @@ namespace UnityEngine
 		public static Vector3 right => new Vector3 (1, 0, 0);
 		public static Vector3 left => new Vector3 (-1, 0, 0);
 		public static Vector3 forward => new Vector3 (0, 0, 1);
-		public static Vector3 back => new Vector3 (0, 0, -1);
 		public float sqrMagnitude => x * x + y * y + z * z;
 		public float magnitude => Mathf.Sqrt (sqrMagnitude);
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 		public void Normalize () { this = normalized; }
-		public static Vector3 Normalize (Vector3 v) => v.normalized;
-		public static float Magnitude (Vector3 v) => v.magnitude;
 		public static float SqrMagnitude (Vector3 v) => v.sqrMagnitude;
 		public static float Dot (Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 		public static Vector3 Cross (Vector3 a, Vector3 b) => new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
@@ -65,11 +61,6 @@ namespace UnityEngine
 		{
 			Vector3 d = b - a; float m = d.magnitude;
 			return m <= maxDelta || m == 0 ? b : a + d / m * maxDelta;
-		}
-		public static float Angle (Vector3 a, Vector3 b)
-		{
-			float d = Mathf.Sqrt (a.sqrMagnitude * b.sqrMagnitude);
-			return d < 1e-15f ? 0 : Mathf.Acos (Mathf.Clamp (Dot (a, b) / d, -1, 1)) * Mathf.Rad2Deg;
 		}
 		public static Vector3 Slerp (Vector3 a, Vector3 b, float t)
 		{
@@ -134,10 +125,10 @@ namespace UnityEngine
 		public static bool operator != (Quaternion a, Quaternion b) => !(a == b);
 		public override bool Equals (object o) => o is Quaternion q && x == q.x && y == q.y && z == q.z && w == q.w;
 		public override int GetHashCode () => HashCode.Combine (x, y, z, w);
-		public static float Dot (Quaternion a, Quaternion b) => a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
+		static float Dot (Quaternion a, Quaternion b) => a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
 		public static Quaternion Inverse (Quaternion q) => new Quaternion (-q.x, -q.y, -q.z, q.w);
 
-		public static Quaternion AngleAxis (float angle, Vector3 axis)
+		internal static Quaternion AngleAxis (float angle, Vector3 axis)
 		{
 			axis = axis.normalized;
 			float h = angle * Mathf.Deg2Rad * 0.5f, s = Mathf.Sin (h);
