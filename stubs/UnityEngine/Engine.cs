@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): the player loop, driven by the start program or a test.
 //   Engine.Frame () / RunFrames (n)   one frame: scene load, Start, FixedUpdate steps, Update, Invoke, coroutines, LateUpdate, end of frame, Destroy
 //   Engine.Reset ()                   drops every object, coroutine and invoke; time back to 0
+//   Engine.Build (action)              builds objects as a scene load does: Awake/OnEnable once all is built
 //   Engine.Pause (bool)                OnApplicationPause / OnApplicationFocus to every script
 //   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, Scenes, Assets, Prefab (name)
 using System;
@@ -37,6 +38,7 @@ namespace UnityEngine
 		internal const int UpdatePhase = 0, FixedPhase = 1, EndOfFramePhase = 2;
 		static int fixedSteps;
 		static float fixedTime;
+		internal static bool building;
 		static string sceneToLoad;
 		static AsyncOperation sceneLoading;
 
@@ -97,6 +99,16 @@ namespace UnityEngine
 			Message (SceneObjects (), "OnApplicationFocus", !paused, SendMessageOptions.DontRequireReceiver);
 		}
 
+		// Builds as the engine loads a scene: the scripts added meanwhile get Awake and OnEnable only once
+		// all of it is built (their fields set, references made). Scene loads run their builder this way.
+		public static void Build (Action build)
+		{
+			bool outer = building;
+			building = true;
+			try { build (); } finally { building = outer; }
+			if (!outer) foreach (GameObject g in SceneObjects ()) foreach (Component c in g.components.ToArray ()) c.Refresh ();
+		}
+
 		internal static IEnumerable<GameObject> SceneObjects () => objects.Where (g => g.inScene).ToArray ();
 
 		static void RunStarts ()
@@ -131,7 +143,7 @@ namespace UnityEngine
 			sceneToLoad = null;
 			if (!Scenes.TryGetValue (name, out Action build)) { Debug.LogError ("Scene '" + name + "' is not registered with Engine.Scenes"); return; }
 			foreach (GameObject g in SceneObjects ().Where (g => g.transform.parent == null && !g.keepOnLoad)) DestroyNow (g);
-			build ();
+			Build (build);
 			op.progress = 1; op.isDone = true;
 		}
 
@@ -187,7 +199,7 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine, string methodName)
 		{
 			if (!owner.gameObject.activeInHierarchy) { Debug.LogError ("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!"); return null; }
-			Coroutine c = new Coroutine { owner = owner, methodName = methodName };
+			Coroutine c = new Coroutine { owner = owner, routine = routine, methodName = methodName };
 			c.stack.Push (routine);
 			coroutines.Add (c);
 			Step (c);

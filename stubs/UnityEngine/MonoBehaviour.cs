@@ -12,6 +12,7 @@ namespace UnityEngine
 		// Awake once the object is active in the scene; OnEnable/OnDisable as it turns on and off.
 		internal override void Refresh ()
 		{
+			if (Engine.building) return;
 			bool active = !destroyed && gameObject.inScene && gameObject.activeInHierarchy;
 			if (active && !awoken) { awoken = true; Engine.Send (this, "Awake"); }
 			if (!active) Engine.StopCoroutines (this, null);
@@ -29,7 +30,7 @@ namespace UnityEngine
 			return routine is IEnumerator e ? Engine.StartCoroutine (this, e, methodName) : null;
 		}
 		public void StopCoroutine (string methodName) => Engine.StopCoroutines (this, c => c.methodName == methodName);
-		public void StopCoroutine (Coroutine routine) => Engine.StopCoroutines (this, c => c == routine);
+		public void StopCoroutine (IEnumerator routine) => Engine.StopCoroutines (this, c => c.routine == routine);
 		public void StopAllCoroutines () => Engine.StopCoroutines (this, null);
 
 		public void Invoke (string methodName, float time) => InvokeRepeating (methodName, time, 0);
@@ -42,6 +43,7 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
+		internal IEnumerator routine;
 		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator> ();
 		internal Func<bool> waitUntil;  // resumes once this says true
