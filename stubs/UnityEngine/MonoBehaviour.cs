@@ -12,6 +12,7 @@ namespace UnityEngine
 		// Awake once the object is active in the scene; OnEnable/OnDisable as it turns on and off.
 		internal override void Refresh ()
 		{
+			if (Engine.building) return;
 			bool active = !destroyed && gameObject.inScene && gameObject.activeInHierarchy;
 			if (active && !awoken) { awoken = true; Engine.Send (this, "Awake"); }
 			if (!active) Engine.StopCoroutines (this, null);
@@ -30,16 +31,11 @@ namespace UnityEngine
 		}
 		public void StopCoroutine (string methodName) => Engine.StopCoroutines (this, c => c.methodName == methodName);
 		public void StopCoroutine (IEnumerator routine) => Engine.StopCoroutines (this, c => c.routine == routine);
-		public void StopCoroutine (Coroutine routine) => Engine.StopCoroutines (this, c => c == routine);
 		public void StopAllCoroutines () => Engine.StopCoroutines (this, null);
 
 		public void Invoke (string methodName, float time) => InvokeRepeating (methodName, time, 0);
 		public void InvokeRepeating (string methodName, float time, float repeatRate) => Engine.invokes.Add (new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
 		public void CancelInvoke () => Engine.invokes.RemoveAll (i => i.owner == this);
-		public void CancelInvoke (string methodName) => Engine.invokes.RemoveAll (i => i.owner == this && i.method == methodName);
-		public bool IsInvoking (string methodName) => Engine.invokes.Exists (i => i.owner == this && i.method == methodName);
-
-		public static void print (object message) => Debug.Log (message);
 	}
 
 	public class YieldInstruction {}
