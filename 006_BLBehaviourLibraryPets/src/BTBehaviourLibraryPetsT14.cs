@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using Behave.Runtime;
+using Resources = Behave.Runtime.Resources;
 /// <summary>
 /// This is the death sequence for one pet. It stops the pet, plays one of two death animations,
 /// shows the death effect, reports the death, takes experience from the pet, waits, and then
