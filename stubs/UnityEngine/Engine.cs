@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): the player loop, driven by the start program or a test.
 //   Engine.Frame () / RunFrames (n)   one frame: scene load, Start, FixedUpdate steps, Update, Invoke, coroutines, LateUpdate, end of frame, Destroy
 //   Engine.Reset ()                   drops every object, coroutine and invoke; time back to 0
+//   Engine.Build (action)              builds objects as a scene load does: Awake/OnEnable once all is built
+//   Engine.Pause (bool)                OnApplicationPause / OnApplicationFocus to every script
 //   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, Scenes, Assets, Prefab (name)
 using System;
 using System.Collections;
@@ -36,10 +38,11 @@ namespace UnityEngine
 		internal const int UpdatePhase = 0, FixedPhase = 1, EndOfFramePhase = 2;
 		static int fixedSteps;
 		static float fixedTime;
+		internal static bool building;
 		static string sceneToLoad;
 		static AsyncOperation sceneLoading;
 
-		internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; public Action action; }
+		internal class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
 
 		public static void RunFrames (int count) { for (int i = 0; i < count; i++) Frame (); }
 
@@ -57,6 +60,7 @@ namespace UnityEngine
 				Time.time = fixedTime; Time.deltaTime = Time.fixedDeltaTime;
 				RunStarts ();
 				Each ("FixedUpdate");
+				Physics.Simulate ();
 				Resume (FixedPhase);
 			}
 			Time.time = time; Time.deltaTime = delta;
@@ -65,7 +69,7 @@ namespace UnityEngine
 			foreach (Invocation i in invokes.ToArray ())
 				if (Time.time >= i.at && invokes.Contains (i)) {
 					if (i.rate > 0) i.at += i.rate; else invokes.Remove (i);
-					if (i.action != null) i.action (); else if (i.owner) Send (i.owner, i.method);
+					if (i.owner) Send (i.owner, i.method);
 				}
 			Resume (UpdatePhase);
 			Each ("LateUpdate");
@@ -75,6 +79,7 @@ namespace UnityEngine
 				toDestroy.Clear ();
 				foreach (Object o in list) DestroyNow (o);
 			}
+			Input.EndFrame ();
 		}
 
 		public static void Reset ()
@@ -84,6 +89,24 @@ namespace UnityEngine
 			Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0; Time.timeScale = 1;
 			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null;
 			Application.openedURLs.Clear (); Application.quitRequested = false;
+			Input.Reset (); Physics.touching.Clear ();
+		}
+
+		// The application going to the background (true) or coming back: OnApplicationPause and OnApplicationFocus to every script.
+		public static void Pause (bool paused)
+		{
+			Message (SceneObjects (), "OnApplicationPause", paused, SendMessageOptions.DontRequireReceiver);
+			Message (SceneObjects (), "OnApplicationFocus", !paused, SendMessageOptions.DontRequireReceiver);
+		}
+
+		// Builds as the engine loads a scene: the scripts added meanwhile get Awake and OnEnable only once
+		// all of it is built (their fields set, references made). Scene loads run their builder this way.
+		public static void Build (Action build)
+		{
+			bool outer = building;
+			building = true;
+			try { build (); } finally { building = outer; }
+			if (!outer) foreach (GameObject g in SceneObjects ()) foreach (Component c in g.components.ToArray ()) c.Refresh ();
 		}
 
 		internal static IEnumerable<GameObject> SceneObjects () => objects.Where (g => g.inScene).ToArray ();
@@ -105,8 +128,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Delay (float seconds, Action action) => invokes.Add (new Invocation { at = Time.time + seconds, action = action });
-
 		// Scenes
 
 		internal static AsyncOperation LoadScene (string name)
@@ -122,7 +143,7 @@ namespace UnityEngine
 			sceneToLoad = null;
 			if (!Scenes.TryGetValue (name, out Action build)) { Debug.LogError ("Scene '" + name + "' is not registered with Engine.Scenes"); return; }
 			foreach (GameObject g in SceneObjects ().Where (g => g.transform.parent == null && !g.keepOnLoad)) DestroyNow (g);
-			build ();
+			Build (build);
 			op.progress = 1; op.isDone = true;
 		}
 
@@ -294,13 +315,13 @@ namespace UnityEngine
 
 		static readonly Assembly engine = typeof (Engine).Assembly;
 
-		// Engine components keep all their state; the game's scripts what the engine serializes
-		// (public or [SerializeField] fields of plain, engine, list, array and [Serializable] types).
+		// What the engine serializes: fields of plain, engine object, list, array and [Serializable] types
+		// (all of the engine's own components, the public or [SerializeField] ones of the game's scripts).
 		static void CopyFields (object from, object to, Type type, Dictionary<Object, Object> map)
 		{
 			for (Type t = type; t != null && t != typeof (Component); t = t.BaseType)
 				if (t != typeof (MonoBehaviour)) foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (t.Assembly == engine || ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsDefined (typeof (NonSerializedAttribute)) && !f.IsInitOnly && Serialized (f.FieldType)))
+					if ((t.Assembly == engine || ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsInitOnly)) && !f.IsDefined (typeof (NonSerializedAttribute)) && Serialized (f.FieldType))
 						f.SetValue (to, CopyValue (f.GetValue (from), map));
 		}
 
@@ -326,7 +347,7 @@ namespace UnityEngine
 				return l;
 			}
 			Type t = v.GetType ();
-			if (t.IsValueType || t.Assembly == engine || t.Assembly == typeof (object).Assembly || !t.IsDefined (typeof (SerializableAttribute), false)) return v;
+			if (t.IsValueType || t.Assembly == typeof (object).Assembly || !t.IsDefined (typeof (SerializableAttribute), false)) return v;
 			object c = Activator.CreateInstance (t, true);
 			CopyFields (v, c, t, map);
 			return c;
