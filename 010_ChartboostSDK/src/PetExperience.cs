@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using Blocksters.Terrain;
+using Blocksters.Terrain.chunk;
 
 public class PetExperience : MonoBehaviour
 {

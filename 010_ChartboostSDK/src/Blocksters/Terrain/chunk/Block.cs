@@ -32,10 +32,11 @@ namespace Blocksters.Terrain.chunk
 
 	/// <summary>
 	/// One cell of the world: the block type id, its data byte (orientation, colour, state) and
-	/// the light at the cell. Two blocks are equal when id and data match; light is not compared.
+	/// the light at the cell. A block is a value read from or written to the world; two blocks
+	/// are equal when id and data match (light is not compared).
 	/// </summary>
 	[Serializable]
-	public struct Block
+	public class Block
 	{
 		public byte id;
 		public byte data;
@@ -58,7 +59,6 @@ namespace Blocksters.Terrain.chunk
 		{
 			this.id = id;
 			this.data = data;
-			light = new BlockLight();
 		}
 
 		public BlockType type
@@ -78,6 +78,10 @@ namespace Blocksters.Terrain.chunk
 
 		public static bool operator ==(Block a, Block b)
 		{
+			if (ReferenceEquals(a, b))
+				return true;
+			if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+				return false;
 			return a.id == b.id && a.data == b.data;
 		}
 
@@ -88,7 +92,7 @@ namespace Blocksters.Terrain.chunk
 
 		public override bool Equals(object obj)
 		{
-			return obj is Block && this == (Block)obj;
+			return this == obj as Block;
 		}
 
 		public override int GetHashCode()
