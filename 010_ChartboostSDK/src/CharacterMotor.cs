@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Blocksters.Terrain.chunk;
-using Blocksters.Logger;
 using Blocksters.Terrain.collider;
 using Blocksters.MathLib;
 

@@ -1,6 +1,5 @@
 using Blocksters.Misc;
 using Blocksters.MathLib;
-using BlockStory.Debug;
 
 using System.Threading;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Blocksters.Terrain.chunk;
 using Blocksters.MathLib;
-using Blocksters.Terrain.Blocks;
 using Blocksters.Terrain.renderer;
 
 public class OrientedPlacer : Placer 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
-using Blocksters.Terrain.Blocks;
 using Blocksters.MathLib;
 using Blocksters.Terrain.renderer;
 

@@ -7,13 +7,9 @@ using UnityEngine;
 using com.quavarex;
 
 using Blocksters.MathLib;
-using Blocksters.Logger;
-using Blocksters.DesignPatterns;
-using Blocksters.Performance;
 using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
 using Blocksters.Terrain.renderer;
-using Blocksters.Terrain.logic;
 
 /// <summary>
 /// Fills a line of up to count cells with the target block, going away from the clicked face.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Blocksters.Performance;
 
 /// <summary>
 /// Caps the quality preference according to which atlases the terrain material carries.
