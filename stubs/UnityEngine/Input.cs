@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum KeyCode { G = 103, H = 104, LeftShift = 304, LeftControl = 306 }
+	public enum KeyCode { G = 103, H = 104, LeftShift = 304, LeftControl = 306, JoystickButton0 = 330 }
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
@@ -26,8 +26,13 @@ namespace UnityEngine
 		public static void SetAxis (string axis, float value) => axes [axis] = value;
 		public static Touch [] touches { get; set; } = new Touch [0];
 		public static Vector3 acceleration { get; set; }
+		public static Vector3 mousePosition { get; set; }
+		// Names of the connected gamepads; none unless the start program or a test plugs one in.
+		public static string [] joystickNames = new string [0];
+		public static string [] GetJoystickNames () => joystickNames;
 
 		public static bool GetKey (KeyCode key) => held.Contains ("key " + key);
+		public static bool GetKeyUp (KeyCode key) => previous.Contains ("key " + key) && !GetKey (key);
 		public static bool GetButton (string button) => held.Contains ("button " + button);
 		public static bool GetButtonUp (string button) => previous.Contains ("button " + button) && !GetButton (button);
 		public static bool GetMouseButton (int button) => held.Contains ("mouse " + button);
@@ -37,6 +42,6 @@ namespace UnityEngine
 		public static Touch GetTouch (int index) => touches [index];
 
 		internal static void EndFrame () => previous = new HashSet<string> (held);
-		internal static void Reset () { held.Clear (); previous.Clear (); axes.Clear (); touches = new Touch [0]; acceleration = Vector3.zero; }
+		internal static void Reset () { held.Clear (); previous.Clear (); axes.Clear (); touches = new Touch [0]; joystickNames = new string [0]; mousePosition = Vector3.zero; acceleration = Vector3.zero; }
 	}
 }

@@ -11,6 +11,24 @@ namespace UnityEngine
 		public static float Sqrt (float f) => M.Sqrt (f);
 		public static float Pow (float f, float p) => M.Pow (f, p);
 		public static float Sin (float f) => M.Sin (f);
+
+		// Smooth 2D gradient noise in 0..1, the same value for the same point.
+		public static float PerlinNoise (float x, float y)
+		{
+			int x0 = (int)M.Floor (x), y0 = (int)M.Floor (y);
+			float fx = x - x0, fy = y - y0, u = fx * fx * (3 - 2 * fx), v = fy * fy * (3 - 2 * fy);
+			float a = Lerp (Gradient (x0, y0, fx, fy), Gradient (x0 + 1, y0, fx - 1, fy), u);
+			float b = Lerp (Gradient (x0, y0 + 1, fx, fy - 1), Gradient (x0 + 1, y0 + 1, fx - 1, fy - 1), u);
+			return Clamp01 (Lerp (a, b, v) * 0.5f + 0.5f);
+		}
+
+		static float Gradient (int ix, int iy, float dx, float dy)
+		{
+			uint h = (uint)(ix * 374761393 + iy * 668265263);
+			h = (h ^ (h >> 13)) * 1274126177;
+			float angle = (h & 0xffff) / 65536f * 2 * M.PI;
+			return M.Cos (angle) * dx + M.Sin (angle) * dy;
+		}
 		public static float Cos (float f) => M.Cos (f);
 		internal static float Tan (float f) => M.Tan (f);
 		public static float Asin (float f) => M.Asin (f);
