@@ -139,13 +139,13 @@ namespace Blocksters.Terrain
 			{
 				chunk[lx, ly, lz] = block;
 				touched.Add(o);
-				// Sky light of the column changes here and in the loaded chunks below.
-				while (chunk != null)
+				// Sky light of the column changes here, and below while it keeps changing.
+				while (UpdateSkyLight(chunk, lx, lz))
 				{
-					UpdateSkyLight(chunk, lx, lz);
 					Chunks(new Vector3i(chunk.Origin.X, chunk.Origin.Y - Chunk.SIZE, chunk.Origin.Z), out chunk);
-					if (chunk != null)
-						touched.Add(chunk.Origin);
+					if (chunk == null)
+						break;
+					touched.Add(chunk.Origin);
 				}
 			}
 		}
@@ -279,7 +279,7 @@ namespace Blocksters.Terrain
 		/// The sky reaches a column of a chunk through the loaded chunk above it, or, with none
 		/// loaded, when the chunk's top is above the generated ground.
 		/// </summary>
-		private void UpdateSkyLight(Chunk chunk, int lx, int lz)
+		private bool UpdateSkyLight(Chunk chunk, int lx, int lz)
 		{
 			Vector3i o = chunk.Origin;
 			Chunk above;
@@ -287,7 +287,7 @@ namespace Blocksters.Terrain
 			bool open = above != null
 				? above[lx, 0, lz].light.S > 0
 				: o.Y + Chunk.SIZE - 1 > generator.GetTerrainHeight(o.X + lx, o.Z + lz);
-			chunk.UpdateSkyLight(lx, lz, open);
+			return chunk.UpdateSkyLight(lx, lz, open);
 		}
 
 		private static bool Within(Vector3i origin, Vector3i p, Vector3i r)

@@ -72,10 +72,12 @@ namespace Blocksters.Terrain.chunk
 		/// <summary>
 		/// Sky light per column: full (15) from the top of the chunk down to the first solid
 		/// block, none below it. skyOpen tells whether the column above the chunk is open.
+		/// Returns whether the light at the bottom of the column changed.
 		/// </summary>
-		public void UpdateSkyLight(int lx, int lz, bool skyOpen)
+		public bool UpdateSkyLight(int lx, int lz, bool skyOpen)
 		{
 			byte s = skyOpen ? (byte)15 : (byte)0;
+			byte bottom = sky[Index(lx, 0, lz)];
 			for (int ly = SIZE - 1; ly >= 0; ly--)
 			{
 				int i = Index(lx, ly, lz);
@@ -83,6 +85,7 @@ namespace Blocksters.Terrain.chunk
 					s = 0;
 				sky[i] = s;
 			}
+			return s != bottom;
 		}
 	}
 }
