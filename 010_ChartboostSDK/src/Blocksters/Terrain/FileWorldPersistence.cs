@@ -42,20 +42,33 @@ namespace Blocksters.Terrain
 			File.WriteAllBytes(path, bytes);
 		}
 
+		private WorldMode? mode;
+
+		/// <summary>
+		/// Read once from "mode" (Story when the world has none); the game asks for it often.
+		/// </summary>
 		public WorldMode Mode
 		{
 			get
 			{
-				try
+				if (mode == null)
 				{
-					return (WorldMode)Enum.Parse(typeof(WorldMode), LoadString("mode"));
+					try
+					{
+						mode = (WorldMode)Enum.Parse(typeof(WorldMode), LoadString("mode"));
+					}
+					catch (Exception)
+					{
+						mode = WorldMode.Story;
+					}
 				}
-				catch (Exception)
-				{
-					return WorldMode.Story;
-				}
+				return mode.Value;
 			}
-			set { Save("mode", value.ToString()); }
+			set
+			{
+				mode = value;
+				Save("mode", value.ToString());
+			}
 		}
 
 		public string seed
