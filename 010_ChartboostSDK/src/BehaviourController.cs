@@ -1348,7 +1348,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl {
 				if (hunger != null){
 					damage *= hunger.hungerDamage;
 				}
-				targetHealthBase.Attacked(damage, health);
+				targetHealthBase.Attacked(damage, health, null);
 				if(targetHealthBase.IsDead()) {
 					KillTalk();
 					Analytics.LogEvent("Killed", new[]{"by:"+gameObject.name, "what:"+target.gameObject.name});
@@ -1452,7 +1452,7 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl {
 			// hits.
 			if(targetHealth != null && targetHealth.gameObject != gameObject)
 			{
-				targetHealth.Attacked(-hitPoints, health);
+				targetHealth.Attacked(-hitPoints, health, null);
 			}
             if(targetPlayerHealth != null)
             {

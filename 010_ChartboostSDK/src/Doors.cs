@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Blocksters.Terrain.chunk;
 using Blocksters.Terrain.renderer;
-using Notify;
+using static Notify;
 
 public class Doors : MonoBehaviour {
 	

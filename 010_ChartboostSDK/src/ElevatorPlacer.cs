@@ -1,7 +1,7 @@
 using UnityEngine;
 using com.quavarex.i18n;
 using Blocksters.MathLib;
-using Notify;
+using static Notify;
 
 public class ElevatorPlacer : VehiclePlacer {
 

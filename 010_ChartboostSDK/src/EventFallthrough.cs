@@ -1,6 +1,6 @@
 using UnityEngine;
 using com.quavarex.i18n;
-using Notify;
+using static Notify;
 
 /// <summary>
 /// Gets NGUI events that no widget handled and turns mouse, gamepad and touch input into messages

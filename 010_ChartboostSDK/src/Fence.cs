@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Blocksters.Terrain.chunk;
 using Blocksters.Terrain.renderer;
-using Notify;
+using static Notify;
 
 /// <summary>
 /// Adds plank children toward neighbouring blocks that connect to fences, without duplicating

@@ -42,7 +42,7 @@ public class FollowController : MonoBehaviour
 			transform.rotation, Quaternion.LookRotation(direction), rotationSpeed * Time.deltaTime);
 		transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
 		
-		motor.SetInputMoveDirection(CharacterMotor.MovementAxies.forward, direction);
+		motor.SetInputMoveDirection(CharacterMotor.INPUT_AI, direction);
 	}
 	
 	void Patrol()

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Blocksters.Terrain.chunk;
-using Notify;
+using static Notify;
 
 public class HandDigger : Digger 
 {

@@ -81,7 +81,7 @@ public abstract class HealthBase : MonoBehaviour {
         }
         return null;
 	}
-	public InvEffectTimed FindTimedEffect(InvEffect.Identifier id, InvEffect.Modifier modifier) {
+	public InvEffectTimed FindTimedEffect(InvEffect.Identifier id, InvEffect.Modifier modifier = InvEffect.Modifier.Added) {
         foreach (InvEffectTimed timed in timedEffects) {
             if (timed.effect.id == id && timed.effect.modifier == modifier) {
                 return timed;

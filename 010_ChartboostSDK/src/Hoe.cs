@@ -1,7 +1,7 @@
 using UnityEngine;
 using Blocksters.Terrain.chunk;
 using Blocksters.MathLib;
-using Notify;
+using static Notify;
 
 public class Hoe : Digger
 {

@@ -61,7 +61,7 @@ public class Homing : MonoBehaviour
 	/// Must be called before Update does anything; until then the projectile stays frozen. A null
 	/// hitItem leaves any earlier item in place.
 	/// </summary>
-	public void InitSettings (Transform target, GameObject user, float speed, float rotationSpeed, float explosionRadius, float damage, bool cantHitPlayer, bool canHitSelf, InvBaseItem hitItem = null, float timeBeforeDestroy = 10f, bool homing = true, bool destroyTerrain = false) {
+	public void InitSettings (Transform target, GameObject user, float speed, float rotationSpeed, float explosionRadius, float damage, bool cantHitPlayer, bool canHitSelf = false, InvBaseItem hitItem = null, float timeBeforeDestroy = 10f, bool homing = true, bool destroyTerrain = false) {
 		this.user = user;
 		this.speed = speed;
 		this.target = target;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using com.quavarex.i18n;
-using Notify;
+using static Notify;
 
 public class MinecartPlacer : VehiclePlacer {
 	private static TimedMessage placeWarning;

@@ -9,7 +9,7 @@ public class UnmountButton : MonoBehaviour
 	/// </summary>
 	public static void UnmountButtonEnabled(bool isTrue)
 	{
-		var b = new UnmountButton();
+		var b = FindObjectOfType<UnmountButton>();
 		b.unmountButton.SetActive(isTrue);
 	}
 }

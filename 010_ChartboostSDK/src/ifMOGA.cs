@@ -13,7 +13,7 @@ public class ifMOGA : MonoBehaviour {
         // Waits a frame so controller detection can finish before hiding.
         yield return new WaitForEndOfFrame();
 
-        if (ControllerCheck.hasController)
+        if (!ControllerCheck.hasController)
             gameObject.SetActiveRecursively(false);
     }
 }

@@ -12,7 +12,7 @@ public class ifNoMOGA : MonoBehaviour {
     {
         // Waits a frame so controller detection can finish before hiding.
         yield return new WaitForEndOfFrame();
-        if (!ControllerCheck.hasController)
+        if (ControllerCheck.hasController)
             gameObject.SetActiveRecursively(false);
     }
 }

@@ -1,0 +1,21 @@
+using Behave.Runtime;
+
+public class BLBehaviourLibraryCountryside
+{
+    #region InstantiateTree
+    /// <summary>
+    /// No tree of this library is in the repository, so every type gives null.
+    /// </summary>
+    public static Tree InstantiateTree(TreeType treeType, IAgent agent)
+    {
+        return null;
+    }
+    #endregion
+
+    #region Type Enums
+    public enum TreeType
+    {
+        Unknown = 0,
+    }
+    #endregion
+}

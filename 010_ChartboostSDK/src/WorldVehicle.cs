@@ -1,0 +1,103 @@
+using System;
+using Blocksters.Terrain.chunk;
+using Blocksters.Terrain.renderer;
+using UnityEngine;
+
+/// <summary>
+/// Base of the placed vehicles (minecarts, cars, elevators). Clicking it (Use sends OnClick) seats
+/// the player; dismounting saves its place in the world's "Vehicles" data through WorldVehicles,
+/// so it is there again after loading.
+/// </summary>
+public class WorldVehicle : MonoBehaviour
+{
+	/// <summary>
+	/// Item dropped when the vehicle is picked up with the wrench.
+	/// </summary>
+	public string itemName;
+	public Transform saddlePivot;
+	/// <summary>
+	/// Renderers painted with the dye colour held in data.
+	/// </summary>
+	public Renderer[] coloredParts = new Renderer[0];
+
+	[NonSerialized]
+	public float id;
+	[NonSerialized]
+	public byte data;
+	[NonSerialized]
+	public bool destroyed;
+	[NonSerialized]
+	public bool mounted;
+
+	protected IWorld world;
+	protected Inventory settings;
+	protected GameObject player;
+
+	protected virtual void OnEnable()
+	{
+		world = MasterDatabase.instance.terrain.world;
+		settings = GameObject.FindGameObjectWithTag("Settings").GetComponent<Inventory>();
+		player = GameObject.FindGameObjectWithTag("Player");
+		saddlePivot = saddlePivot ?? transform;
+	}
+
+	protected virtual void OnDisable()
+	{
+	}
+
+	void OnClick()
+	{
+		if (!mounted && !destroyed && !PlayerMounted.isMounted)
+		{
+			OnMount();
+		}
+	}
+
+	protected virtual void OnMount()
+	{
+		mounted = true;
+		PlayerMounted.mounted = gameObject;
+	}
+
+	/// <summary>
+	/// Also reached by the "UnMount" message PlayerMounted sends to the ridden object.
+	/// </summary>
+	protected virtual void UnMount()
+	{
+		mounted = false;
+		if (PlayerMounted.mounted == gameObject)
+		{
+			PlayerMounted.mounted = null;
+		}
+		WorldVehicles.UpdateVehicleData(this);
+	}
+
+	public virtual void DestroyOnLoad()
+	{
+		destroyed = true;
+	}
+
+	public void SetVehicleColor()
+	{
+		foreach (Renderer part in coloredParts)
+		{
+			part.material.color = RYBUtil.ToColor(data);
+		}
+	}
+
+	/// <summary>
+	/// Called once on a newly placed vehicle with the data of the item it was placed from.
+	/// </summary>
+	public void VehicleSpawnSave(byte data)
+	{
+		id = UnityEngine.Random.Range(1f, 16777216f);
+		this.data = data;
+		SetVehicleColor();
+		WorldVehicles.UpdateVehicleData(this);
+	}
+
+	public void VehicleDelete()
+	{
+		WorldVehicles.RemoveVehicleData(this);
+	}
+}
