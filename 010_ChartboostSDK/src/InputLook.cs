@@ -26,16 +26,11 @@ public abstract class InputLook : MonoBehaviour
 	public bool toolsEffect = true;
 	public HandTools[] tools = new HandTools[0];
 
-	float pitch;
-
 	protected abstract Vector2 GetDelta(out bool update, out float deltaTime);
 
 	void Awake()
 	{
 		player = player ?? transform.parent ?? transform;
-		pitch = transform.localEulerAngles.x;
-		if (pitch > 180f)
-			pitch -= 360f;
 	}
 
 	protected void UpdateInput()
@@ -49,8 +44,10 @@ public abstract class InputLook : MonoBehaviour
 		Vector2 look = smoother.UpdateMouseLook(delta);
 
 		player.Rotate(0f, look.x, 0f);
-		pitch = Mathf.Clamp(pitch - look.y * yfactor, minimumY, maximumY);
+		// The pitch is read back from the transform, as several look scripts may share the camera.
 		Vector3 angles = transform.localEulerAngles;
+		float pitch = angles.x > 180f ? angles.x - 360f : angles.x;
+		pitch = Mathf.Clamp(pitch - look.y * yfactor, minimumY, maximumY);
 		transform.localEulerAngles = new Vector3(pitch, player == transform ? angles.y : 0f, 0f);
 
 		if (toolsEffect)
