@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Blocksters.DataServer.Scripts;
 
 public class PictureWindow : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Blocksters.Logger.Core;
 
 /// <summary>
 /// Player-side health, hunger and breath handling. Creative mode makes these stats invincible and

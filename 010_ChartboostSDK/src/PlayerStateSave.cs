@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.quavarex.i18n;
-using Blocksters.Logger.Core;
 using Blocksters.Terrain.chunk;
 
 /// <summary>

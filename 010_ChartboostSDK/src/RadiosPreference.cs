@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using Blocksters.MathLib;
-using Blocksters.Performance;
 using com.quavarex.i18n;
 
 /// <summary>

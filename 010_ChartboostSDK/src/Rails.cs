@@ -8,13 +8,9 @@ using UnityEngine;
 using com.quavarex;
 
 using Blocksters.MathLib;
-using Blocksters.Logger;
-using Blocksters.DesignPatterns;
-using Blocksters.Performance;
 using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
 using Blocksters.Terrain.renderer;
-using Blocksters.Terrain.logic;
 
 
 

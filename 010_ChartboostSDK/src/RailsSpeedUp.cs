@@ -6,13 +6,9 @@ using UnityEngine;
 using com.quavarex;
 
 using Blocksters.MathLib;
-using Blocksters.Logger;
-using Blocksters.DesignPatterns;
-using Blocksters.Performance;
 using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
 using Blocksters.Terrain.renderer;
-using Blocksters.Terrain.logic;
 
 /// <summary>
 /// Shows the booster side pieces that the generators reach, as picked by the messages from Rails.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using BlockStory.Debug;
 
 public class Waypoint : MonoBehaviour {
     public float radius = 0.25f;

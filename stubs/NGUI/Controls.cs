@@ -21,6 +21,7 @@ public class UICamera : MonoBehaviour
 	public static GameObject fallThrough;
 	public static GameObject genericEventHandler;
 	public static GameObject selectedObject;
+	public static GameObject hoveredObject;
 
 	static readonly Dictionary<int, MouseOrTouch> touches = new Dictionary<int, MouseOrTouch> ();
 	static readonly HashSet<GameObject> highlighted = new HashSet<GameObject> ();

@@ -104,6 +104,16 @@ public static class NGUITools
 		return go;
 	}
 
+	public static T FindInParents<T> (GameObject go) where T : Component
+	{
+		for (Transform t = go != null ? go.transform : null; t != null; t = t.parent)
+		{
+			T found = t.GetComponent<T> ();
+			if (found != null) return found;
+		}
+		return null;
+	}
+
 	public static bool GetActive (GameObject go) { return go != null && go.activeInHierarchy; }
 
 	// Plays the clip on an audio source of the UI camera, unless the game is muted.

@@ -82,6 +82,8 @@ namespace UnityEngine
 		public byte[] bytes { get { return transfer.body; } }
 		public string text { get { return Encoding.UTF8.GetString (transfer.body); } }
 		public int size { get { return transfer.body.Length; } }
+		public Texture2D texture { get { Texture2D t = new Texture2D (2, 2); t.LoadImage (bytes); return t; } }
+		public void LoadImageIntoTexture (Texture2D tex) { tex.LoadImage (bytes); }
 	}
 }
 

@@ -212,6 +212,13 @@ namespace UnityEngine
 			Vector3 dir = transform.TransformDirection (d);
 			return new Ray (transform.position + dir * 0.3f, dir);
 		}
+		// The inverse of ScreenPointToRay: pixel position, and depth along the view axis in z.
+		public Vector3 WorldToScreenPoint (Vector3 p)
+		{
+			Vector3 v = transform.InverseTransformPoint (p);
+			float t = Mathf.Tan (fieldOfView * 0.5f * Mathf.Deg2Rad);
+			return new Vector3 ((v.x / (v.z * t * aspect) + 1) * 0.5f * pixelWidth, (v.y / (v.z * t) + 1) * 0.5f * pixelHeight, v.z);
+		}
 	}
 
 	public class Light : Behaviour
