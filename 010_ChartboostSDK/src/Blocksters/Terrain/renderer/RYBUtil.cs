@@ -6,9 +6,9 @@ namespace Blocksters.Terrain.renderer
 {
 	/// <summary>
 	/// Packing of a block's data byte. Bits 0-2 hold the face the block is turned to (bit 3
-	/// marks the upper half of two-cell blocks); bits 2-7 hold an RYB colour, two bits per
-	/// pigment (0 to 3), so a coloured block keeps at most faces 0 to 3 clear of its red.
-	/// RYB 0,0,0 is white (no pigment).
+	/// marks the upper half of two-cell blocks); bits 0-5 hold an RYB colour, two bits per
+	/// pigment (0 to 3): blue 1, yellow 4, red 16, as the old dye items convert. A face set on
+	/// a coloured block overwrites its blue and yellow. RYB 0,0,0 is white (no pigment).
 	/// </summary>
 	public static class RYBUtil
 	{
@@ -39,22 +39,22 @@ namespace Blocksters.Terrain.renderer
 
 		public static byte getR(byte data)
 		{
-			return (byte)((data >> 2) & 3);
+			return (byte)((data >> 4) & 3);
 		}
 
 		public static byte getY(byte data)
 		{
-			return (byte)((data >> 4) & 3);
+			return (byte)((data >> 2) & 3);
 		}
 
 		public static byte getB(byte data)
 		{
-			return (byte)((data >> 6) & 3);
+			return (byte)(data & 3);
 		}
 
 		public static byte getRYB(byte r, byte y, byte b)
 		{
-			return (byte)(((r & 3) << 2) | ((y & 3) << 4) | ((b & 3) << 6));
+			return (byte)(((r & 3) << 4) | ((y & 3) << 2) | (b & 3));
 		}
 
 		/// <summary>
@@ -117,7 +117,7 @@ namespace Blocksters.Terrain.renderer
 			get
 			{
 				for (int i = 0; i < 64; i++)
-					yield return ToRGB((byte)(i << 2)) * 15f;
+					yield return ToRGB((byte)i) * 15f;
 			}
 		}
 	}
