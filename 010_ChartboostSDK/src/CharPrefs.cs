@@ -210,7 +210,7 @@ public sealed class CharPrefs
 					return (float)val2;
 				}
 				else
-					return (float)value;
+					return Convert.ToSingle(value);
 			}
 		}
 
