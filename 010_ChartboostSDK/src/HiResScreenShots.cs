@@ -96,7 +96,7 @@ public class HiResScreenShots : MonoBehaviour
 
 		string[] candidates = new string[]
 		{
-			Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures) + "/Block Story/Screenshots",
+			(Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures) is var pictures && pictures != "" ? pictures : Application.persistentDataPath) + "/Block Story/Screenshots",
 		};
 
 		byte[] bytes = screenShot.EncodeToPNG();
