@@ -32,6 +32,20 @@ public class MasterDatabase : MonoBehaviour
 		instance = this;
 	}
 
+	void Start()
+	{
+		OnReloadWorld();
+	}
+
+	/// <summary>
+	/// Plants grow in the loaded world, and those saved with it go on growing.
+	/// </summary>
+	void OnReloadWorld()
+	{
+		GrowingPlant.world = world;
+		GrowingPlant.LoadData();
+	}
+
 	public void OnKilled(byte mobId, InvBaseItem hitBy)
 	{
 		if (OnKilledEvent != null)
