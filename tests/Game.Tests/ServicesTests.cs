@@ -25,6 +25,7 @@ public class ServicesTests : IDisposable
 	{
 		Engine.Reset ();
 		T.currentLanguage = T.English;
+		Inventory.isPaused = false; // the message window pauses the game
 		if (Directory.Exists (folder)) Directory.Delete (folder, true);
 	}
 
