@@ -244,22 +244,25 @@ public class Quest
 	}
 
 	/// <summary>
-	/// Acts on the option's nodes, then moves to the step to (when given) if the option belongs to
-	/// the step the quest is at or, while offered, to the first step.
+	/// Moves to the step to (when given) if the option belongs to the step the quest is at or,
+	/// while offered, to the first step; then acts on the option's nodes, so they find the quest
+	/// where it went (in the journal, at the step a disablemove holds).
 	/// </summary>
 	public void Take(Step step, Option option, string to)
 	{
 		bool moves = to != null && (step == current || (current == null && step == steps[0]));
+		Step next = null;
 		if (moves)
 		{
 			passed.Add(step.id);
 			if (current != null)
 				Leave();
+			next = GoTo(to);
 		}
 		foreach (var node in option.nodes)
 			node.Apply(this);
 		if (moves)
-			GoTo(to);
+			QuestManager.instance.Changed(this, next);
 	}
 
 	/// <summary>
@@ -274,7 +277,7 @@ public class Quest
 		}
 	}
 
-	void GoTo(string id)
+	Step GoTo(string id)
 	{
 		Step next = FindStep(id);
 		if (id.StartsWith("#end"))
@@ -290,8 +293,7 @@ public class Quest
 			Enter(next, false);
 		else
 			Debug.LogWarning("QUEST: " + title + " has no step " + id);
-
-		QuestManager.instance.Changed(this, next);
+		return next;
 	}
 
 	void Enter(Step step, bool resume)
@@ -343,7 +345,7 @@ public class Quest
 			{
 				passed.Add(step.id);
 				Leave();
-				GoTo(xml.fail);
+				QuestManager.instance.Changed(this, GoTo(xml.fail));
 				return;
 			}
 			if (Ready(option) && (xml.auto != null || xml.end <= 0f))

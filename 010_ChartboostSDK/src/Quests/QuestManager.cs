@@ -88,7 +88,7 @@ public class QuestManager : MonoBehaviour
 
 	void Update()
 	{
-		foreach (var quest in new List<Quest>(questsTitle.Values))
+		foreach (var quest in questsTitle.Values)
 			if (quest.active)
 				quest.Update(Time.time);
 	}
