@@ -23,7 +23,7 @@ public class RailsType : MonoBehaviour
 	public GameObject tRailsLeft;
 	private GameObject tRails;
 	public enum Type{RailsDefault, Rails90, RailsT, RailsUP, RailsX, RailsSpeedUp};
-	public enum TRails{Left, Right, Straight = Right};
+	public enum TRails{Left, Right, Straight = Left};
 	public Type type;
 	public TRails tRailsType;
 
