@@ -208,8 +208,10 @@ public class QuestManager : MonoBehaviour
 	void SetDialog(string text)
 	{
 		dialogLabel.text = text;
-		// Restarts the label's Typewriter on the new text.
+		// Rewinds the label's Typewriter and restarts it on the new text (its typing stops once a text is typed).
 		dialogLabel.SendMessage("Typing", SendMessageOptions.DontRequireReceiver);
+		dialogLabel.gameObject.SetActive(false);
+		dialogLabel.gameObject.SetActive(true);
 	}
 
 	void Clear()
