@@ -132,11 +132,11 @@ public class Achievement
 		if (!CanBeCompleted())
 			return;
 
-		foreach (var reward in rewards)
-			reward.Activate();
-
 		rewardClaimed = true;
 		CharPrefs.Current().SetInt(PrefsKey(), 1);
+
+		foreach (var reward in rewards)
+			reward.Activate();
 
 		var manager = AchievementManager.instance;
 		manager.complete--;
