@@ -395,7 +395,7 @@ public class Inventory : MonoBehaviour
 
         if (wasPaused != isPaused)
         {
-            SendMessage("Pause", isPaused);
+            SendMessage("Pause", isPaused, SendMessageOptions.DontRequireReceiver);
             wasPaused = isPaused;
         }
 

@@ -1,0 +1,65 @@
+// The input lines the start reads, each turned into the next frames' input (names with spaces in quotes):
+//   N | frames N       run N frames
+//   button B [N]      hold the input button B (Fire1, Fire2, Jump, Inventory, "Quick Slot 1"...) N frames (1), then release
+//   key K [N]         the same for a key (KeyCode name)
+//   axis A V          set the axis A (Horizontal, Vertical, "Mouse X", "Mouse Y"...) to V until set again
+//   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger)
+//   touch X Y         a touch at the screen point X, Y (on no widget: it goes to the fall-through object)
+//   type W TEXT       the text typed into the input field W (its label)
+//   quit              ends
+// A line starting with # is a comment.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using UnityEngine;
+
+namespace Start
+{
+	public static class Commands
+	{
+		// Runs one line; false once it is "quit".
+		public static bool Run (string line)
+		{
+			List<string> w = new List<string> ();
+			foreach (Match m in Regex.Matches (line, "\"([^\"]*)\"|(\\S+)")) w.Add (m.Groups [1].Success ? m.Groups [1].Value : m.Groups [2].Value);
+			if (w.Count == 0 || w [0].StartsWith ("#")) return true;
+			int n;
+			switch (w [0]) {
+			case "quit": return false;
+			case "where": { GameObject p = GameObject.FindWithTag ("Player"); Debug.Log ("at " + p.transform.position + " look " + Camera.main.transform.forward); } break;
+			case "frames": Engine.RunFrames (int.Parse (w [1])); break;
+			case "button": Hold (down => Input.SetButton (w [1], down), w); break;
+			case "key": Hold (down => Input.SetKey ((KeyCode) System.Enum.Parse (typeof (KeyCode), w [1]), down), w); break;
+			case "axis": Input.SetAxis (w [1], float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture)); break;
+			case "click": UICamera.Click (Widget (w [1]), w.Count > 2 ? int.Parse (w [2]) : -1, Vector2.zero); Engine.Frame (); break;
+			case "touch":
+				Vector2 at = new Vector2 (float.Parse (w [1]), float.Parse (w [2]));
+				Input.touches = new [] { new Touch { fingerId = 0, position = at, phase = TouchPhase.Began } };
+				UICamera.Click (null, 0, at);
+				Engine.Frame ();
+				Input.touches = new Touch [0];
+				break;
+			case "type": Widget (w [1]).GetComponentInChildren<UILabel> ().text = string.Join (" ", w.GetRange (2, w.Count - 2)); break;
+			default:
+				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);
+				else Debug.LogWarning ("Unknown command: " + line);
+				break;
+			}
+			return true;
+		}
+
+		static void Hold (System.Action<bool> set, List<string> w)
+		{
+			set (true);
+			Engine.RunFrames (w.Count > 2 ? int.Parse (w [2]) : 1);
+			set (false);
+			Engine.Frame ();
+		}
+
+		static GameObject Widget (string name)
+		{
+			GameObject go = GameObject.Find (name);
+			if (go == null) Debug.LogWarning ("No widget named " + name);
+			return go;
+		}
+	}
+}

@@ -1,0 +1,315 @@
+// The play scene: the hubs, the terrain, the player with its motor, look, health, stats, inventory and
+// tools, and the UI panels the scripts address.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace Start
+{
+	public static partial class Scenes
+	{
+		// The seed of the world played when none is chosen in the menu (TerrainLoader.Seed).
+		public static string defaultSeed = "start";
+		// Blocks loaded around the player (the game's default 60 makes thousands of chunks to generate).
+		public static int viewDistance = 24;
+
+		public static void Play ()
+		{
+			MasterDatabase master = Add<MasterDatabase> (Obj ("MasterDatabase"));
+			GameObject ui = Obj ("UI Root");
+			ui.transform.position = new Vector3 (0, -10000, 0);
+			Add<UICustomCursor> (ui);
+
+			// The terrain, its worker and the saved worlds.
+			GameObject terrainGo = Obj ("Terrain", null, true, "Terrain");
+			Add<FGWorker> (terrainGo);
+			TerrainLoader terrain = Add<TerrainLoader> (terrainGo);
+			terrain.Seed = defaultSeed;
+			terrain.manager = Add<WorldManager> (terrainGo);
+			terrain.structureLoader = Add<StructureLoader> (terrainGo);
+			terrain.chunkPrefab = Add<ChunkLoader> (Engine.Prefab ("Chunk"));
+			terrain.horDistance = terrain.verDistance = viewDistance;
+			master.terrain = terrain;
+
+			GameObject mobsGo = Obj ("MOBManager", null, true, "MOBManager");
+			MOBManagement mobs = Add<MOBManagement> (mobsGo);
+			terrain.mobManager = mobsGo;
+			master.mobManager = mobs;
+			mobs.terrainLoader = terrain;
+			mobs.manager = terrain.manager;
+			mobs.summonEffect = Engine.Prefab ("Summon Effect");
+			mobs.mobs = Prefabs.MobSpecs ();
+
+			// The player: motor on the terrain, look, health, stats, saving; the inventory and the camera with the tools.
+			GameObject player = Obj ("Player", null, true, "Player");
+			Add<AABBCharacterController> (player);
+			PlayerMotor motor = Add<PlayerMotor> (player);
+			FPSInputController input = Add<FPSInputController> (player);
+			Add<TouchControl> (player);
+			Add<DistanceCounter> (player);
+			PlayerHealth health = Add<PlayerHealth> (player);
+			Experience experience = Add<Experience> (player);
+			PlayerStateSave save = Add<PlayerStateSave> (player);
+			TerrainAwareSpawner spawner = Add<TerrainAwareSpawner> (player);
+			terrain.player = player.transform;
+			mobs.player = player.transform;
+			spawner.terrain = terrain;
+			spawner.state = save;
+			save.player = player.transform;
+			save.terrain = terrain;
+			save.playerSpawner = spawner;
+			health.worldLoader = terrain;
+			health.Player = player.transform;
+			health.mobManager = mobs;
+			experience.levelUpSoundSource = player;
+			Add<AudioSource> (player);
+
+			GameObject camera = Obj ("Main Camera", player, true, "MainCamera");
+			camera.transform.localPosition = new Vector3 (0, 0.7f, 0);
+			Add<Camera> (camera);
+			Add<AudioSource> (camera);
+			MouseLook look = Add<MouseLook> (camera);
+			look.player = player.transform;
+			input.playerCamera = camera.transform;
+
+			GameObject invGo = Obj ("Inventory", player, true, "Inventory");
+			Add<SphereCollider> (invGo).isTrigger = true;
+			InventoryCollector collector = Add<InventoryCollector> (invGo);
+			InvEquipment equipment = Add<InvEquipment> (invGo);
+			equipment.storageName = "Equipment";
+			equipment.size = 9;
+			QuickSlotStorage quick = Storage<QuickSlotStorage> (invGo, "Quick Slots", 10, 100);
+			PlayerInventoryStorage bag = Storage<PlayerInventoryStorage> (invGo, "Inventory", 40, 0);
+			bag.unlocked = 24;
+			collector.storage = new List<ItemStorage> { quick, bag };
+			collector.equipment = equipment;
+			collector.drops = Prefabs.Drop ();
+			health.equipment = equipment;
+			health.inventory = collector;
+
+			// Stats: the attributes the scripts read.
+			GameObject attrGo = Obj ("Attributes", null, true, "Attributes");
+			CharacterAttributeList attributes = Add<CharacterAttributeList> (attrGo);
+			Attributes (attrGo);
+			equipment.attributes = attributes;
+			health.attributes = attributes;
+
+			// The tools under the camera: clicks on the world fall through to them. The bare hand digs;
+			// a held block turns the placer on (its item's attachment).
+			GameObject tools = Obj ("Tools", camera, true, "Tools");
+			EventFallthrough fall = Add<EventFallthrough> (tools);
+			fall.player = player.transform;
+			fall.collector = collector;
+			fall.moga = input.moga = Add<MogaManager> (tools);
+			Digger hand = Tool<Digger> ("Hand", tools);
+			hand.terrain = terrain;
+			hand.inventoryCollector = collector;
+			hand.selectorMaterial = Prefabs.Blank ();
+			hand.particleEffect = Prefabs.Particles ();
+			equipment.handTool = hand.gameObject;
+			BlockPlacer placer = Tool<BlockPlacer> ("Block Placer", tools);
+			placer.collector = collector;
+			placer.equipment = equipment;
+			placer.mouse = look;
+			foreach (InvBaseItem item in InvDatabase.items)
+				if (item.category == InvBaseItem.CreativeCategory.Blocks) item.attachment = placer.gameObject;
+
+			// The hubs of the scene.
+			GameObject settingsGo = Obj ("Settings", null, true, "Settings");
+			Inventory inventory = Add<Inventory> (settingsGo);
+			StatsCollector stats = Add<StatsCollector> (settingsGo);
+			stats.attributes = attributes;
+			experience.stats = stats;
+			save.stats = stats;
+			save.inventory = inventory;
+			fall.inventory = inventory;
+			inventory.motor = motor;
+			inventory.tools = tools;
+			inventory.moga = fall.moga;
+			inventory.quickSlotStorage = quick;
+
+			GameObject dayGo = Obj ("Day Time");
+			DayTimeManager day = Add<DayTimeManager> (dayGo);
+			day.worldLoader = terrain;
+			day.player = player.transform;
+			day.sunLight = Add<Light> (Obj ("Sun", dayGo));
+			day.moonLight = Add<Light> (Obj ("Moon", dayGo));
+			day.spaceLight = Add<Light> (Obj ("Space Light", dayGo));
+			day.sphereSky = Obj ("Sky", dayGo).transform;
+			day.skyMaterial = Prefabs.Blank ();
+			day.morningSoundsSource = Add<AudioSource> (dayGo);
+			day.morningSounds = new [] { new AudioClip () };
+			WeatherController weather = Add<WeatherController> (dayGo);
+			weather.player = player.transform;
+			weather.motor = motor;
+			weather.terrainLoader = terrain;
+			weather.skyMaterial = day.skyMaterial;
+			weather.weatherSoundSource = dayGo;
+			day.weather = weather;
+			terrain.fogSettings = day;
+			mobs.timeManager = day;
+			save.time = day;
+			health.dayTime = day;
+
+			GameObject questsGo = Obj ("Quests", null, true, "Quests");
+			QuestManager quests = Add<QuestManager> (questsGo);
+			quests.settings = inventory;
+			quests.playerExp = experience;
+			quests.collector = collector;
+
+			// Recipes by station, from Resources/Recipes/<station>/<category>.
+			RecipeManager table = Recipes<RecipeManager> ("Table");
+			GameObject achieveGo = Obj ("Achievements");
+			Add<AlmeFents> (achieveGo);
+			AchievementManager achievements = Add<AchievementManager> (achieveGo);
+			achievements.settings = inventory;
+			achievements.playerExp = experience;
+			achievements.equipment = equipment;
+			achievements.collector = collector;
+			achievements.questManager = quests;
+			achievements.recipesList.Add (new AchievementManager.RecipeData { category = RecipeManager.Category.Table, manager = table });
+			foreach (Achievement.Category category in Enum.GetValues (typeof (Achievement.Category))) {
+				TextAsset xml = Resources.Load ("Achievements/" + category) as TextAsset;
+				if (xml != null) achievements.achievementsList.Add (new AchievementManager.AchieveData { category = category, achievements = xml });
+			}
+			inventory.achiveManager = achievements;
+
+			// Places the scripts find by tag.
+			ItemDropLoot diamonds = Add<ItemDropLoot> (Obj ("Diamond Mine Drop", null, true, "DiamondMineDrop"));
+			diamonds.lootDrop.prefab = collector.drops;
+			diamonds.lootDrop.probability = 0;
+			Add<ChestStorage> (Obj ("Chest Storage", null, true, "ChestStorage")).terrain = terrain;
+			foreach (string tag in new [] { "LootSounds", "EatSounds", "PurchaseSounds", "DrinkSound" })
+				Add<AudioSource> (Obj (tag, null, true, tag)).clip = new AudioClip ();
+
+			Windows (inventory, ui, quick, bag, equipment, table, collector);
+		}
+
+		// The in-game UI: the quick slot bar, the inventory window (bag and crafting grid), the
+		// settings page with the exit to the menu, and every other window the hub opens and closes.
+		static void Windows (Inventory inventory, GameObject ui, QuickSlotStorage quick, PlayerInventoryStorage bag, InvEquipment equipment, RecipeManager recipes, InventoryCollector collector)
+		{
+			Add<UICamera> (ui);
+			inventory.guiCamera = Add<Camera> (ui);
+			inventory.guiCameraScript = ui.GetComponent<UICamera> ();
+			inventory.guiCameraPanel = Add<UIPanel> (ui);
+			inventory.settingsCamera = Add<Camera> (Obj ("Settings Page", ui, false));
+			Button ("Main Menu", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToMenu");
+			Button ("Quit", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToDesctop");
+
+			inventory.quickSlotBar = Obj ("Quick Slot Bar", ui);
+			inventory.quickslotTable = Add<UITable> (inventory.quickSlotBar);
+			for (int i = 0; i < 10; i++) {
+				UIQuickStorageSlot slot = Slot ("Quick Slot " + (i + 1), inventory.quickSlotBar, quick, i);
+				slot.transform.localPosition = new Vector3 (i, 0, 0);
+				Add<UIEquip> (slot.gameObject).equipment = equipment;
+				inventory.quickSlots.Add (slot.gameObject);
+			}
+			inventory.quickSlotModifier = Obj ("Quick Slot Modifier", inventory.quickSlotBar);
+			Add<BoxCollider> (inventory.quickSlotModifier).size = new Vector3 (100, 1, 1);
+
+			inventory.inventoryGameObject = Obj ("Inventory Window", ui);
+			inventory.invInventory = Obj ("Bag", inventory.inventoryGameObject);
+			for (int i = 0; i < 40; i++) Slot ("Bag " + (i + 1), inventory.invInventory, bag, i);
+			inventory.invCrafting = Obj ("Crafting", inventory.inventoryGameObject);
+			inventory.invCraftPlayer = Obj ("Craft Player", inventory.invCrafting);
+			PlayerItemStorage grid = Storage<PlayerItemStorage> (inventory.invCraftPlayer, "Craft", 9, 200);
+			for (int i = 0; i < 9; i++) Slot ("Craft " + (i + 1), inventory.invCraftPlayer, grid, i);
+			CraftingOutputSlot result = Add<CraftingOutputSlot> (Obj ("Craft Result", inventory.invCraftPlayer));
+			result.storage = grid;
+			result.recipes = recipes;
+			result.columns = 3;
+			collector.craftTables = new [] { inventory.invCraftPlayer };
+
+			inventory.messageWindow = Add<MessageWindowModifier> (Obj ("Message Window", ui, false));
+			inventory.verifyPurchaseWindow = Add<VerifyPurchase> (Obj ("Verify Purchase", ui, false));
+			inventory.playerLockedRows = Add<StorageLockedRows> (Obj ("Locked Rows", inventory.invInventory));
+			inventory.playerLockedRows.storage = bag;
+			foreach (FieldInfo f in typeof (Inventory).GetFields ())
+				if (f.FieldType == typeof (GameObject) && f.GetValue (inventory) == null)
+					f.SetValue (inventory, Obj (f.Name, ui, f.Name == "hud"));
+		}
+
+		// A slot of the UI showing one slot of a storage.
+		static UIQuickStorageSlot Slot (string name, GameObject parent, ItemStorage storage, int index)
+		{
+			GameObject go = Obj (name, parent);
+			Add<BoxCollider> (go);
+			UIQuickStorageSlot slot = Add<UIQuickStorageSlot> (go);
+			slot.storage = storage;
+			slot.SlotIndex = index;
+			slot.icon = Add<UISprite> (Obj ("Icon", go));
+			slot.label = Label (name, go);
+			slot.countLabel = Label (name + " Count", go);
+			slot.durabilityBar = Obj ("Durability", go, false);
+			slot.filledBar = Add<UIFilledSprite> (slot.durabilityBar);
+			return slot;
+		}
+
+		static T Storage<T> (GameObject go, string name, int size, byte baseKey) where T : PlayerItemStorage
+		{
+			T storage = Add<T> (go);
+			storage.storageName = name;
+			storage.size = size;
+			storage.baseKey = baseKey;
+			if (storage is InventoryStorage inv) inv.unlocked = size;
+			return storage;
+		}
+
+		// A station's recipe book: the recipe files of Resources/Recipes/<station>, by category folder.
+		static T Recipes<T> (string station) where T : RecipeManager
+		{
+			T manager = Add<T> (Obj (station + " Recipes"));
+			string folder = System.IO.Path.Combine (Engine.ResourcesFolder, "Recipes", station);
+			foreach (string dir in System.IO.Directory.GetDirectories (folder)) {
+				List<TextAsset> files = new List<TextAsset> ();
+				foreach (string file in System.IO.Directory.GetFiles (dir, "*.xml"))
+					files.Add ((TextAsset) Resources.Load ("Recipes/" + station + "/" + System.IO.Path.GetFileName (dir) + "/" + System.IO.Path.GetFileNameWithoutExtension (file)));
+				manager.categorizedRecipes.Add (new RecipeManager.CategorizedRecipes {
+					category = (InvBaseItem.CreativeCategory) Enum.Parse (typeof (InvBaseItem.CreativeCategory), System.IO.Path.GetFileName (dir)),
+					recipes = files.ToArray () });
+			}
+			return manager;
+		}
+
+		// A tool under the tools object: off until its item is held.
+		static T Tool<T> (string name, GameObject tools) where T : Component
+		{
+			GameObject go = Obj (name, tools, false);
+			Add<MeshRenderer> (go);
+			Add<AudioSource> (go);
+			return Add<T> (go);
+		}
+
+		// The character's attributes, one component each under the "Attributes" object; the regen ones
+		// feed the four scaled ones.
+		static void Attributes (GameObject go)
+		{
+			Dictionary<InvStat.Identifier, CharacterAttributeScaled> scaled = new Dictionary<InvStat.Identifier, CharacterAttributeScaled> ();
+			foreach (InvStat.Identifier id in Enum.GetValues (typeof (InvStat.Identifier))) {
+				GameObject a = Obj (id.ToString (), go);
+				CharacterAttribute attribute;
+				switch (id) {
+				case InvStat.Identifier.Health: case InvStat.Identifier.Mana: case InvStat.Identifier.Breath: case InvStat.Identifier.Hunger:
+					attribute = scaled [id] = Add<CharacterAttributeScaled> (a);
+					attribute.startValue = 100;
+					break;
+				case InvStat.Identifier.HealthRegen: case InvStat.Identifier.ManaRegen: case InvStat.Identifier.BreathRegen: case InvStat.Identifier.HungerRegen:
+					attribute = Add<CharacterAttributeRegen> (a);
+					break;
+				case InvStat.Identifier.DigSpeed:
+					attribute = Add<CharacterAttributeMin> (a);
+					attribute.startValue = 1;
+					break;
+				default:
+					attribute = Add<CharacterAttributeMax> (a);
+					break;
+				}
+				attribute.id = id;
+			}
+			foreach (CharacterAttributeRegen regen in go.GetComponentsInChildren<CharacterAttributeRegen> (true))
+				regen.target = scaled [regen.id - 4];
+		}
+	}
+}
