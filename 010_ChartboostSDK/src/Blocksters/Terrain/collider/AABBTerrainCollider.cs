@@ -146,7 +146,7 @@ namespace Blocksters.Terrain.collider
 		}
 
 		/// <summary>
-		/// Solid blocks the box is already inside are reported with an upward normal.
+		/// Solid blocks the box is already inside are reported with no normal: they are not ground to stand on.
 		/// </summary>
 		private void ReportOverlaps(Vector3 min, Vector3 max)
 		{
@@ -156,7 +156,7 @@ namespace Blocksters.Terrain.collider
 					{
 						Block block = world[x, y, z];
 						if (block.IsSolid)
-							Collide(new Vector3i(x, y, z), block, new Vector3i(0, 1, 0), (min + max) * 0.5f, true);
+							Collide(new Vector3i(x, y, z), block, new Vector3i(), (min + max) * 0.5f, true);
 					}
 		}
 
