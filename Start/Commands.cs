@@ -25,12 +25,18 @@ namespace Start
 			int n;
 			switch (w [0]) {
 			case "quit": return false;
-			case "where": { GameObject p = GameObject.FindWithTag ("Player"); Debug.Log ("at " + p.transform.position + " look " + Camera.main.transform.forward); } break;
+			case "spawn": { GameObject p = GameObject.FindWithTag ("Player"); Vector3 v = p.transform.position + p.transform.forward * 4; GameObject.FindWithTag ("MOBManager").GetComponent<MOBManagement> ().ForceSpawn (new Blocksters.MathLib.Vector3i ((int) v.x, (int) v.y, (int) v.z), (Blocksters.Terrain.chunk.MOBTypes) System.Enum.Parse (typeof (Blocksters.Terrain.chunk.MOBTypes), w [1])); } break;
+			case "where": { GameObject p = GameObject.FindWithTag ("Player"); Debug.Log ("at " + p.transform.position + " look " + Camera.main.transform.forward); foreach (Loot l in Object.FindObjectsOfType<Loot> ()) Debug.Log ("loot " + l.transform.position + " " + l.GetComponent<Collider> ().enabled); } break;
 			case "frames": Engine.RunFrames (int.Parse (w [1])); break;
 			case "button": Hold (down => Input.SetButton (w [1], down), w); break;
 			case "key": Hold (down => Input.SetKey ((KeyCode) System.Enum.Parse (typeof (KeyCode), w [1]), down), w); break;
 			case "axis": Input.SetAxis (w [1], float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture)); break;
-			case "click": UICamera.Click (Widget (w [1]), w.Count > 2 ? int.Parse (w [2]) : -1, Vector2.zero); Engine.Frame (); break;
+			case "click":
+				GameObject widget = Widget (w [1]);
+				if (widget == null) break;
+				UICamera.Click (widget, w.Count > 2 ? int.Parse (w [2]) : -1, Vector2.zero);
+				Engine.Frame ();
+				break;
 			case "touch":
 				Vector2 at = new Vector2 (float.Parse (w [1]), float.Parse (w [2]));
 				Input.touches = new [] { new Touch { fingerId = 0, position = at, phase = TouchPhase.Began } };
@@ -38,7 +44,10 @@ namespace Start
 				Engine.Frame ();
 				Input.touches = new Touch [0];
 				break;
-			case "type": Widget (w [1]).GetComponentInChildren<UILabel> ().text = string.Join (" ", w.GetRange (2, w.Count - 2)); break;
+			case "type":
+				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
+				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
+				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);
 				else Debug.LogWarning ("Unknown command: " + line);

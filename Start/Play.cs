@@ -40,6 +40,8 @@ namespace Start
 			mobs.manager = terrain.manager;
 			mobs.summonEffect = Engine.Prefab ("Summon Effect");
 			mobs.mobs = Prefabs.MobSpecs ();
+			mobs.damageBarPrefab = Engine.Prefab ("Damage Bar");
+			Add<UISlicedSprite> (mobs.damageBarPrefab);
 
 			// The player: motor on the terrain, look, health, stats, saving; the inventory and the camera with the tools.
 			GameObject player = Obj ("Player", null, true, "Player");
@@ -48,6 +50,7 @@ namespace Start
 			FPSInputController input = Add<FPSInputController> (player);
 			Add<TouchControl> (player);
 			Add<DistanceCounter> (player);
+			Add<PlayerMounted> (player);
 			PlayerHealth health = Add<PlayerHealth> (player);
 			Experience experience = Add<Experience> (player);
 			PlayerStateSave save = Add<PlayerStateSave> (player);
@@ -62,8 +65,10 @@ namespace Start
 			health.worldLoader = terrain;
 			health.Player = player.transform;
 			health.mobManager = mobs;
+			health.guiShaking = Add<GUIShaking> (ui);
+			health.damageSound = Add<AudioSource> (player);
+			health.damageSounds = health.dieSounds = new [] { new AudioClip () };
 			experience.levelUpSoundSource = player;
-			Add<AudioSource> (player);
 
 			GameObject camera = Obj ("Main Camera", player, true, "MainCamera");
 			camera.transform.localPosition = new Vector3 (0, 0.7f, 0);
@@ -74,7 +79,9 @@ namespace Start
 			input.playerCamera = camera.transform;
 
 			GameObject invGo = Obj ("Inventory", player, true, "Inventory");
-			Add<SphereCollider> (invGo).isTrigger = true;
+			SphereCollider reach = Add<SphereCollider> (invGo);
+			reach.isTrigger = true;
+			reach.radius = 2;
 			InventoryCollector collector = Add<InventoryCollector> (invGo);
 			InvEquipment equipment = Add<InvEquipment> (invGo);
 			equipment.storageName = "Equipment";
@@ -114,6 +121,23 @@ namespace Start
 			placer.mouse = look;
 			foreach (InvBaseItem item in InvDatabase.items)
 				if (item.category == InvBaseItem.CreativeCategory.Blocks) item.attachment = placer.gameObject;
+			WorldVehicles saved = Add<WorldVehicles> (Obj ("World Vehicles"));
+			saved.boatPrefabName = "Boat";
+			saved.vikingShipPrefabName = "Viking Boat";
+			saved.carPrefabName = "Car";
+			saved.minecartPrefabName = "Minecart";
+			saved.locomotivePrefabName = "Locomotive";
+			saved.elevatorPrefabName = "Elevator";
+			foreach (string name in Prefabs.vehicles) {
+				VehiclePlacer vp = name == "Elevator" ? Tool<ElevatorPlacer> (name + " Placer", tools)
+					: name == "Minecart" || name == "Locomotive" ? Tool<MinecartPlacer> (name + " Placer", tools) : Tool<VehiclePlacer> (name + " Placer", tools);
+				vp.prefabName = name;
+				vp.summonEffect = mobs.summonEffect;
+				vp.collector = collector;
+				vp.equipment = equipment;
+				vp.mouse = look;
+				InvDatabase.FindByName (name).attachment = vp.gameObject;
+			}
 
 			// The hubs of the scene.
 			GameObject settingsGo = Obj ("Settings", null, true, "Settings");
@@ -194,6 +218,7 @@ namespace Start
 			inventory.guiCamera = Add<Camera> (ui);
 			inventory.guiCameraScript = ui.GetComponent<UICamera> ();
 			inventory.guiCameraPanel = Add<UIPanel> (ui);
+			inventory.progressBar = Prefabs.ProgressBar ();
 			inventory.settingsCamera = Add<Camera> (Obj ("Settings Page", ui, false));
 			Button ("Main Menu", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToMenu");
 			Button ("Quit", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToDesctop");
@@ -217,6 +242,7 @@ namespace Start
 			PlayerItemStorage grid = Storage<PlayerItemStorage> (inventory.invCraftPlayer, "Craft", 9, 200);
 			for (int i = 0; i < 9; i++) Slot ("Craft " + (i + 1), inventory.invCraftPlayer, grid, i);
 			CraftingOutputSlot result = Add<CraftingOutputSlot> (Obj ("Craft Result", inventory.invCraftPlayer));
+			result.label = Label ("Craft Result", result.gameObject);
 			result.storage = grid;
 			result.recipes = recipes;
 			result.columns = 3;
@@ -226,9 +252,22 @@ namespace Start
 			inventory.verifyPurchaseWindow = Add<VerifyPurchase> (Obj ("Verify Purchase", ui, false));
 			inventory.playerLockedRows = Add<StorageLockedRows> (Obj ("Locked Rows", inventory.invInventory));
 			inventory.playerLockedRows.storage = bag;
-			foreach (FieldInfo f in typeof (Inventory).GetFields ())
-				if (f.FieldType == typeof (GameObject) && f.GetValue (inventory) == null)
-					f.SetValue (inventory, Obj (f.Name, ui, f.Name == "hud"));
+			Fill (inventory, ui);
+			inventory.hud.SetActive (true);
+			PlayerMounted mounted = inventory.motor.GetComponent<PlayerMounted> ();
+			Fill (mounted.mountValues, ui);
+			Add<BoxCollider> (mounted.mountValues.button.gameObject);
+		}
+
+		// The windows and widgets a script addresses that the scene sets no other way: closed, one each.
+		static void Fill (object target, GameObject ui)
+		{
+			foreach (FieldInfo f in target.GetType ().GetFields ())
+				if (f.GetValue (target) == null && (f.FieldType == typeof (GameObject) || f.FieldType == typeof (UILabel) || f.FieldType == typeof (UIButtonMessage) || f.FieldType == typeof (UIAutoButtonKey) || f.FieldType == typeof (PetValueDisplay))) {
+					GameObject go = Obj (f.Name, ui, false);
+					f.SetValue (target, f.FieldType == typeof (GameObject) ? go : (object) go.AddComponent (f.FieldType));
+					if (go.GetComponent<PetValueDisplay> () is PetValueDisplay bar) bar.target = bar.targetMax = go.transform;
+				}
 		}
 
 		// A slot of the UI showing one slot of a storage.

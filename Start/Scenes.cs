@@ -82,7 +82,7 @@ namespace Start
 			(go.GetComponent<ReferenceObject> () ?? Add<ReferenceObject> (go)).reference = button;
 			if (delete != null) Button ("Delete", go, go, delete);
 			FieldInfo label = typeof (T).GetField ("label");
-			if (label != null) label.SetValue (entry, Label ("Label", go));
+			if (label != null) label.SetValue (entry, Label (name, go));
 			return entry;
 		}
 
@@ -139,7 +139,7 @@ namespace Start
 		{
 			GameObject go = Obj (name, parent);
 			Add<UIInput> (go);
-			return Label ("Label", go);
+			return Add<UILabel> (go);
 		}
 
 		internal static GameObject Button (string name, GameObject parent, GameObject target, string function)
