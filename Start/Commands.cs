@@ -25,8 +25,6 @@ namespace Start
 			int n;
 			switch (w [0]) {
 			case "quit": return false;
-			case "spawn": { GameObject p = GameObject.FindWithTag ("Player"); Vector3 v = p.transform.position + p.transform.forward * 4; GameObject.FindWithTag ("MOBManager").GetComponent<MOBManagement> ().ForceSpawn (new Blocksters.MathLib.Vector3i ((int) v.x, (int) v.y, (int) v.z), (Blocksters.Terrain.chunk.MOBTypes) System.Enum.Parse (typeof (Blocksters.Terrain.chunk.MOBTypes), w [1])); } break;
-			case "where": { GameObject p = GameObject.FindWithTag ("Player"); Debug.Log ("at " + p.transform.position + " look " + Camera.main.transform.forward); foreach (Loot l in Object.FindObjectsOfType<Loot> ()) Debug.Log ("loot " + l.transform.position + " " + l.GetComponent<Collider> ().enabled); } break;
 			case "frames": Engine.RunFrames (int.Parse (w [1])); break;
 			case "button": Hold (down => Input.SetButton (w [1], down), w); break;
 			case "key": Hold (down => Input.SetKey ((KeyCode) System.Enum.Parse (typeof (KeyCode), w [1]), down), w); break;

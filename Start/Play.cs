@@ -91,7 +91,7 @@ namespace Start
 			bag.unlocked = 24;
 			collector.storage = new List<ItemStorage> { quick, bag };
 			collector.equipment = equipment;
-			collector.drops = Prefabs.Drop ();
+			collector.drops = Prefabs.Drop<BlockLoot> ("Drop");
 			health.equipment = equipment;
 			health.inventory = collector;
 

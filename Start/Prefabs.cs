@@ -1,6 +1,7 @@
 // The prefabs the game instantiates or loads from Resources, made of the game's own components.
 // Missing art is a blank placeholder.
 using System;
+using System.Linq;
 using Blocksters.Terrain.chunk;
 using UnityEngine;
 
@@ -35,6 +36,9 @@ namespace Start
 			// A wild beast: no MOBTypes names it, summoners load it by path.
 			Engine.Assets ["MobsPrefabs/Bear"] = Mob ("Bear", BehaviourController.LibraryType.WildAngry, "WILD_BearBehaviour");
 			foreach (string name in vehicles) Engine.Assets ["Vehicles/" + name] = Vehicle (name);
+			// Items that are no block drop as themselves.
+			foreach (InvBaseItem item in InvDatabase.items)
+				if (!BlockTypes.blocks.Any (b => b.name == item.name)) item.loot = Drop<Loot> (item.name);
 		}
 
 		// A mob: the AI motor on the terrain, health with its bars, and the behaviour tree.
@@ -83,10 +87,11 @@ namespace Start
 			return go;
 		}
 
-		// A dropped item: it falls on the terrain and flies to the collector that comes near.
-		public static GameObject Drop ()
+		// A dropped item: it falls on the terrain and flies to the collector that comes near. A block's
+		// drop learns its block when dropped; another item's drop is named after the item.
+		public static GameObject Drop<T> (string name) where T : Loot
 		{
-			GameObject go = Engine.Prefab ("Drop");
+			GameObject go = Engine.Prefab (name);
 			SphereCollider trigger = Scenes.Add<SphereCollider> (go);
 			trigger.isTrigger = true;
 			trigger.radius = 0.25f;
@@ -94,7 +99,7 @@ namespace Start
 			AABBCharacterController controller = Scenes.Add<AABBCharacterController> (go);
 			controller.eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
 			Scenes.Add<ItemMotor> (go);
-			BlockLoot loot = Scenes.Add<BlockLoot> (go);
+			T loot = Scenes.Add<T> (go);
 			loot.countLabel = Scenes.Label ("Count", go);
 			return go;
 		}

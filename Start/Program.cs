@@ -23,14 +23,18 @@ namespace Start
 			return 0;
 		}
 
+		static bool hosts;
+
 		// The data folder (persistentDataPath, PlayerPrefs), the scenes and prefabs, and the Dropbox and
-		// coupon hosts: DROPBOX_SERVER / COUPON_SERVER, or the local replacements started here.
+		// coupon hosts: DROPBOX_SERVER / COUPON_SERVER, or else the local replacements, started here once.
 		public static void Setup (string dataFolder)
 		{
 			Engine.Reset ();
 			Engine.DataFolder = Path.GetFullPath (dataFolder);
 			Directory.CreateDirectory (Engine.DataFolder);
 			Scenes.Register ();
+			if (hosts) return;
+			hosts = true;
 			if (string.IsNullOrEmpty (DropboxKit.DropboxAPI.server)) {
 				var dropbox = new DropboxServer.Server (Path.Combine (Engine.DataFolder, "dropbox"), 0);
 				dropbox.Start ();
