@@ -4,7 +4,7 @@
 //   key K [N]         the same for a key (KeyCode name)
 //   axis A V          set the axis A (Horizontal, Vertical, "Mouse X", "Mouse Y"...) to V until set again
 //   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger)
-//   touch X Y         a touch at the screen point X, Y (on no widget: it goes to the fall-through object)
+//   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
 //   quit              ends
 // A line starting with # is a comment.
