@@ -251,8 +251,13 @@ namespace UnityEngine
 			if (o == null) return;
 			if (o is GameObject g) {
 				foreach (Transform child in g.transform) DestroyNow (child.gameObject);
+				Component [] components = g.components.ToArray ();
+				// As in Unity, every script is disabled and told of its end while its object's other
+				// components can still be reached.
+				foreach (Component c in components) if (c is MonoBehaviour m && m.live) { m.live = false; Send (c, "OnDisable"); }
+				foreach (Component c in components) if (c is MonoBehaviour m && m.awoken) { m.awoken = false; Send (c, "OnDestroy"); }
 				g.destroyed = true;
-				foreach (Component c in g.components.ToArray ()) DestroyComponent (c);
+				foreach (Component c in components) DestroyComponent (c);
 				g.transform.parent?.children.Remove (g.transform);
 				objects.Remove (g);
 			} else if (o is Component c) {
