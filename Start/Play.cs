@@ -16,24 +16,24 @@ namespace Start
 
 		public static void Play ()
 		{
-			MasterDatabase master = Add<MasterDatabase> (Obj ("MasterDatabase"));
+			MasterDatabase master = Obj ("MasterDatabase").AddComponent<MasterDatabase> ();
 			GameObject ui = Obj ("UI Root");
 			ui.transform.position = new Vector3 (0, -10000, 0);
-			Add<UICustomCursor> (ui);
+			ui.AddComponent<UICustomCursor> ();
 
 			// The terrain, its worker and the saved worlds.
 			GameObject terrainGo = Obj ("Terrain", null, true, "Terrain");
-			Add<FGWorker> (terrainGo);
-			TerrainLoader terrain = Add<TerrainLoader> (terrainGo);
+			terrainGo.AddComponent<FGWorker> ();
+			TerrainLoader terrain = terrainGo.AddComponent<TerrainLoader> ();
 			terrain.Seed = defaultSeed;
-			terrain.manager = Add<WorldManager> (terrainGo);
-			terrain.structureLoader = Add<StructureLoader> (terrainGo);
-			terrain.chunkPrefab = Add<ChunkLoader> (Engine.Prefab ("Chunk"));
+			terrain.manager = terrainGo.AddComponent<WorldManager> ();
+			terrain.structureLoader = terrainGo.AddComponent<StructureLoader> ();
+			terrain.chunkPrefab = Engine.Prefab ("Chunk").AddComponent<ChunkLoader> ();
 			terrain.horDistance = terrain.verDistance = viewDistance;
 			master.terrain = terrain;
 
 			GameObject mobsGo = Obj ("MOBManager", null, true, "MOBManager");
-			MOBManagement mobs = Add<MOBManagement> (mobsGo);
+			MOBManagement mobs = mobsGo.AddComponent<MOBManagement> ();
 			terrain.mobManager = mobsGo;
 			master.mobManager = mobs;
 			mobs.terrainLoader = terrain;
@@ -41,20 +41,20 @@ namespace Start
 			mobs.summonEffect = Engine.Prefab ("Summon Effect");
 			mobs.mobs = Prefabs.MobSpecs ();
 			mobs.damageBarPrefab = Engine.Prefab ("Damage Bar");
-			Add<UISlicedSprite> (mobs.damageBarPrefab);
+			mobs.damageBarPrefab.AddComponent<UISlicedSprite> ();
 
 			// The player: motor on the terrain, look, health, stats, saving; the inventory and the camera with the tools.
 			GameObject player = Obj ("Player", null, true, "Player");
-			Add<AABBCharacterController> (player);
-			PlayerMotor motor = Add<PlayerMotor> (player);
-			FPSInputController input = Add<FPSInputController> (player);
-			Add<TouchControl> (player);
-			Add<DistanceCounter> (player);
-			Add<PlayerMounted> (player);
-			PlayerHealth health = Add<PlayerHealth> (player);
-			Experience experience = Add<Experience> (player);
-			PlayerStateSave save = Add<PlayerStateSave> (player);
-			TerrainAwareSpawner spawner = Add<TerrainAwareSpawner> (player);
+			player.AddComponent<AABBCharacterController> ();
+			PlayerMotor motor = player.AddComponent<PlayerMotor> ();
+			FPSInputController input = player.AddComponent<FPSInputController> ();
+			player.AddComponent<TouchControl> ();
+			player.AddComponent<DistanceCounter> ();
+			player.AddComponent<PlayerMounted> ();
+			PlayerHealth health = player.AddComponent<PlayerHealth> ();
+			Experience experience = player.AddComponent<Experience> ();
+			PlayerStateSave save = player.AddComponent<PlayerStateSave> ();
+			TerrainAwareSpawner spawner = player.AddComponent<TerrainAwareSpawner> ();
 			terrain.player = player.transform;
 			mobs.player = player.transform;
 			spawner.terrain = terrain;
@@ -65,25 +65,25 @@ namespace Start
 			health.worldLoader = terrain;
 			health.Player = player.transform;
 			health.mobManager = mobs;
-			health.guiShaking = Add<GUIShaking> (ui);
-			health.damageSound = Add<AudioSource> (player);
+			health.guiShaking = ui.AddComponent<GUIShaking> ();
+			health.damageSound = player.AddComponent<AudioSource> ();
 			health.damageSounds = health.dieSounds = new [] { new AudioClip () };
 			experience.levelUpSoundSource = player;
 
 			GameObject camera = Obj ("Main Camera", player, true, "MainCamera");
 			camera.transform.localPosition = new Vector3 (0, 0.7f, 0);
-			Add<Camera> (camera);
-			Add<AudioSource> (camera);
-			MouseLook look = Add<MouseLook> (camera);
+			camera.AddComponent<Camera> ();
+			camera.AddComponent<AudioSource> ();
+			MouseLook look = camera.AddComponent<MouseLook> ();
 			look.player = player.transform;
 			input.playerCamera = camera.transform;
 
 			GameObject invGo = Obj ("Inventory", player, true, "Inventory");
-			SphereCollider reach = Add<SphereCollider> (invGo);
+			SphereCollider reach = invGo.AddComponent<SphereCollider> ();
 			reach.isTrigger = true;
 			reach.radius = 2;
-			InventoryCollector collector = Add<InventoryCollector> (invGo);
-			InvEquipment equipment = Add<InvEquipment> (invGo);
+			InventoryCollector collector = invGo.AddComponent<InventoryCollector> ();
+			InvEquipment equipment = invGo.AddComponent<InvEquipment> ();
 			equipment.storageName = "Equipment";
 			equipment.size = 9;
 			QuickSlotStorage quick = Storage<QuickSlotStorage> (invGo, "Quick Slots", 10, 100);
@@ -97,7 +97,7 @@ namespace Start
 
 			// Stats: the attributes the scripts read.
 			GameObject attrGo = Obj ("Attributes", null, true, "Attributes");
-			CharacterAttributeList attributes = Add<CharacterAttributeList> (attrGo);
+			CharacterAttributeList attributes = attrGo.AddComponent<CharacterAttributeList> ();
 			Attributes (attrGo);
 			equipment.attributes = attributes;
 			health.attributes = attributes;
@@ -105,10 +105,10 @@ namespace Start
 			// The tools under the camera: clicks on the world fall through to them. The bare hand digs;
 			// a held block turns the placer on (its item's attachment).
 			GameObject tools = Obj ("Tools", camera, true, "Tools");
-			EventFallthrough fall = Add<EventFallthrough> (tools);
+			EventFallthrough fall = tools.AddComponent<EventFallthrough> ();
 			fall.player = player.transform;
 			fall.collector = collector;
-			fall.moga = input.moga = Add<MogaManager> (tools);
+			fall.moga = input.moga = tools.AddComponent<MogaManager> ();
 			Digger hand = Tool<Digger> ("Hand", tools);
 			hand.terrain = terrain;
 			hand.inventoryCollector = collector;
@@ -121,7 +121,7 @@ namespace Start
 			placer.mouse = look;
 			foreach (InvBaseItem item in InvDatabase.items)
 				if (item.category == InvBaseItem.CreativeCategory.Blocks) item.attachment = placer.gameObject;
-			WorldVehicles saved = Add<WorldVehicles> (Obj ("World Vehicles"));
+			WorldVehicles saved = Obj ("World Vehicles").AddComponent<WorldVehicles> ();
 			saved.boatPrefabName = "Boat";
 			saved.vikingShipPrefabName = "Viking Boat";
 			saved.carPrefabName = "Car";
@@ -141,8 +141,8 @@ namespace Start
 
 			// The hubs of the scene.
 			GameObject settingsGo = Obj ("Settings", null, true, "Settings");
-			Inventory inventory = Add<Inventory> (settingsGo);
-			StatsCollector stats = Add<StatsCollector> (settingsGo);
+			Inventory inventory = settingsGo.AddComponent<Inventory> ();
+			StatsCollector stats = settingsGo.AddComponent<StatsCollector> ();
 			stats.attributes = attributes;
 			experience.stats = stats;
 			save.stats = stats;
@@ -154,17 +154,17 @@ namespace Start
 			inventory.quickSlotStorage = quick;
 
 			GameObject dayGo = Obj ("Day Time");
-			DayTimeManager day = Add<DayTimeManager> (dayGo);
+			DayTimeManager day = dayGo.AddComponent<DayTimeManager> ();
 			day.worldLoader = terrain;
 			day.player = player.transform;
-			day.sunLight = Add<Light> (Obj ("Sun", dayGo));
-			day.moonLight = Add<Light> (Obj ("Moon", dayGo));
-			day.spaceLight = Add<Light> (Obj ("Space Light", dayGo));
+			day.sunLight = Obj ("Sun", dayGo).AddComponent<Light> ();
+			day.moonLight = Obj ("Moon", dayGo).AddComponent<Light> ();
+			day.spaceLight = Obj ("Space Light", dayGo).AddComponent<Light> ();
 			day.sphereSky = Obj ("Sky", dayGo).transform;
 			day.skyMaterial = Prefabs.Blank ();
-			day.morningSoundsSource = Add<AudioSource> (dayGo);
+			day.morningSoundsSource = dayGo.AddComponent<AudioSource> ();
 			day.morningSounds = new [] { new AudioClip () };
-			WeatherController weather = Add<WeatherController> (dayGo);
+			WeatherController weather = dayGo.AddComponent<WeatherController> ();
 			weather.player = player.transform;
 			weather.motor = motor;
 			weather.terrainLoader = terrain;
@@ -177,7 +177,7 @@ namespace Start
 			health.dayTime = day;
 
 			GameObject questsGo = Obj ("Quests", null, true, "Quests");
-			QuestManager quests = Add<QuestManager> (questsGo);
+			QuestManager quests = questsGo.AddComponent<QuestManager> ();
 			quests.settings = inventory;
 			quests.playerExp = experience;
 			quests.collector = collector;
@@ -185,8 +185,8 @@ namespace Start
 			// Recipes by station, from Resources/Recipes/<station>/<category>.
 			RecipeManager table = Recipes<RecipeManager> ("Table");
 			GameObject achieveGo = Obj ("Achievements");
-			Add<AlmeFents> (achieveGo);
-			AchievementManager achievements = Add<AchievementManager> (achieveGo);
+			achieveGo.AddComponent<AlmeFents> ();
+			AchievementManager achievements = achieveGo.AddComponent<AchievementManager> ();
 			achievements.settings = inventory;
 			achievements.playerExp = experience;
 			achievements.equipment = equipment;
@@ -200,12 +200,12 @@ namespace Start
 			inventory.achiveManager = achievements;
 
 			// Places the scripts find by tag.
-			ItemDropLoot diamonds = Add<ItemDropLoot> (Obj ("Diamond Mine Drop", null, true, "DiamondMineDrop"));
+			ItemDropLoot diamonds = Obj ("Diamond Mine Drop", null, true, "DiamondMineDrop").AddComponent<ItemDropLoot> ();
 			diamonds.lootDrop.prefab = collector.drops;
 			diamonds.lootDrop.probability = 0;
-			Add<ChestStorage> (Obj ("Chest Storage", null, true, "ChestStorage")).terrain = terrain;
+			Obj ("Chest Storage", null, true, "ChestStorage").AddComponent<ChestStorage> ().terrain = terrain;
 			foreach (string tag in new [] { "LootSounds", "EatSounds", "PurchaseSounds", "DrinkSound" })
-				Add<AudioSource> (Obj (tag, null, true, tag)).clip = new AudioClip ();
+				Obj (tag, null, true, tag).AddComponent<AudioSource> ().clip = new AudioClip ();
 
 			Windows (inventory, ui, quick, bag, equipment, table, collector);
 		}
@@ -214,25 +214,25 @@ namespace Start
 		// settings page with the exit to the menu, and every other window the hub opens and closes.
 		static void Windows (Inventory inventory, GameObject ui, QuickSlotStorage quick, PlayerInventoryStorage bag, InvEquipment equipment, RecipeManager recipes, InventoryCollector collector)
 		{
-			Add<UICamera> (ui);
-			inventory.guiCamera = Add<Camera> (ui);
+			ui.AddComponent<UICamera> ();
+			inventory.guiCamera = ui.AddComponent<Camera> ();
 			inventory.guiCameraScript = ui.GetComponent<UICamera> ();
-			inventory.guiCameraPanel = Add<UIPanel> (ui);
+			inventory.guiCameraPanel = ui.AddComponent<UIPanel> ();
 			inventory.progressBar = Prefabs.ProgressBar ();
-			inventory.settingsCamera = Add<Camera> (Obj ("Settings Page", ui, false));
+			inventory.settingsCamera = Obj ("Settings Page", ui, false).AddComponent<Camera> ();
 			Button ("Main Menu", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToMenu");
 			Button ("Quit", inventory.settingsCamera.gameObject, inventory.gameObject, "ExitToDesctop");
 
 			inventory.quickSlotBar = Obj ("Quick Slot Bar", ui);
-			inventory.quickslotTable = Add<UITable> (inventory.quickSlotBar);
+			inventory.quickslotTable = inventory.quickSlotBar.AddComponent<UITable> ();
 			for (int i = 0; i < 10; i++) {
 				UIQuickStorageSlot slot = Slot ("Quick Slot " + (i + 1), inventory.quickSlotBar, quick, i);
 				slot.transform.localPosition = new Vector3 (i, 0, 0);
-				Add<UIEquip> (slot.gameObject).equipment = equipment;
+				slot.gameObject.AddComponent<UIEquip> ().equipment = equipment;
 				inventory.quickSlots.Add (slot.gameObject);
 			}
 			inventory.quickSlotModifier = Obj ("Quick Slot Modifier", inventory.quickSlotBar);
-			Add<BoxCollider> (inventory.quickSlotModifier).size = new Vector3 (100, 1, 1);
+			inventory.quickSlotModifier.AddComponent<BoxCollider> ().size = new Vector3 (100, 1, 1);
 
 			inventory.inventoryGameObject = Obj ("Inventory Window", ui);
 			inventory.invInventory = Obj ("Bag", inventory.inventoryGameObject);
@@ -241,22 +241,22 @@ namespace Start
 			inventory.invCraftPlayer = Obj ("Craft Player", inventory.invCrafting);
 			PlayerItemStorage grid = Storage<PlayerItemStorage> (inventory.invCraftPlayer, "Craft", 9, 200);
 			for (int i = 0; i < 9; i++) Slot ("Craft " + (i + 1), inventory.invCraftPlayer, grid, i);
-			CraftingOutputSlot result = Add<CraftingOutputSlot> (Obj ("Craft Result", inventory.invCraftPlayer));
+			CraftingOutputSlot result = Obj ("Craft Result", inventory.invCraftPlayer).AddComponent<CraftingOutputSlot> ();
 			result.label = Label ("Craft Result", result.gameObject);
 			result.storage = grid;
 			result.recipes = recipes;
 			result.columns = 3;
 			collector.craftTables = new [] { inventory.invCraftPlayer };
 
-			inventory.messageWindow = Add<MessageWindowModifier> (Obj ("Message Window", ui, false));
-			inventory.verifyPurchaseWindow = Add<VerifyPurchase> (Obj ("Verify Purchase", ui, false));
-			inventory.playerLockedRows = Add<StorageLockedRows> (Obj ("Locked Rows", inventory.invInventory));
+			inventory.messageWindow = Obj ("Message Window", ui, false).AddComponent<MessageWindowModifier> ();
+			inventory.verifyPurchaseWindow = Obj ("Verify Purchase", ui, false).AddComponent<VerifyPurchase> ();
+			inventory.playerLockedRows = Obj ("Locked Rows", inventory.invInventory).AddComponent<StorageLockedRows> ();
 			inventory.playerLockedRows.storage = bag;
 			Fill (inventory, ui);
 			inventory.hud.SetActive (true);
 			PlayerMounted mounted = inventory.motor.GetComponent<PlayerMounted> ();
 			Fill (mounted.mountValues, ui);
-			Add<BoxCollider> (mounted.mountValues.button.gameObject);
+			mounted.mountValues.button.gameObject.AddComponent<BoxCollider> ();
 		}
 
 		// The windows and widgets a script addresses that the scene sets no other way: closed, one each.
@@ -274,21 +274,21 @@ namespace Start
 		static UIQuickStorageSlot Slot (string name, GameObject parent, ItemStorage storage, int index)
 		{
 			GameObject go = Obj (name, parent);
-			Add<BoxCollider> (go);
-			UIQuickStorageSlot slot = Add<UIQuickStorageSlot> (go);
+			go.AddComponent<BoxCollider> ();
+			UIQuickStorageSlot slot = go.AddComponent<UIQuickStorageSlot> ();
 			slot.storage = storage;
 			slot.SlotIndex = index;
-			slot.icon = Add<UISprite> (Obj ("Icon", go));
+			slot.icon = Obj ("Icon", go).AddComponent<UISprite> ();
 			slot.label = Label (name, go);
 			slot.countLabel = Label (name + " Count", go);
 			slot.durabilityBar = Obj ("Durability", go, false);
-			slot.filledBar = Add<UIFilledSprite> (slot.durabilityBar);
+			slot.filledBar = slot.durabilityBar.AddComponent<UIFilledSprite> ();
 			return slot;
 		}
 
 		static T Storage<T> (GameObject go, string name, int size, byte baseKey) where T : PlayerItemStorage
 		{
-			T storage = Add<T> (go);
+			T storage = go.AddComponent<T> ();
 			storage.storageName = name;
 			storage.size = size;
 			storage.baseKey = baseKey;
@@ -299,7 +299,7 @@ namespace Start
 		// A station's recipe book: the recipe files of Resources/Recipes/<station>, by category folder.
 		static T Recipes<T> (string station) where T : RecipeManager
 		{
-			T manager = Add<T> (Obj (station + " Recipes"));
+			T manager = Obj (station + " Recipes").AddComponent<T> ();
 			string folder = System.IO.Path.Combine (Engine.ResourcesFolder, "Recipes", station);
 			foreach (string dir in System.IO.Directory.GetDirectories (folder)) {
 				List<TextAsset> files = new List<TextAsset> ();
@@ -316,9 +316,9 @@ namespace Start
 		static T Tool<T> (string name, GameObject tools) where T : Component
 		{
 			GameObject go = Obj (name, tools, false);
-			Add<MeshRenderer> (go);
-			Add<AudioSource> (go);
-			return Add<T> (go);
+			go.AddComponent<MeshRenderer> ();
+			go.AddComponent<AudioSource> ();
+			return go.AddComponent<T> ();
 		}
 
 		// The character's attributes, one component each under the "Attributes" object; the regen ones
@@ -331,18 +331,18 @@ namespace Start
 				CharacterAttribute attribute;
 				switch (id) {
 				case InvStat.Identifier.Health: case InvStat.Identifier.Mana: case InvStat.Identifier.Breath: case InvStat.Identifier.Hunger:
-					attribute = scaled [id] = Add<CharacterAttributeScaled> (a);
+					attribute = scaled [id] = a.AddComponent<CharacterAttributeScaled> ();
 					attribute.startValue = 100;
 					break;
 				case InvStat.Identifier.HealthRegen: case InvStat.Identifier.ManaRegen: case InvStat.Identifier.BreathRegen: case InvStat.Identifier.HungerRegen:
-					attribute = Add<CharacterAttributeRegen> (a);
+					attribute = a.AddComponent<CharacterAttributeRegen> ();
 					break;
 				case InvStat.Identifier.DigSpeed:
-					attribute = Add<CharacterAttributeMin> (a);
+					attribute = a.AddComponent<CharacterAttributeMin> ();
 					attribute.startValue = 1;
 					break;
 				default:
-					attribute = Add<CharacterAttributeMax> (a);
+					attribute = a.AddComponent<CharacterAttributeMax> ();
 					break;
 				}
 				attribute.id = id;

@@ -45,17 +45,17 @@ namespace Start
 		static GameObject Mob (string name, BehaviourController.LibraryType library, string tree)
 		{
 			GameObject go = Engine.Prefab (name);
-			Scenes.Add<AABBCharacterController> (go);
-			Scenes.Add<AICharacterMotor> (go);
-			Scenes.Add<MeshRenderer> (Scenes.Obj ("Model", go));
-			Health health = Scenes.Add<Health> (go);
+			go.AddComponent<AABBCharacterController> ();
+			go.AddComponent<AICharacterMotor> ();
+			Scenes.Obj ("Model", go).AddComponent<MeshRenderer> ();
+			Health health = go.AddComponent<Health> ();
 			health.maxHealth = health.curHealth = 100;
 			health.barObject = Scenes.Obj ("Health Bar", go);
-			Scenes.Add<UISlicedSprite> (health.barObject);
+			health.barObject.AddComponent<UISlicedSprite> ();
 			health.NameLabel = Scenes.Label ("Name", go);
 			health.HPLabel = Scenes.Label ("HP", go);
-			BehaviourController behaviour = Scenes.Add<BehaviourController> (go);
-			behaviour.animation = Scenes.Add<Animation> (go);
+			BehaviourController behaviour = go.AddComponent<BehaviourController> ();
+			behaviour.animation = go.AddComponent<Animation> ();
 			behaviour.libraryType = library;
 			behaviour.tree = tree;
 			return go;
@@ -67,20 +67,20 @@ namespace Start
 			GameObject go = Engine.Prefab (name);
 			WorldVehicle vehicle;
 			if (name == "Car") {
-				Scenes.Add<AABBCharacterController> (go);
-				CarMotor motor = Scenes.Add<CarMotor> (go);
-				vehicle = motor.car = Scenes.Add<Car> (go);
+				go.AddComponent<AABBCharacterController> ();
+				CarMotor motor = go.AddComponent<CarMotor> ();
+				vehicle = motor.car = go.AddComponent<Car> ();
 			} else if (name.EndsWith ("Boat")) {
-				Scenes.Add<AABBCharacterController> (go);
-				BoatMotor motor = Scenes.Add<BoatMotor> (go);
-				vehicle = motor.boat = Scenes.Add<WorldVehicle> (go);
+				go.AddComponent<AABBCharacterController> ();
+				BoatMotor motor = go.AddComponent<BoatMotor> ();
+				vehicle = motor.boat = go.AddComponent<WorldVehicle> ();
 			} else if (name == "Elevator") {
-				vehicle = Scenes.Add<Elevator> (go);
+				vehicle = go.AddComponent<Elevator> ();
 			} else {
-				Scenes.Add<AABBCharacterController> (go);
-				RailRoadVehicle cart = Scenes.Add<RailRoadVehicle> (go);
-				cart.itemMotor = Scenes.Add<ItemMotor> (go);
-				cart.sound = cart.crashSound = Scenes.Add<AudioSource> (go);
+				go.AddComponent<AABBCharacterController> ();
+				RailRoadVehicle cart = go.AddComponent<RailRoadVehicle> ();
+				cart.itemMotor = go.AddComponent<ItemMotor> ();
+				cart.sound = cart.crashSound = go.AddComponent<AudioSource> ();
 				vehicle = cart;
 			}
 			vehicle.itemName = name;
@@ -92,14 +92,14 @@ namespace Start
 		public static GameObject Drop<T> (string name) where T : Loot
 		{
 			GameObject go = Engine.Prefab (name);
-			SphereCollider trigger = Scenes.Add<SphereCollider> (go);
+			SphereCollider trigger = go.AddComponent<SphereCollider> ();
 			trigger.isTrigger = true;
 			trigger.radius = 0.25f;
-			Scenes.Add<Rigidbody> (go);
-			AABBCharacterController controller = Scenes.Add<AABBCharacterController> (go);
+			go.AddComponent<Rigidbody> ();
+			AABBCharacterController controller = go.AddComponent<AABBCharacterController> ();
 			controller.eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
-			Scenes.Add<ItemMotor> (go);
-			T loot = Scenes.Add<T> (go);
+			go.AddComponent<ItemMotor> ();
+			T loot = go.AddComponent<T> ();
 			loot.countLabel = Scenes.Label ("Count", go);
 			return go;
 		}
@@ -109,11 +109,11 @@ namespace Start
 		{
 			GameObject go = Engine.Prefab ("Block Particles");
 			// Added first: a destroyed object's scripts are disabled in the order they were added, and this one reads the mesh then.
-			ParticlesTexture texture = Scenes.Add<ParticlesTexture> (go);
+			ParticlesTexture texture = go.AddComponent<ParticlesTexture> ();
 			texture.materials = new [] { Blank (), Blank (), Blank (), Blank () };
-			Scenes.Add<MeshFilter> (go);
-			Scenes.Add<MeshRenderer> (go).materials = new [] { Blank () };
-			Scenes.Add<DestroyThisTimed> (go).destroyTime = 1;
+			go.AddComponent<MeshFilter> ();
+			go.AddComponent<MeshRenderer> ().materials = new [] { Blank () };
+			go.AddComponent<DestroyThisTimed> ().destroyTime = 1;
 			return go;
 		}
 
@@ -121,8 +121,8 @@ namespace Start
 		public static GameObject ProgressBar ()
 		{
 			GameObject go = Engine.Prefab ("Progress Bar");
-			LoadWithProgress bar = Scenes.Add<LoadWithProgress> (go);
-			bar.slider = Scenes.Add<UISlider> (go);
+			LoadWithProgress bar = go.AddComponent<LoadWithProgress> ();
+			bar.slider = go.AddComponent<UISlider> ();
 			bar.lable = Scenes.Label ("Progress", go);
 			return go;
 		}

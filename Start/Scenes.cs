@@ -19,26 +19,26 @@ namespace Start
 		public static void Menu ()
 		{
 			GameObject root = Obj ("UI Root");
-			Add<Camera> (root);
-			Add<UICamera> (root);
-			WorldManager worlds = Add<WorldManager> (Obj ("Worlds Folder", root));
-			MenuActions menu = Add<MenuActions> (Obj ("Menu", root));
+			root.AddComponent<Camera> ();
+			root.AddComponent<UICamera> ();
+			WorldManager worlds = Obj ("Worlds Folder", root).AddComponent<WorldManager> ();
+			MenuActions menu = Obj ("Menu", root).AddComponent<MenuActions> ();
 			menu.worldManager = worlds;
 			menu.confirm = Dialog (root);
-			UIAutoButtonKey back = Add<UIAutoButtonKey> (Obj ("Back", root));
+			UIAutoButtonKey back = Obj ("Back", root).AddComponent<UIAutoButtonKey> ();
 
 			// Profiles: one entry per character, and the "new" entry that shows the new profile form.
 			GameObject newForm = Obj ("New Profile", root);
-			Add<TweenPosition> (newForm);
-			UICreateProfile create = Add<UICreateProfile> (newForm);
+			newForm.AddComponent<TweenPosition> ();
+			UICreateProfile create = newForm.AddComponent<UICreateProfile> ();
 			create.newProfileNameInput = Input ("Profile Name", newForm);
 			create.errorLabel = Label ("Profile Error", newForm);
 			create.menuActions = menu;
 			Button ("Create", newForm, newForm, "CreateProfile");
 			GameObject list = Obj ("Profiles", root, false);
-			Add<UITable> (list);
-			Add<UIButtonTween> (list).tweenTarget = newForm;
-			UIProfileStorage profiles = Add<UIProfileStorage> (list);
+			list.AddComponent<UITable> ();
+			list.AddComponent<UIButtonTween> ().tweenTarget = newForm;
+			UIProfileStorage profiles = list.AddComponent<UIProfileStorage> ();
 			profiles.template = Entry<ProfileDisplay> ("Profile", "OnCharacterClick", "OnDeleteClick");
 			profiles.newProfileTemplate = Entry<ProfileDisplay> ("New", "OnCharacterClick", null);
 			profiles.newProfileTemplate.label.text = "New";
@@ -50,21 +50,21 @@ namespace Start
 
 			// Worlds: one entry per saved world, most recent first, and the "new world" entry.
 			GameObject newWorld = Obj ("New World Form", root);
-			UniqueWorldName unique = Add<UniqueWorldName> (newWorld);
+			UniqueWorldName unique = newWorld.AddComponent<UniqueWorldName> ();
 			unique.worldManager = worlds;
 			unique.label = Input ("World Name", newWorld);
-			Add<ModeDescription> (newWorld).lable = Label ("Mode Description", newWorld);
-			LoadWorldButton load = Add<LoadWorldButton> (Obj ("Create World", newWorld));
+			newWorld.AddComponent<ModeDescription> ().lable = Label ("Mode Description", newWorld);
+			LoadWorldButton load = Obj ("Create World", newWorld).AddComponent<LoadWorldButton> ();
 			load.menu = menu;
 			load.worldName = unique.label;
 			GameObject wlist = Obj ("World List", root, false);
-			Add<UITable> (wlist);
-			UIWorldStorage worldList = Add<UIWorldStorage> (wlist);
+			wlist.AddComponent<UITable> ();
+			UIWorldStorage worldList = wlist.AddComponent<UIWorldStorage> ();
 			worldList.worldManager = worlds;
 			worldList.menuActions = menu;
 			worldList.template = Entry<WorldDisplay> ("World", "OnWorldClick", "OnWorldDeleteClick");
-			worldList.template.typeSprite = Add<UISlicedSprite> (Obj ("Type", worldList.template.gameObject));
-			worldList.template.backgroundSprite = Add<UISlicedSprite> (Obj ("Background", worldList.template.gameObject));
+			worldList.template.typeSprite = Obj ("Type", worldList.template.gameObject).AddComponent<UISlicedSprite> ();
+			worldList.template.backgroundSprite = Obj ("Background", worldList.template.gameObject).AddComponent<UISlicedSprite> ();
 			worldList.newWorld = Entry<ReferenceObject> ("New World", null, null).transform;
 			worldList.defaultKey = back;
 			list.SetActive (true);
@@ -76,10 +76,10 @@ namespace Start
 		static T Entry<T> (string name, string select, string delete) where T : Component
 		{
 			GameObject go = Engine.Prefab (name);
-			T entry = go.GetComponent<T> () ?? Add<T> (go);
+			T entry = go.GetComponent<T> () ?? go.AddComponent<T> ();
 			GameObject button = Button ("Select", go, go, select);
-			Add<UIAutoButtonKey> (button);
-			(go.GetComponent<ReferenceObject> () ?? Add<ReferenceObject> (go)).reference = button;
+			button.AddComponent<UIAutoButtonKey> ();
+			(go.GetComponent<ReferenceObject> () ?? go.AddComponent<ReferenceObject> ()).reference = button;
 			if (delete != null) Button ("Delete", go, go, delete);
 			FieldInfo label = typeof (T).GetField ("label");
 			if (label != null) label.SetValue (entry, Label (name, go));
@@ -90,7 +90,7 @@ namespace Start
 		static UIConfirm Dialog (GameObject root)
 		{
 			GameObject go = Obj ("Dialog", root, false);
-			UIConfirm confirm = Add<UIConfirm> (go);
+			UIConfirm confirm = go.AddComponent<UIConfirm> ();
 			confirm.title = Label ("Dialog Title", go);
 			confirm.label = Label ("Dialog Text", go);
 			confirm.yesButton = Button ("Yes", go, go, "OnClickYes");
@@ -110,26 +110,9 @@ namespace Start
 			return go;
 		}
 
-		// As the engine's serializer leaves a script: its serialized arrays, lists, strings and
-		// [Serializable] class fields set to empty ones rather than null.
-		internal static T Add<T> (GameObject go) where T : Component
-		{
-			T c = go.AddComponent<T> ();
-			for (Type t = typeof (T); t != null && t.Assembly != typeof (Component).Assembly; t = t.BaseType)
-				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					Type ft = f.FieldType;
-					if (f.GetValue (c) != null || f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField)))) continue;
-					if (ft == typeof (string)) f.SetValue (c, "");
-					else if (ft.IsArray) f.SetValue (c, Array.CreateInstance (ft.GetElementType (), 0));
-					else if (ft.IsGenericType && ft.GetGenericTypeDefinition () == typeof (System.Collections.Generic.List<>)) f.SetValue (c, Activator.CreateInstance (ft));
-					else if (ft.IsClass && !ft.IsAbstract && ft.IsDefined (typeof (SerializableAttribute), false) && !typeof (Delegate).IsAssignableFrom (ft) && ft.GetConstructor (Type.EmptyTypes) != null) f.SetValue (c, Activator.CreateInstance (ft));
-				}
-			return c;
-		}
-
 		internal static UILabel Label (string name, GameObject parent, string text = "")
 		{
-			UILabel label = Add<UILabel> (Obj (name, parent));
+			UILabel label = Obj (name, parent).AddComponent<UILabel> ();
 			label.text = text;
 			return label;
 		}
@@ -138,14 +121,14 @@ namespace Start
 		internal static UILabel Input (string name, GameObject parent)
 		{
 			GameObject go = Obj (name, parent);
-			Add<UIInput> (go);
-			return Add<UILabel> (go);
+			go.AddComponent<UIInput> ();
+			return go.AddComponent<UILabel> ();
 		}
 
 		internal static GameObject Button (string name, GameObject parent, GameObject target, string function)
 		{
 			GameObject go = Obj (name, parent);
-			UIButtonMessage message = Add<UIButtonMessage> (go);
+			UIButtonMessage message = go.AddComponent<UIButtonMessage> ();
 			message.target = target;
 			message.functionName = function;
 			return go;

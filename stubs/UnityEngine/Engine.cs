@@ -330,6 +330,20 @@ namespace UnityEngine
 						f.SetValue (to, CopyValue (f.GetValue (from), map));
 		}
 
+		// As the engine's serializer leaves a new script: its serialized strings, arrays, lists and
+		// [Serializable] class fields empty rather than null.
+		internal static void SetSerializedDefaults (Component c)
+		{
+			for (Type t = c.GetType (); t != null && t.Assembly != engine; t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+					Type ft = f.FieldType;
+					if (f.GetValue (c) != null || f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField))) || !Serialized (ft) || typeof (Object).IsAssignableFrom (ft)) continue;
+					if (ft == typeof (string)) f.SetValue (c, "");
+					else if (ft.IsArray) f.SetValue (c, Array.CreateInstance (ft.GetElementType (), 0));
+					else if (ft.IsClass && ft.GetConstructor (Type.EmptyTypes) != null) f.SetValue (c, Activator.CreateInstance (ft));
+				}
+		}
+
 		static bool Serialized (Type t) =>
 			t.IsValueType || t == typeof (string) || typeof (Object).IsAssignableFrom (t)
 			|| (t.IsArray && Serialized (t.GetElementType ()))

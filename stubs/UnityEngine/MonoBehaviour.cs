@@ -35,7 +35,6 @@ namespace UnityEngine
 
 		public void Invoke (string methodName, float time) => InvokeRepeating (methodName, time, 0);
 		public void InvokeRepeating (string methodName, float time, float repeatRate) => Engine.invokes.Add (new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
-		public void CancelInvoke () => Engine.invokes.RemoveAll (i => i.owner == this);
 	}
 
 	public class YieldInstruction {}

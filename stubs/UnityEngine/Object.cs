@@ -79,14 +79,6 @@ namespace UnityEngine
 
 		// The legacy shortcuts to a sibling component.
 		public AudioSource audio => GetComponent<AudioSource> ();
-		public Renderer renderer => GetComponent<Renderer> ();
-		public Collider collider => GetComponent<Collider> ();
-		public Rigidbody rigidbody => GetComponent<Rigidbody> ();
-		public Camera camera => GetComponent<Camera> ();
-		public Light light => GetComponent<Light> ();
-		public Animation animation => GetComponent<Animation> ();
-		public ParticleEmitter particleEmitter => GetComponent<ParticleEmitter> ();
-		public GUITexture guiTexture => GetComponent<GUITexture> ();
 
 		// Called when the owner's activity or the component's enabled state may have changed.
 		internal virtual void Refresh () {}
@@ -146,6 +138,7 @@ namespace UnityEngine
 			Component component = (Component) Activator.CreateInstance (type, true);
 			component.gameObject = this;
 			components.Add (component);
+			Engine.SetSerializedDefaults (component);
 			foreach (RequireComponent r in type.GetCustomAttributes<RequireComponent> (true))
 				if (GetComponent (r.m_Type0) == null) AddComponent (r.m_Type0);
 			component.Refresh ();

@@ -54,7 +54,6 @@ public class AchievementTests : IDisposable
 			player.AddComponent<DistanceCounter> ();
 			var inventory = new GameObject ("Inventory") { tag = "Inventory" };
 			m.collector = inventory.AddComponent<InventoryCollector> ();
-			m.collector.storage = new List<ItemStorage> ();
 			m.equipment = inventory.AddComponent<InvEquipment> ();
 			m.questManager = new GameObject ("Quests").AddComponent<QuestManager> ();
 			new GameObject ("Gifts").AddComponent<AlmeFents> ();

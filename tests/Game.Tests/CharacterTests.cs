@@ -25,8 +25,9 @@ public class CharacterTests : IDisposable
 	{
 		foreach (FieldInfo f in o.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance)) {
 			Type t = f.FieldType;
-			if (f.GetValue (o) != null || f.IsInitOnly) continue;
-			if (t.IsArray) f.SetValue (o, Array.CreateInstance (t.GetElementType (), 0));
+			if (f.IsInitOnly) continue;
+			if (f.GetValue (o) != null) { if (t.Assembly == typeof (Inventory).Assembly && t.IsDefined (typeof (SerializableAttribute), false)) Wire (f.GetValue (o)); }
+			else if (t.IsArray) f.SetValue (o, Array.CreateInstance (t.GetElementType (), 0));
 			else if (t.IsGenericType && typeof (IList).IsAssignableFrom (t)) f.SetValue (o, Activator.CreateInstance (t));
 			else if (t == typeof (GameObject)) f.SetValue (o, Closed (f.Name));
 			else if (t.Assembly == typeof (Inventory).Assembly && t.IsDefined (typeof (SerializableAttribute), false) && t.GetConstructor (Type.EmptyTypes) != null) f.SetValue (o, Wire (Activator.CreateInstance (t)));

@@ -60,7 +60,6 @@ public class GameJobsTests : IDisposable
 			p.player = new GameObject ("Player") { tag = "Player" };
 			p.player.transform.position = new Vector3 (0.5f, 2, 0.5f);
 			var structures = Go ("Terrain").AddComponent<StructureLoader> ();
-			structures.Structures = new StructureLoader.StructureSpec [0];
 			p.terrain = structures.gameObject.AddComponent<TerrainLoader> ();
 			p.terrain.structureLoader = structures;
 			p.terrain.player = p.player.transform;
@@ -126,7 +125,6 @@ public class GameJobsTests : IDisposable
 			invert.Key = "Invert Y";
 			invert.eventReceiver = receiver.gameObject;
 			invert.functionName = "Got";
-			invert.defaults = new BoolPreference.PlatformDefault [0];
 			distance = Go ("Distance").AddComponent<IntPreference> ();
 			distance.slider = distance.gameObject.AddComponent<UISlider> ();
 			distance.Key = "Distance";
@@ -136,7 +134,6 @@ public class GameJobsTests : IDisposable
 			distance.DefaultValue = 60;
 			distance.eventReceiver = receiver.gameObject;
 			distance.functionName = "Got";
-			distance.defaults = new IntPreference.PlatformDefault [0];
 			autoJump = Go ("AutoJump").AddComponent<UICheckbox> ();
 			autoJump.gameObject.AddComponent<UICheckboxSave> ().key = "AutoJump";
 		});

@@ -178,7 +178,6 @@ public class ItemsTests
 			book.table = new GameObject("Table").AddComponent<UITable>();
 			book.recipePrefab = Engine.Prefab("Recipe");
 			book.recipePrefab.AddComponent<DisplayRecipe>().result = book.recipePrefab.AddComponent<UISprite>();
-			book.recipePrefab.GetComponent<DisplayRecipe>().ingredients = new UISprite[0];
 		});
 		Engine.RunFrames(5);
 		Func<int> shown = () => { book.Set(RecipeBookManager.RecipeBookType.Standard); Engine.Frame(); return book.table.transform.childCount; };

@@ -44,8 +44,6 @@ public class QuestTests : IDisposable
 		foreach (FieldInfo f in typeof (Inventory).GetFields ().Where (f => f.GetValue (o) == null)) {
 			if (f.FieldType == typeof (GameObject)) f.SetValue (o, new GameObject (f.Name));
 			else if (typeof (Component).IsAssignableFrom (f.FieldType)) { var go = new GameObject (f.Name); go.SetActive (false); f.SetValue (o, go.AddComponent (f.FieldType)); }
-			else if (f.FieldType.IsArray) f.SetValue (o, Array.CreateInstance (f.FieldType.GetElementType (), 0));
-			else if (f.FieldType.IsGenericType) f.SetValue (o, Activator.CreateInstance (f.FieldType));
 		}
 		return o;
 	}
@@ -61,7 +59,6 @@ public class QuestTests : IDisposable
 			var player = new GameObject ("Player") { tag = "Player" };
 			var stats = player.AddComponent<StatsCollector> ();
 			stats.attributes = player.AddComponent<CharacterAttributeList> ();
-			stats.skills = new Skill [0];
 			s.exp = player.AddComponent<Experience> ();
 			s.exp.stats = stats;
 			s.exp.levelUpEffect = Engine.Prefab ("LevelUp");

@@ -27,7 +27,6 @@ public class WorldTests : IDisposable
 			TerrainLoader terrain = master.terrain = new GameObject ("Terrain").AddComponent<TerrainLoader> ();
 			terrain.manager = terrain.gameObject.AddComponent<WorldManager> ();
 			terrain.structureLoader = terrain.gameObject.AddComponent<StructureLoader> ();
-			terrain.structureLoader.Structures = new StructureLoader.StructureSpec [0];
 			terrain.chunkPrefab = Engine.Prefab ("Chunk").AddComponent<ChunkLoader> ();
 			terrain.horDistance = terrain.verDistance = 16;
 			player = terrain.player = new GameObject ("Player") { tag = "Player" }.transform;
@@ -184,7 +183,6 @@ public class WorldTests : IDisposable
 			new GameObject ("Chest") { tag = "ChestStorage" }.AddComponent<ChestStorage> ();
 			d.gameObject.AddComponent<MeshRenderer> ();
 			d.selectorMaterial = new Material ((Shader) null);
-			d.digSounds = new AudioClip [0];
 			d.particleEffect = Engine.Prefab ("Dig");
 			d.terrain = terrain;
 			d.inventoryCollector = hand;

@@ -38,14 +38,6 @@ namespace Blocksters.MathLib
 		{
 			return max <= min ? min : min + (int)(Next() % (uint)(max - min));
 		}
-
-		/// <summary>
-		/// A number from 0 up to but not including 1.
-		/// </summary>
-		public float NextFloat()
-		{
-			return (Next() >> 8) / (float)(1 << 24);
-		}
 	}
 
 	/// <summary>
