@@ -252,12 +252,24 @@ namespace Start
 			inventory.verifyPurchaseWindow = Obj ("Verify Purchase", ui, false).AddComponent<VerifyPurchase> ();
 			inventory.playerLockedRows = Obj ("Locked Rows", inventory.invInventory).AddComponent<StorageLockedRows> ();
 			inventory.playerLockedRows.storage = bag;
+			// Each issue's part of the play scene, in a file of its own (Start/Stations.cs, Start/Survival.cs, ...).
+			Stations (inventory, ui);
+			Survival (inventory, ui);
+			Tools (inventory, ui);
+			Creatures (inventory, ui);
+			Settings (inventory, ui);
 			Fill (inventory, ui);
 			inventory.hud.SetActive (true);
 			PlayerMounted mounted = inventory.motor.GetComponent<PlayerMounted> ();
 			Fill (mounted.mountValues, ui);
 			mounted.mountValues.button.gameObject.AddComponent<BoxCollider> ();
 		}
+
+		static partial void Stations (Inventory inventory, GameObject ui);
+		static partial void Survival (Inventory inventory, GameObject ui);
+		static partial void Tools (Inventory inventory, GameObject ui);
+		static partial void Creatures (Inventory inventory, GameObject ui);
+		static partial void Settings (Inventory inventory, GameObject ui);
 
 		// The windows and widgets a script addresses that the scene sets no other way: closed, one each.
 		static void Fill (object target, GameObject ui)

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace Start
 {
-	public static class Prefabs
+	public static partial class Prefabs
 	{
 		// The mobs, by MOBTypes name: where MOBManagement loads them from (Resources/<ResourceType>/<name>),
 		// how they spawn, and the behaviour library and tree that drive them.
