@@ -25,6 +25,7 @@ namespace Start
 			(MOBTypes.GoblinWarrior, MOBManagement.ResourceType.MobsPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Fantasy, "FANTASY_GoblinWarriorBehaviour"),
 			(MOBTypes.Dog, MOBManagement.ResourceType.PetPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Pets, "DOG_DogBehaviour"),
 			(MOBTypes.Mati, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.DragonLord, "MATI_Behaviour"),
+			(MOBTypes.Phoenix, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Air, BehaviourController.LibraryType.DragonLord, "PHOENIX_PhoenixBehaviour"),
 		};
 
 		// The vehicles WorldVehicles and the vehicle placers load from Resources/Vehicles, by item name.
@@ -35,6 +36,7 @@ namespace Start
 			foreach (var m in mobs) Engine.Assets [m.resource + "/" + m.mob] = Mob (m.mob.ToString (), m.library, m.tree);
 			// A wild beast: no MOBTypes names it, summoners load it by path.
 			Engine.Assets ["MobsPrefabs/Bear"] = Mob ("Bear", BehaviourController.LibraryType.WildAngry, "WILD_BearBehaviour");
+			Creatures ();
 			foreach (string name in vehicles) Engine.Assets ["Vehicles/" + name] = Vehicle (name);
 			// Items that are no block drop as themselves.
 			foreach (InvBaseItem item in InvDatabase.items)
@@ -46,9 +48,9 @@ namespace Start
 		{
 			GameObject go = Engine.Prefab (name);
 			go.AddComponent<AABBCharacterController> ();
-			go.AddComponent<AICharacterMotor> ();
+			go.AddComponent (library == BehaviourController.LibraryType.Pets ? typeof (PetMotor) : typeof (AICharacterMotor));
 			Scenes.Obj ("Model", go).AddComponent<MeshRenderer> ();
-			Health health = go.AddComponent<Health> ();
+			Health health = (Health) go.AddComponent (HealthType (name, library));
 			health.maxHealth = health.curHealth = 100;
 			health.barObject = Scenes.Obj ("Health Bar", go);
 			health.barObject.AddComponent<UISlicedSprite> ();

@@ -424,7 +424,7 @@ public class BTBehaviourLibraryByrdsT3 : Tree {
 		rst2 = true;
 		
 		SetActiveComponent( 2 );
-		BehaveResult result = sender.TickAgent( 12, init2, sender, "WLObjEagle_Idle", 0f);
+		BehaveResult result = sender.TickAgent( 12, init2, sender, "WLObjEagle_Gliding", 0f);
 		sender.LastTickedAction = 12;
 		
 		init2 = result!=BehaveResult.Running;
@@ -436,7 +436,7 @@ public class BTBehaviourLibraryByrdsT3 : Tree {
 	void Reset2( Tree sender ) {
 		if (!rst2) { return; }
 		init2 = true;
-		sender.ResetAgent( 12, sender, "WLObjEagle_Idle", 0f );
+		sender.ResetAgent( 12, sender, "WLObjEagle_Gliding", 0f );
 		rst2 = false;
 	}
 	

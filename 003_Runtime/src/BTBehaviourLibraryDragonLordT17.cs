@@ -396,7 +396,7 @@ public class BTBehaviourLibraryDragonLordT17 : Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		BehaveResult result = sender.TickAgent(17, init2, sender, "Death", 0f); sender.LastTickedAction = 17; init2 = result != BehaveResult.Running;
+		BehaveResult result = sender.TickAgent(17, init2, sender, "Shiver2", 0f); sender.LastTickedAction = 17; init2 = result != BehaveResult.Running;
 		if (result == BehaveResult.Success) { Reset2(sender); return BehaveResult.Success; }
 		else if (result == BehaveResult.Failure) { Reset2(sender); return BehaveResult.Failure; }
 		else return BehaveResult.Running;
@@ -405,7 +405,7 @@ public class BTBehaviourLibraryDragonLordT17 : Tree
 	{
 		if (!rst2) return;
 		init2 = true;
-		sender.ResetAgent(17, sender, "Death", 0f);
+		sender.ResetAgent(17, sender, "Shiver2", 0f);
 		rst2 = false;
 	}
 	private bool init3 = true;

@@ -41,7 +41,7 @@ public class ByrdsTreeTests
 
 		for (int i = 0; i < 3; i++)
 			Assert.Equal (BehaveResult.Running, tree.Tick ());
-		Assert.Equal (new[] { "Stop:", "StartAnimation:WLObjEagle_Idle", "Wait:" }, agent.Ticks);
+		Assert.Equal (new[] { "Stop:", "StartAnimation:WLObjEagle_Gliding", "Wait:" }, agent.Ticks);
 
 		agent.Ticks.Clear ();
 		agent.Alive = false;

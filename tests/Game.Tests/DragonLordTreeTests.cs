@@ -32,7 +32,7 @@ public class DragonLordTreeTests
 		List<BehaveResult> results = new List<BehaveResult> ();
 		for (int i = 0; i < 7; i++) results.Add (tree.Tick ());
 
-		Assert.Equal (new[] { "WhileAlive", "WhileNotCreative", "WhileAlive", "Stop", "StartAnimation:Death", "DieEffect", "NotifyDeath", "AdjustExperience", "Wait", "Destroy" }, agent.Ticks);
+		Assert.Equal (new[] { "WhileAlive", "WhileNotCreative", "WhileAlive", "Stop", "StartAnimation:Shiver2", "DieEffect", "NotifyDeath", "AdjustExperience", "Wait", "Destroy" }, agent.Ticks);
 		Assert.Equal (BehaveResult.Success, results[6]);
 		Assert.DoesNotContain (BehaveResult.Failure, results);
 	}
