@@ -1,11 +1,14 @@
 // The input lines the start reads, each turned into the next frames' input (names with spaces in quotes):
 //   N | frames N       run N frames
+//   wait S            run frames in real time for S seconds (network replies come in meanwhile)
 //   button B [N]      hold the input button B (Fire1, Fire2, Jump, Inventory, "Quick Slot 1"...) N frames (1), then release
 //   key K [N]         the same for a key (KeyCode name)
 //   axis A V          set the axis A (Horizontal, Vertical, "Mouse X", "Mouse Y"...) to V until set again
-//   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger)
+//   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger);
+//                     "Text/W" is the widget W of the list entry whose label reads Text (e.g. "Alex/Select")
 //   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
+//   copy TEXT         TEXT copied to the system clipboard (GUIUtility.systemCopyBuffer)
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -26,6 +29,9 @@ namespace Start
 			switch (w [0]) {
 			case "quit": return false;
 			case "frames": Engine.RunFrames (int.Parse (w [1])); break;
+			case "wait":
+				for (var clock = System.Diagnostics.Stopwatch.StartNew (); clock.Elapsed.TotalSeconds < double.Parse (w [1], System.Globalization.CultureInfo.InvariantCulture); System.Threading.Thread.Sleep (16)) Engine.Frame ();
+				break;
 			case "button": Hold (down => Input.SetButton (w [1], down), w); break;
 			case "key": Hold (down => Input.SetKey ((KeyCode) System.Enum.Parse (typeof (KeyCode), w [1]), down), w); break;
 			case "axis": Input.SetAxis (w [1], float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture)); break;
@@ -46,6 +52,7 @@ namespace Start
 				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
 				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
 				break;
+			case "copy": GUIUtility.systemCopyBuffer = string.Join (" ", w.GetRange (1, w.Count - 1)); break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);
 				else Debug.LogWarning ("Unknown command: " + line);
@@ -65,6 +72,11 @@ namespace Start
 		static GameObject Widget (string name)
 		{
 			GameObject go = GameObject.Find (name);
+			int slash = name.LastIndexOf ('/');
+			if (go == null && slash > 0)
+				foreach (UILabel label in Object.FindObjectsOfType<UILabel> ())
+					for (Transform t = label.transform.parent; go == null && t != null && label.text == name.Substring (0, slash); t = t.parent)
+						go = t.name == name.Substring (slash + 1) ? t.gameObject : t.Find (name.Substring (slash + 1))?.gameObject;
 			if (go == null) Debug.LogWarning ("No widget named " + name);
 			return go;
 		}

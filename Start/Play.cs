@@ -20,6 +20,7 @@ namespace Start
 			GameObject ui = Obj ("UI Root");
 			ui.transform.position = new Vector3 (0, -10000, 0);
 			ui.AddComponent<UICustomCursor> ();
+			Language (ui);
 
 			// The terrain, its worker and the saved worlds.
 			GameObject terrainGo = Obj ("Terrain", null, true, "Terrain");

@@ -40,6 +40,7 @@ namespace Start
 				dropbox.Start ();
 				DropboxKit.DropboxAPI.server = dropbox.Url;
 			}
+			if (string.IsNullOrEmpty (DropboxKit.DropboxAPI.appKey)) DropboxKit.DropboxAPI.appKey = "start";
 			if (Environment.GetEnvironmentVariable ("COUPON_SERVER") == null) {
 				var coupons = new CouponServer.Server (new Dictionary<string, int> { ["123-456-789"] = 100 }, 0);
 				coupons.Start ();

@@ -67,6 +67,7 @@ namespace Start
 			worldList.template.backgroundSprite = Obj ("Background", worldList.template.gameObject).AddComponent<UISlicedSprite> ();
 			worldList.newWorld = Entry<ReferenceObject> ("New World", null, null).transform;
 			worldList.defaultKey = back;
+			MenuParts (root, menu, worlds, newWorld, list, wlist);
 			list.SetActive (true);
 			wlist.SetActive (true);
 		}

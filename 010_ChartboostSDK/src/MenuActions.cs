@@ -37,13 +37,17 @@ public class MenuActions : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the named world and enters the play scene, whose terrain loads the world opened here
-	/// (TerrainLoader.GlobalPersistence).
+	/// Opens the named world for the character chosen next (LoadPlayScene): the play scene's terrain
+	/// loads the world opened here (TerrainLoader.GlobalPersistence). A world needs a name.
 	/// </summary>
 	public void LoadWorld(string name)
 	{
+		if (string.IsNullOrWhiteSpace(name))
+		{
+			ShowError(T.UI("Please enter world name"));
+			return;
+		}
 		TerrainLoader.GlobalPersistence = worldManager.Load(name);
-		LoadPlayScene();
 	}
 
 	void Show(string title, string text, Action yes, Action no, bool question)

@@ -15,6 +15,17 @@ public class WorldManager : MonoBehaviour
 	/// </summary>
 	public static string loadedWorldName;
 
+	/// <summary>
+	/// The mode Load gives a world it makes; the new world form's mode buttons send their mode here
+	/// as they do to ModeDescription.
+	/// </summary>
+	public WorldMode newWorldMode;
+
+	void Story() { newWorldMode = WorldMode.Story; }
+	void Survival() { newWorldMode = WorldMode.Survival; }
+	void Creative() { newWorldMode = WorldMode.Creative; }
+	void Hardcore() { newWorldMode = WorldMode.Hardcore; }
+
 	[Serializable]
 	public class WorldDescription
 	{
@@ -49,11 +60,17 @@ public class WorldManager : MonoBehaviour
 		string dir = Path.Combine(GetFolder(), name);
 		if (Directory.Exists(dir))
 			Directory.Delete(dir, true);
+		// A deleted world is no longer the one the next character plays.
+		if (name == loadedWorldName)
+		{
+			loadedWorldName = null;
+			TerrainLoader.GlobalPersistence = null;
+		}
 	}
 
 	/// <summary>
-	/// The persistence of a world, made with a new seed and generator version "2" when no world
-	/// has the name yet. Loading marks the world as just used.
+	/// The persistence of a world, made with a new seed, generator version "2" and newWorldMode
+	/// when no world has the name yet. Loading marks the world as just used.
 	/// </summary>
 	public IWorldPersistence Load(string name)
 	{
@@ -64,6 +81,7 @@ public class WorldManager : MonoBehaviour
 		{
 			persistence.seed = DateTime.Now.Ticks.ToString();
 			persistence.Save("version", "2");
+			persistence.Mode = newWorldMode;
 		}
 		Directory.SetLastWriteTimeUtc(dir, DateTime.UtcNow);
 		loadedWorldName = name;

@@ -129,6 +129,15 @@ public class UIButtonMessage : MonoBehaviour
 	}
 }
 
+// Turns its target on or off when clicked.
+public class UIButtonActivate : MonoBehaviour
+{
+	public GameObject target;
+	public bool state = true;
+
+	void OnClick () { if (target != null) target.SetActive (state); }
+}
+
 public class UIInput : MonoBehaviour
 {
 	public static UIInput current;

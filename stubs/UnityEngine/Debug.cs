@@ -37,9 +37,9 @@ namespace UnityEngine
 		public static string dataPath => Folder ("data");
 		public static string temporaryCachePath => Folder ("cache");
 
-		// Links the game opened, for the start program or a test to read.
+		// Links the game opened, for the start program or a test to read; the address is printed, as a browser would open it.
 		public static readonly List<string> openedURLs = new List<string> ();
-		public static void OpenURL (string url) => openedURLs.Add (url);
+		public static void OpenURL (string url) { openedURLs.Add (url); System.Console.WriteLine ("OpenURL: " + url); }
 		public static bool quitRequested { get; internal set; }
 		public static void Quit ()
 		{

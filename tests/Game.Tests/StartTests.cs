@@ -32,7 +32,7 @@ public class StartTests
 	{
 		Assert.Equal ("", Run ("type \"Profile Name\" Ann", "click Create", "frames 300", "touch 400 300", "button Settings", "click \"Main Menu\"", "frames 300"));
 		Assert.NotNull (Object.FindObjectOfType<MenuActions> ());
-		Assert.Equal ("", Run ("type \"World Name\" Test", "click \"Create World\"", "frames 300"));
+		Assert.Equal ("", Run ("type \"World Name\" Test", "click \"Create World\"", "click \"Ann/Select\"", "frames 300"));
 		Assert.Equal ("Test", WorldManager.loadedWorldName);
 		Assert.NotNull (MasterDatabase.instance.terrain.world);
 	}

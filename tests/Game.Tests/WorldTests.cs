@@ -53,6 +53,7 @@ public class WorldTests : IDisposable
 		menu.LoadWorld (world);
 		if (seed != null)
 			TerrainLoader.GlobalPersistence.seed = seed;
+		menu.LoadPlayScene ();
 		Engine.Frame ();
 		return TerrainLoader.instance;
 	}
