@@ -41,7 +41,7 @@ namespace Start
 				DropboxKit.DropboxAPI.server = dropbox.Url;
 			}
 			if (Environment.GetEnvironmentVariable ("COUPON_SERVER") == null) {
-				var coupons = new CouponServer.Server (new Dictionary<string, int> { ["123-456-789"] = 100 }, 0);
+				var coupons = new CouponServer.Server (new Dictionary<string, int> (), 0);
 				coupons.Start ();
 				Inventory.couponServer = coupons.Url;
 			}

@@ -63,7 +63,7 @@ public abstract class UIItemSlot : MonoBehaviour
     /// The one item held on the cursor for the whole UI; null means nothing is being dragged.
     /// </summary>
     protected static InvGameItem mDraggedItem = null;
-    private string mText = string.Empty;
+    private string mText = null;
 
     public static InvGameItem draggedItem { get { return mDraggedItem; } }
 
@@ -821,7 +821,7 @@ public abstract class UIItemSlot : MonoBehaviour
         {
             string itemName = getItemName(item);
 
-            if (string.IsNullOrEmpty(mText))
+            if (mText == null)
                 mText = label.text;
             label.text = itemName != null ? itemName : T.ItemNames(mText);
         }

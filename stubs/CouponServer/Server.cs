@@ -4,7 +4,7 @@
 // it does not hold. Codes are compared by their digits only ("123-456-789" is "123456789"); redemptions are
 // kept while the server runs.
 // Run: dotnet run --project stubs/CouponServer -- [port] [code=amount ...]   (port 0 or none: a free port;
-// no codes: the sample 123-456-789=100). The game finds it through COUPON_SERVER (Inventory.couponServer).
+// it holds only the codes given here). The game finds it through COUPON_SERVER (Inventory.couponServer).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,7 +57,6 @@ namespace CouponServer
 		{
 			int port = args.Length > 0 ? int.Parse (args [0]) : 0;
 			var codes = args.Skip (1).Select (a => a.Split ('=')).ToDictionary (p => p [0], p => int.Parse (p [1]));
-			if (codes.Count == 0) codes ["123-456-789"] = 100;
 			var server = new Server (codes, port);
 			server.Start ();
 			Console.WriteLine ("Coupon stand-in listening on " + server.Url + " with codes " + string.Join (", ", codes.Select (c => c.Key + "=" + c.Value)));
