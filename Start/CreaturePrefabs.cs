@@ -16,7 +16,7 @@ namespace Start
 			["Horse"] = BehaviourController.MobType.Animal, ["Fish"] = BehaviourController.MobType.Animal,
 			["Duck"] = BehaviourController.MobType.Animal, ["Eagle"] = BehaviourController.MobType.Animal,
 			["Wizard"] = BehaviourController.MobType.NPC, ["Viking"] = BehaviourController.MobType.NPC,
-			["Dog"] = BehaviourController.MobType.Pet,
+			["Dog"] = BehaviourController.MobType.Pet, ["AlienDog"] = BehaviourController.MobType.Pet,
 		};
 
 		// What a speaking creature says (SpeakBubbleControl; hunger lines from full to starving).
@@ -31,6 +31,9 @@ namespace Start
 			GameObject bubble = Engine.Prefab ("Speak Bubble");
 			bubble.AddComponent<AISpeakBubble> ().lable = Scenes.Label ("Says", bubble);
 			GameObject levelUp = Engine.Prefab ("Level Up Effect"), death = Engine.Prefab ("Die Effect");
+			hit = Floating ("Hit");
+			gain = Floating ("Exp Gain");
+			fed = Floating ("Fed");
 			death.AddComponent<DestroyThisTimed> ().destroyTime = 1;
 			death.SetActive (false);
 			// MOBManagement shows a mob once its summoning is over.
@@ -50,12 +53,17 @@ namespace Start
 		{
 			BehaviourController behaviour = go.GetComponent<BehaviourController> ();
 			behaviour.dieEffect = death;
+			Health health = go.GetComponent<Health> ();
+			health.hitLable = hit;
+			health.expLable = gain;
+			// Trees turn an angered mob's name red.
+			health.NameLabel.gameObject.AddComponent<NameColor> ().angryNameColor = Color.red;
 			behaviour.fireball.fireballs = new BehaviourController.Fireball [0];
 			BehaviourController.MobType kind;
 			behaviour.mobType = kinds.TryGetValue (go.name, out kind) ? kind : BehaviourController.MobType.Enemy;
 			go.tag = behaviour.mobType.ToString ();
 			// Scaled by the mob's level (MobLvl): about a tenth of these near the world's middle.
-			behaviour.attackDamage = 50;
+			behaviour.attackDamage = 20;
 			behaviour.experienceGain = 300;
 			go.AddComponent<AudioSource> ();
 			go.AddComponent<MobsSoundController> ().sounds = new [] { new AudioClip () };
@@ -74,8 +82,11 @@ namespace Start
 			}
 			if (kind == BehaviourController.MobType.Pet)
 				Pet (go, behaviour, levelUp);
-			else
+			else {
 				go.AddComponent<MobLvl> ();
+				// What a pet eats.
+				health.loot = new [] { new LootDrop { prefab = InvDatabase.FindByName ("Raw Meat").loot, probability = 1, count = 1 } };
+			}
 			if (kind == BehaviourController.MobType.NPC) {
 				NPCButton button = go.AddComponent<NPCButton> ();
 				button.health = go.GetComponent<Health> ();
@@ -91,6 +102,7 @@ namespace Start
 		{
 			behaviour.attackDamage = 10;
 			PetHealth health = go.GetComponent<PetHealth> ();
+			health.healthRecoverySpeed = 1;
 			GameObject gear = Scenes.Obj (go.name + " Equipment", go);
 			gear.AddComponent<BoxCollider> ();
 			health.equipmentStorage = gear.AddComponent<PetEquipmentStorage> ();
@@ -109,11 +121,12 @@ namespace Start
 			go.AddComponent<PetList> ().inventory = behaviour.inventory = collector;
 
 			Hunger hunger = go.AddComponent<Hunger> ();
-			hunger.type = (PetNames.Type) Enum.Parse (typeof (PetNames.Type), go.name);
+			hunger.type = (PetNames.Type) Enum.Parse (typeof (PetNames.Type), go.name == "AlienDog" ? "Alien_Dog" : go.name);
 			hunger.maxHunger = 100;
 			hunger.hungerPerSec = 1;
 			hunger.foodDesired = new List<string> { "Raw Meat", "Cooked Meat", "Bread" };
 			hunger.collector = collector;
+			hunger.hitLable = fed;
 			hunger.hungerBarObject = Scenes.Obj ("Hunger Bar", go);
 			hunger.hungerBarObject.AddComponent<UISlicedSprite> ();
 			hunger.hungerBarIcon = Scenes.Obj ("Hunger Icon", go, false);
@@ -121,6 +134,18 @@ namespace Start
 			experience.expBar = Scenes.Obj ("Experience Bar", go);
 			experience.label = Scenes.Label (go.name + " Level", go);
 			experience.levelUpEffect = levelUp;
+		}
+
+		static GameObject hit, gain, fed;
+
+		// A number that rises over a creature and is gone after a second (hits, experience, food).
+		static GameObject Floating (string name)
+		{
+			GameObject go = Engine.Prefab (name);
+			go.AddComponent<HealthLable> ().upSpeed = 1;
+			go.AddComponent<DestroyThisTimed> ().destroyTime = 1;
+			Scenes.Label (name, go);
+			return go;
 		}
 
 		// The egg a phoenix leaves: it burns down unless broken first, and a phoenix hatches for the one who broke it.

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Blocksters.Terrain.chunk;
 using UnityEngine;
 
 namespace Start
@@ -15,6 +16,9 @@ namespace Start
 		{
 			Transform player = GameObject.FindWithTag ("Player").transform;
 			MOBManagement mobs = GameObject.FindWithTag ("MOBManager").GetComponent<MOBManagement> ();
+			// One pet and one NPC of a kind.
+			foreach (MOBTypes one in new [] { MOBTypes.Dog, MOBTypes.AlienDog, MOBTypes.Wizard, MOBTypes.Viking })
+				mobs.mobs [(int) one].maxCount = 1;
 			EyeManager eyes = Obj ("Eye Manager").AddComponent<EyeManager> ();
 			eyes.player = player;
 			eyes.mobManager = mobs;
@@ -35,6 +39,7 @@ namespace Start
 			// The daily gift: its button opens the window, where the gift is received.
 			inventory.giftButton = Button ("Gift", buttons, inventory.gameObject, "ShowGiftPanel");
 			inventory.giftWindow = Obj ("Gift Window", ui, false);
+			Button ("Close Gift", inventory.giftWindow, inventory.gameObject, "GameMode");
 			Button ("Receive Gift", inventory.giftWindow, inventory.achiveManager.gameObject, "ReceiveGift");
 		}
 
@@ -50,6 +55,7 @@ namespace Start
 			quests.attention = Attention (Button ("Quests", buttons, quests.gameObject, "OnQuestButton"));
 
 			GameObject dialog = inventory.questNPCGameObject = Obj ("Quest Dialog", ui, false);
+			Button ("Close Dialog", dialog, inventory.gameObject, "GameMode");
 			quests.titleLabel = Label ("Quest Title", dialog);
 			quests.dialogLabel = Label ("Quest Text", dialog);
 			quests.dialogLabel.font = quests.dialogLabel.gameObject.AddComponent<UIFont> ();
@@ -64,6 +70,7 @@ namespace Start
 			Label ("Option", quests.optionPrefab);
 
 			GameObject journal = inventory.questGameObject = Obj ("Journal", ui, false);
+			Button ("Close Journal", journal, inventory.gameObject, "GameMode");
 			GameObject list = Obj ("Journal List", journal);
 			list.AddComponent<UITable> ();
 			UIQuestsStorage storage = list.AddComponent<UIQuestsStorage> ();
@@ -83,6 +90,7 @@ namespace Start
 			typeof (AchievementManager).GetField ("countLabel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue (achievements, Label ("Achievements Count", open));
 
 			GameObject panel = inventory.achieveGameObject = Obj ("Achievements Panel", ui, false);
+			Button ("Close Achievements", panel, inventory.gameObject, "GameMode");
 			foreach (Achievement.Category category in Enum.GetValues (typeof (Achievement.Category))) {
 				AchievementCategoryButton tab = Obj (category + " Achievements", panel).AddComponent<AchievementCategoryButton> ();
 				tab.gameObject.AddComponent<BoxCollider> ();

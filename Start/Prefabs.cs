@@ -24,6 +24,7 @@ namespace Start
 			(MOBTypes.Eagle, MOBManagement.ResourceType.MobsPrefabs, MOBManagement.SpawnStrategy.Air, BehaviourController.LibraryType.Byrds, "FLYING_EagleBehaviour"),
 			(MOBTypes.GoblinWarrior, MOBManagement.ResourceType.MobsPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Fantasy, "FANTASY_GoblinWarriorBehaviour"),
 			(MOBTypes.Dog, MOBManagement.ResourceType.PetPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Pets, "DOG_DogBehaviour"),
+			(MOBTypes.AlienDog, MOBManagement.ResourceType.PetPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Pets, "ALIENDOG_AlienDogBehaviour"),
 			(MOBTypes.Mati, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.DragonLord, "MATI_Behaviour"),
 			(MOBTypes.Phoenix, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Air, BehaviourController.LibraryType.DragonLord, "PHOENIX_PhoenixBehaviour"),
 		};
@@ -36,11 +37,11 @@ namespace Start
 			foreach (var m in mobs) Engine.Assets [m.resource + "/" + m.mob] = Mob (m.mob.ToString (), m.library, m.tree);
 			// A wild beast: no MOBTypes names it, summoners load it by path.
 			Engine.Assets ["MobsPrefabs/Bear"] = Mob ("Bear", BehaviourController.LibraryType.WildAngry, "WILD_BearBehaviour");
-			Creatures ();
 			foreach (string name in vehicles) Engine.Assets ["Vehicles/" + name] = Vehicle (name);
 			// Items that are no block drop as themselves.
 			foreach (InvBaseItem item in InvDatabase.items)
 				if (!BlockTypes.blocks.Any (b => b.name == item.name)) item.loot = Drop<Loot> (item.name);
+			Creatures ();
 		}
 
 		// A mob: the AI motor on the terrain, health with its bars, and the behaviour tree.
@@ -94,6 +95,7 @@ namespace Start
 		public static GameObject Drop<T> (string name) where T : Loot
 		{
 			GameObject go = Engine.Prefab (name);
+			go.tag = "Loot";
 			SphereCollider trigger = go.AddComponent<SphereCollider> ();
 			trigger.isTrigger = true;
 			trigger.radius = 0.25f;
