@@ -73,17 +73,23 @@ namespace Start
 			} else if (name.EndsWith ("Boat")) {
 				go.AddComponent<AABBCharacterController> ();
 				BoatMotor motor = go.AddComponent<BoatMotor> ();
-				vehicle = motor.boat = go.AddComponent<WorldVehicle> ();
+				vehicle = motor.boat = name == "Boat" ? go.AddComponent<Boat> () : go.AddComponent<VikingBoat> ();
 			} else if (name == "Elevator") {
 				vehicle = go.AddComponent<Elevator> ();
 			} else {
 				go.AddComponent<AABBCharacterController> ();
-				RailRoadVehicle cart = go.AddComponent<RailRoadVehicle> ();
+				RailRoadVehicle cart = name == "Minecart" ? go.AddComponent<Minecart> () : go.AddComponent<Locomotive> ();
 				cart.itemMotor = go.AddComponent<ItemMotor> ();
 				cart.sound = cart.crashSound = go.AddComponent<AudioSource> ();
+				cart.animation = go.AddComponent<Animation> ();
+				cart.childCart = Scenes.Obj ("Cart", go).transform;
 				vehicle = cart;
 			}
 			vehicle.itemName = name;
+			// Clicked to mount (on a layer Use hits), picked up by the wrench (its tag).
+			go.tag = "Vehicle";
+			go.layer = EventFallthrough.DoorLayer;
+			go.AddComponent<SphereCollider> ();
 			return go;
 		}
 

@@ -53,10 +53,15 @@ public class WorldVehicle : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// The vehicle carries the player, so the player's own motor is off until the ride ends
+	/// (Inventory keeps it off while mounted).
+	/// </summary>
 	protected virtual void OnMount()
 	{
 		mounted = true;
 		PlayerMounted.mounted = gameObject;
+		settings.motor.enabled = false;
 	}
 
 	/// <summary>
@@ -69,6 +74,7 @@ public class WorldVehicle : MonoBehaviour
 		{
 			PlayerMounted.mounted = null;
 		}
+		settings.ActivatePlayerController();
 		WorldVehicles.UpdateVehicleData(this);
 	}
 

@@ -153,7 +153,7 @@ public class WorldVehicles : MonoBehaviour
                     {
                         prefabName = elevatorPrefabName;
                     }
-                    else if (item.type == "Minecart" || item.type == "RailRoadVehicle")
+                    else if (item.type == "Minecart")
                     {
                         prefabName = minecartPrefabName;
                     }

@@ -83,6 +83,7 @@ namespace Blocksters.Terrain.chunk
 		public static readonly BlockType Rails = Add("Rails", Kind.Metal);
 		public static readonly BlockType Generator = Add("Generator", Kind.Metal);
 		public static readonly BlockType Spawner = Add("Spawner", Kind.Metal);
+		public static readonly BlockType Pipe = Add("Pipe", Kind.Metal);
 
 		static BlockTypes()
 		{
@@ -105,6 +106,9 @@ namespace Blocksters.Terrain.chunk
 			Spawner.spawner = true;
 			Spawner.digSound = BlockType.DigSound.Demonic;
 			Sign.solid = Ladder.solid = MetalLadder.solid = Rails.solid = false;
+			// A teleporter is a booth the player stands in (TerrainAwareSpawner.RespawnAt puts the
+			// feet in its lower cell); an elevator rides through its pipes.
+			Teleporter.solid = Pipe.solid = false;
 			Sign.shape = Ladder.shape = MetalLadder.shape = Rails.shape = TrapDoor.shape = MetalTrapDoor.shape = BlockType.Shape.FlatSlab;
 			Sign.connectToFence = Ladder.connectToFence = MetalLadder.connectToFence = Rails.connectToFence = false;
 			Sign.connectToTorch = Ladder.connectToTorch = MetalLadder.connectToTorch = Rails.connectToTorch = false;
