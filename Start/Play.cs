@@ -65,7 +65,6 @@ namespace Start
 			health.worldLoader = terrain;
 			health.Player = player.transform;
 			health.mobManager = mobs;
-			health.guiShaking = ui.AddComponent<GUIShaking> ();
 			health.damageSound = player.AddComponent<AudioSource> ();
 			health.damageSounds = health.dieSounds = new [] { new AudioClip () };
 			experience.levelUpSoundSource = player;

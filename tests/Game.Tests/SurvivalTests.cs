@@ -1,0 +1,113 @@
+// Health, survival, experience and skills from the start: input lines only, read back from the scene.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[Collection ("Engine")]
+public class SurvivalTests : IDisposable
+{
+	readonly List<string> shown = new List<string> ();
+
+	public SurvivalTests ()
+	{
+		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "survival-tests-" + Path.GetRandomFileName ()));
+		TerrainLoader.GlobalPersistence = null;
+		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
+		Engine.Frame ();
+		UILabel.TextChanged += Shown;
+		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
+	}
+
+	public void Dispose () { UILabel.TextChanged -= Shown; }
+
+	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
+
+	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
+	static string Run (params string [] lines)
+	{
+		StringWriter errors = new StringWriter ();
+		TextWriter console = Console.Error;
+		Console.SetError (errors);
+		try { foreach (string line in lines) Start.Commands.Run (line); }
+		finally { Console.SetError (console); }
+		return errors.ToString ();
+	}
+
+	static CharacterAttributeScaled Stat (InvStat.Identifier id)
+		=> GameObject.FindWithTag ("Attributes").GetComponent<CharacterAttributeList> ().GetScaled (id);
+
+	static Transform Player => GameObject.FindWithTag ("Player").transform;
+
+	static ItemSlot Bag (int slot) => GameObject.FindWithTag ("Inventory").GetComponent<PlayerInventoryStorage> () [slot];
+
+	[Fact]
+	public void FlyingCostsManaAndTheFallAfterItHurts ()
+	{
+		Assert.Equal ("", Run ("button Fly", "button Jump 180", "frames 60"));
+		Assert.True (Player.position.y > 25);
+		Assert.Equal ("", Run ("button Fly"));
+		float mana = Stat (InvStat.Identifier.Mana).value;
+		Assert.InRange (mana, 94, 97);
+		Assert.Equal ("", Run ("frames 200"));
+		float health = Stat (InvStat.Identifier.Health).value;
+		Assert.InRange (health, 50, 90);
+		Assert.Contains ("[Health Change] " + (health - 100).ToString ("F0"), shown);
+		Assert.Equal (mana, Stat (InvStat.Identifier.Mana).value);
+	}
+
+	[Fact]
+	public void DeathOpensTheDiePanelAndItsButtonRespawns ()
+	{
+		Assert.Equal ("", Run ("button Fly", "button Jump 900", "button Fly", "frames 300"));
+		Assert.Contains ("[Die Message] You DIED!!!", shown);
+		Assert.True (GameObject.Find ("Die Panel").activeSelf);
+		Assert.Equal ("", Run ("click Respawn", "frames 10"));
+		Assert.Null (GameObject.Find ("Die Panel"));
+		Assert.Equal (100, Stat (InvStat.Identifier.Health).value);
+		Assert.Equal (100, Stat (InvStat.Identifier.Mana).value);
+		Assert.Equal (new Vector2 (0.5f, 0.5f), new Vector2 (Player.position.x, Player.position.z));
+		Assert.False (Inventory.isPaused);
+	}
+
+	[Fact]
+	public void UnderTheSeaBreathRunsOutAndDrowningHurts ()
+	{
+		// Flown to the sea south-west of the spawn, down into it, held at the bottom.
+		Assert.Equal ("", Run ("button Fly", "button Jump 30", "axis Horizontal -1", "axis Vertical -0.5", "frames 1200",
+			"axis Horizontal 0", "axis Vertical 0", "axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "axis Vertical 1", "frames 180", "button Fly", "frames 600"));
+		Assert.Equal (90, Stat (InvStat.Identifier.Breath).value, 1);
+		Assert.True (Stat (InvStat.Identifier.Hunger).value < 99);
+		Run ("frames 5500");
+		Assert.Equal (0, Stat (InvStat.Identifier.Breath).value);
+		Assert.Contains ("[Health Change] -30", shown);
+		Assert.True (Stat (InvStat.Identifier.Health).value <= 70);
+	}
+
+	[Fact]
+	public void DiggingLevelsUpASkillTakesThePointAndARowOpens ()
+	{
+		Run ("axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "button Fire1 3000", "button Inventory", "click \"Quick Slot 3\" -2", "click \"Bag 25\"");
+		Assert.Null (Bag (24).item);   // locked below level 2
+		Assert.Equal ("", Run ("click \"Quick Slot 3\" -2", "button Inventory", "button Fire1 3000"));
+		Assert.Contains ("[Level]  2", shown);
+		Assert.Equal (1, DiamondManager.amount);
+		Assert.Equal ("", Run ("button Inventory", "click \"Quick Slot 3\" -2", "click \"Bag 25\"", "button Inventory"));
+		Assert.Equal ("Stone", Bag (24).item.name);
+		Assert.Equal ("", Run ("button \"Skill Points\"", "click \"Health Skill Up\"", "click \"Health Skill Up\""));
+		Assert.Contains ("[Health Skill Level] Level 2", shown);
+		Assert.Equal (110, Stat (InvStat.Identifier.Health).maxValue);
+		Assert.Equal (0, GameObject.FindWithTag ("Settings").GetComponent<StatsCollector> ().skillPoints);
+	}
+
+	[Fact]
+	public void TheHudShowsCoordinatesTheCompassAndTheCrosshair ()
+	{
+		Assert.Equal ("", Run ("axis \"Mouse X\" 30", "frames 1", "axis \"Mouse X\" 0", "frames 60", "button Inventory", "button Inventory"));
+		Assert.Contains ("[Coord Y] " + Player.position.y.ToString ("F1"), shown);
+		Assert.Equal (Player.eulerAngles.y, GameObject.Find ("Compass Arrow").transform.eulerAngles.z, 1);
+		Assert.NotEqual (0, Player.eulerAngles.y);
+		Assert.NotNull (GameObject.Find ("Crosshair Sprite"));
+	}
+}
