@@ -17,6 +17,12 @@ public class SurvivalTests : IDisposable
 		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
 		Engine.Frame ();
 		UILabel.TextChanged += Shown;
+	}
+
+	// A new character in a new world of the mode given, or in the default world.
+	static void Play (string mode = null)
+	{
+		if (mode != null) Run ("click " + mode, "type \"World Name\" " + mode, "click \"Create World\"");
 		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 	}
 
@@ -45,6 +51,7 @@ public class SurvivalTests : IDisposable
 	[Fact]
 	public void FlyingCostsManaAndTheFallAfterItHurts ()
 	{
+		Play ();
 		Assert.Equal ("", Run ("button Fly", "button Jump 180", "frames 60"));
 		Assert.True (Player.position.y > 25);
 		Assert.Equal ("", Run ("button Fly"));
@@ -60,6 +67,7 @@ public class SurvivalTests : IDisposable
 	[Fact]
 	public void DeathOpensTheDiePanelAndItsButtonRespawns ()
 	{
+		Play ();
 		Assert.Equal ("", Run ("button Fly", "button Jump 900", "button Fly", "frames 300"));
 		Assert.Contains ("[Die Message] You DIED!!!", shown);
 		Assert.True (GameObject.Find ("Die Panel").activeSelf);
@@ -74,6 +82,7 @@ public class SurvivalTests : IDisposable
 	[Fact]
 	public void UnderTheSeaBreathRunsOutAndDrowningHurts ()
 	{
+		Play ();
 		// Flown to the sea south-west of the spawn, down into it, held at the bottom.
 		Assert.Equal ("", Run ("button Fly", "button Jump 30", "axis Horizontal -1", "axis Vertical -0.5", "frames 1200",
 			"axis Horizontal 0", "axis Vertical 0", "axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "axis Vertical 1", "frames 180", "button Fly", "frames 600"));
@@ -88,6 +97,7 @@ public class SurvivalTests : IDisposable
 	[Fact]
 	public void DiggingLevelsUpASkillTakesThePointAndARowOpens ()
 	{
+		Play ();
 		Run ("axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "button Fire1 3000", "button Inventory", "click \"Quick Slot 3\" -2", "click \"Bag 25\"");
 		Assert.Null (Bag (24).item);   // locked below level 2
 		Assert.Equal ("", Run ("click \"Quick Slot 3\" -2", "button Inventory", "button Fire1 3000"));
@@ -104,10 +114,44 @@ public class SurvivalTests : IDisposable
 	[Fact]
 	public void TheHudShowsCoordinatesTheCompassAndTheCrosshair ()
 	{
+		Play ();
 		Assert.Equal ("", Run ("axis \"Mouse X\" 30", "frames 1", "axis \"Mouse X\" 0", "frames 60", "button Inventory", "button Inventory"));
 		Assert.Contains ("[Coord Y] " + Player.position.y.ToString ("F1"), shown);
 		Assert.Equal (Player.eulerAngles.y, GameObject.Find ("Compass Arrow").transform.eulerAngles.z, 1);
 		Assert.NotEqual (0, Player.eulerAngles.y);
 		Assert.NotNull (GameObject.Find ("Crosshair Sprite"));
+	}
+
+	[Fact]
+	public void CreativeFlightCostsNoManaAndFallsDoNotHurt ()
+	{
+		Play ("Creative");
+		Assert.Equal ("", Run ("button Fly", "button Jump 900", "button Fly", "frames 300"));
+		Assert.Equal (100, Stat (InvStat.Identifier.Mana).value);
+		Assert.Equal (100, Stat (InvStat.Identifier.Health).value);
+		Assert.Null (GameObject.Find ("Die Panel"));
+	}
+
+	[Fact]
+	public void SurvivalHasNoFlightOnMana ()
+	{
+		Play ("Survival");
+		Assert.Equal ("", Run ("frames 10", "button Fly", "button Jump 180"));
+		Assert.Null (GameObject.Find ("Fly"));
+		Assert.False (Player.GetComponent<CharacterMotor> ().flying.flying);
+		Assert.Equal (100, Stat (InvStat.Identifier.Mana).value);
+	}
+
+	[Fact]
+	public void HardcoreDeathSpendsADragonHeartAndLevelsDown ()
+	{
+		Play ("Hardcore");
+		Assert.Equal ("", Run ("frames 400"));
+		Assert.Contains ("[Quick Slot 1 Count] 9", shown);
+		Assert.Equal ("", Run ("button Fly", "button Jump 900", "button Fly", "frames 300"));
+		Assert.Contains ("[Die Message] Leveling down...", shown);
+		Assert.Contains ("[Quick Slot 1 Count] 8", shown);
+		Assert.Equal ("", Run ("click Respawn", "frames 10"));
+		Assert.Equal (100, Stat (InvStat.Identifier.Health).value);
 	}
 }
