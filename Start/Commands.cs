@@ -6,6 +6,7 @@
 //   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger)
 //   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
+//   battery L [S]     the device's battery: level L (0 to 1, -1 unknown) and status S (Discharging, the default; Charging, NotCharging, Full, Unknown)
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -45,6 +46,10 @@ namespace Start
 			case "type":
 				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
 				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
+				break;
+			case "battery":
+				Engine.BatteryLevel = float.Parse (w [1], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.BatteryStatus = w.Count > 2 ? (BatteryStatus) System.Enum.Parse (typeof (BatteryStatus), w [2]) : BatteryStatus.Discharging;
 				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);

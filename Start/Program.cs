@@ -18,7 +18,8 @@ namespace Start
 			UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
 			Engine.Frame ();
 			string line;
-			while ((line = System.Console.ReadLine ()) != null && Commands.Run (line)) {}
+			// Reading stops once the game quits (Application.Quit) or at "quit" or the end of input.
+			while (!Application.quitRequested && (line = System.Console.ReadLine ()) != null && Commands.Run (line)) {}
 			Application.Quit ();
 			return 0;
 		}

@@ -395,7 +395,7 @@ public class Inventory : MonoBehaviour
 
         if (wasPaused != isPaused)
         {
-            SendMessage("Pause", isPaused, SendMessageOptions.DontRequireReceiver);
+            SendMessage("Pause", isPaused);
             wasPaused = isPaused;
         }
 

@@ -125,7 +125,7 @@ public class PlayerHealth : HealthBase {
         AddjustCurrentHealth(adj);
         if (hittable && adj < 0) {
             ActivateDamageAction();
-            BroadcastMessage("GetHit", adj * 0.001, SendMessageOptions.DontRequireReceiver);
+            BroadcastMessage("GetHit", adj * 0.001);
             // The loss is a share of the damage, held between 1 and a per-mode cap. With adj -200,
             // Hardcore gives -20 (20 points) and Survival gives -2 (2 points).
             float durabilityLoss = TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.Hardcore ? Mathf.Clamp(adj * 0.1f, -50, -1) : TerrainLoader.Mode == Blocksters.Terrain.chunk.WorldMode.Survival ? Mathf.Clamp(adj * 0.01f, -25, -1) : Mathf.Clamp(adj * 0.01f, -10, -1);

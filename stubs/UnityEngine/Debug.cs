@@ -43,8 +43,9 @@ namespace UnityEngine
 		public static bool quitRequested { get; internal set; }
 		public static void Quit ()
 		{
+			if (quitRequested) return;
 			quitRequested = true;
-			Engine.Message (Engine.SceneObjects (), "OnApplicationQuit", null, SendMessageOptions.DontRequireReceiver);
+			if (!Engine.inFrame) Engine.Quit ();
 		}
 		public static AsyncOperation LoadLevelAsync (string name) => Engine.LoadScene (name);
 	}

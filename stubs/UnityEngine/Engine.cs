@@ -3,7 +3,8 @@
 //   Engine.Reset ()                   drops every object, coroutine and invoke; time back to 0
 //   Engine.Build (action)              builds objects as a scene load does: Awake/OnEnable once all is built
 //   Engine.Pause (bool)                OnApplicationPause / OnApplicationFocus to every script
-//   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, Scenes, Assets, Prefab (name)
+//   Application.Quit ()                at the end of the frame: OnApplicationQuit, then every scene object disabled and destroyed; no frame runs after
+//   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, BatteryLevel, BatteryStatus, Scenes, Assets, Prefab (name)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,6 +23,9 @@ namespace UnityEngine
 		// Resources.Load reads files here (default: 010_ChartboostSDK/Resources above the working or program folder).
 		public static string ResourcesFolder = FindResources ();
 		public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
+		// What the device tells of its battery (SystemInfo): -1 and Unknown where it tells nothing.
+		public static float BatteryLevel = -1;
+		public static BatteryStatus BatteryStatus = BatteryStatus.Unknown;
 		// Scene name -> builder; SceneManager.LoadScene / Application.LoadLevelAsync run it at the start of the next frame.
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action> ();
 		// Resources path (no extension) -> asset (a Prefab, a TextAsset...), looked up before the folder.
@@ -38,7 +42,7 @@ namespace UnityEngine
 		internal const int UpdatePhase = 0, FixedPhase = 1, EndOfFramePhase = 2;
 		static int fixedSteps;
 		static float fixedTime;
-		internal static bool building;
+		internal static bool building, inFrame;
 		static string sceneToLoad;
 		static AsyncOperation sceneLoading;
 
@@ -48,6 +52,8 @@ namespace UnityEngine
 
 		public static void Frame ()
 		{
+			if (Application.quitRequested) return;
+			inFrame = true;
 			live.RemoveAll (b => !(b.listed = b.live));
 			if (sceneToLoad != null) LoadPendingScene ();
 			Time.frameCount++;
@@ -80,6 +86,16 @@ namespace UnityEngine
 				foreach (Object o in list) DestroyNow (o);
 			}
 			Input.EndFrame ();
+			inFrame = false;
+			if (Application.quitRequested) Quit ();
+		}
+
+		// The application ends (Application.Quit at the end of the frame): OnApplicationQuit to every
+		// script, then the scene unloads, every object disabled and destroyed (OnDisable, OnDestroy).
+		internal static void Quit ()
+		{
+			Message (SceneObjects (), "OnApplicationQuit", null, SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject g in SceneObjects ().Where (g => g.transform.parent == null)) DestroyNow (g);
 		}
 
 		public static void Reset ()
@@ -87,8 +103,9 @@ namespace UnityEngine
 			foreach (GameObject g in SceneObjects ()) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; objects.Remove (g); }
 			live.Clear (); toDestroy.Clear (); coroutines.Clear (); invokes.Clear ();
 			Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0; Time.timeScale = 1;
-			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null;
+			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null; inFrame = false;
 			Application.openedURLs.Clear (); Application.quitRequested = false;
+			BatteryLevel = -1; BatteryStatus = BatteryStatus.Unknown;
 			Input.Reset (); Physics.touching.Clear ();
 		}
 
@@ -184,14 +201,15 @@ namespace UnityEngine
 			return found;
 		}
 
-		internal static void Message (IEnumerable<GameObject> targets, string name, object arg, SendMessageOptions options)
+		// A message no script receives logs an error unless the sender said it needs no receiver; the game goes on.
+		internal static void Message (IEnumerable<GameObject> targets, string name, object arg, SendMessageOptions options, string call = "SendMessage")
 		{
 			bool found = false;
 			foreach (GameObject g in targets.ToArray ())
 				if (g.activeInHierarchy)
 					foreach (Component c in g.components.ToArray ())
 						if (c is MonoBehaviour && !c.destroyed) found |= Send (c, name, arg, arg != null);
-			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError ("SendMessage " + name + " has no receiver!");
+			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError (call + " " + name + " has no receiver!");
 		}
 
 		// Coroutines

@@ -180,13 +180,13 @@ namespace UnityEngine
 
 		public void SendMessage (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Message (new [] { this }, method, value, options);
 		public void SendMessage (string method, SendMessageOptions options) => SendMessage (method, null, options);
-		public void BroadcastMessage (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Message (Tree (false), method, value, options);
+		public void BroadcastMessage (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Message (Tree (false), method, value, options, "BroadcastMessage");
 		public void BroadcastMessage (string method, SendMessageOptions options) => BroadcastMessage (method, null, options);
 		public void SendMessageUpwards (string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
 			List<GameObject> chain = new List<GameObject> ();
 			for (Transform t = transform; t != null; t = t.parent) chain.Add (t.gameObject);
-			Engine.Message (chain, method, value, options);
+			Engine.Message (chain, method, value, options, "SendMessageUpwards");
 		}
 
 		public static GameObject CreatePrimitive (PrimitiveType type)

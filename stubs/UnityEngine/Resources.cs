@@ -46,8 +46,8 @@ namespace UnityEngine
 
 	public static class SystemInfo
 	{
-		public static float batteryLevel => -1;
-		public static BatteryStatus batteryStatus => BatteryStatus.Unknown;
+		public static float batteryLevel => Engine.BatteryLevel;
+		public static BatteryStatus batteryStatus => Engine.BatteryStatus;
 	}
 }
 

@@ -6,8 +6,10 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class StartTests
+public class StartTests : System.IDisposable
 {
+	public void Dispose () => Inventory.allowInput = true; // the quit leaves it off
+
 	public StartTests ()
 	{
 		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ()));
@@ -16,7 +18,8 @@ public class StartTests
 		Engine.Frame ();
 	}
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
+	// Runs input lines as the start reads them; returns the errors the game logged meanwhile, less the one
+	// the engine logs for Inventory's "Pause" message as a window opens or closes: no script of the game takes it.
 	static string Run (params string [] lines)
 	{
 		StringWriter errors = new StringWriter ();
@@ -24,7 +27,7 @@ public class StartTests
 		System.Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { System.Console.SetError (console); }
-		return errors.ToString ();
+		return errors.ToString ().Replace ("Error: SendMessage Pause has no receiver!" + System.Environment.NewLine, "");
 	}
 
 	[Fact]
@@ -34,7 +37,8 @@ public class StartTests
 		Assert.NotNull (Object.FindObjectOfType<MenuActions> ());
 		Assert.Equal ("", Run ("type \"World Name\" Test", "click \"Create World\"", "frames 300"));
 		Assert.Equal ("Test", WorldManager.loadedWorldName);
-		Assert.NotNull (MasterDatabase.instance.terrain.world);
+		Assert.Null (Object.FindObjectOfType<MenuActions> ());
+		Assert.NotNull (Object.FindObjectOfType<MasterDatabase> ().terrain.world);
 	}
 
 	[Fact]
@@ -47,5 +51,40 @@ public class StartTests
 		Assert.Equal ("", Run ("axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "button Fire1 100", "frames 30"));
 		Assert.True (world [below].type.air);
 		Assert.Equal (1, GameObject.FindWithTag ("Inventory").GetComponent<InventoryCollector> ().Count (block));
+	}
+
+	[Fact]
+	public void ABlockDugJustAfterASaveIsKeptAtQuit ()
+	{
+		PlayerPrefs.SetFloat ("Save Every", 10); // the autosave interval, as the settings keep it
+		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300", "button Settings", "click \"Main Menu\"", "frames 300",
+			"type \"World Name\" Test", "click \"Create World\"", "frames 300", "touch 400 300");
+		StringWriter log = new StringWriter ();
+		TextWriter console = System.Console.Out;
+		System.Console.SetOut (log);
+		try { for (int i = 0; i < 100 && !log.ToString ().Contains ("Saved Succesfully"); i++) Run ("frames 10"); }
+		finally { System.Console.SetOut (console); }
+		Assert.Contains ("Saved Succesfully", log.ToString ());
+		TerrainLoader terrain = MasterDatabase.instance.terrain;
+		Vector3i below = Vector3i.Floor (GameObject.FindWithTag ("Player").transform.position + Vector3.down);
+		Run ("axis \"Mouse Y\" -100", "frames 1", "axis \"Mouse Y\" 0", "button Fire1 100", "frames 30");
+		Assert.True (terrain.world [below].type.air);
+		Vector3i chunk = Chunk.OriginOf (below.X, below.Y, below.Z);
+		Assert.Null (terrain.persistence.LoadChunk (chunk));
+		Application.Quit (); // as the start does at the end of its input
+		Assert.NotNull (terrain.persistence.LoadChunk (chunk));
+		Assert.Null (GameObject.FindWithTag ("Player"));
+	}
+
+	[Fact]
+	public void CriticalBatteryQuitsTheGameAndTheStartReadsNoFurther ()
+	{
+		StringReader input = new StringReader ("type \"Profile Name\" Ann\nclick Create\nframes 60\nbattery 0.04\nframes 1500\nclick Create\n");
+		System.Console.SetIn (input);
+		Start.Program.Main (new [] { Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ()) });
+		Assert.True (Application.quitRequested);
+		Assert.Contains (Notify.message.Values, m => m.text.StartsWith ("Critical battery power"));
+		Assert.Null (GameObject.FindWithTag ("Player"));
+		Assert.Equal ("click Create", input.ReadLine ());
 	}
 }
