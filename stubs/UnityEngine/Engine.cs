@@ -348,19 +348,33 @@ namespace UnityEngine
 						f.SetValue (to, CopyValue (f.GetValue (from), map));
 		}
 
-		// As the engine's serializer leaves a new script: its serialized strings, arrays, lists and
-		// [Serializable] class fields empty rather than null.
-		internal static void SetSerializedDefaults (Component c)
+		// As the engine's serializer leaves a new script: its serialized strings, arrays and lists empty
+		// rather than null, its [Serializable] class fields made, and so on inside those objects and the
+		// elements of their arrays and lists, down to the serializer's depth limit (10).
+		internal static void SetSerializedDefaults (Component c) => SetSerializedDefaults (c, c.GetType (), 0);
+
+		static void SetSerializedDefaults (object o, Type type, int depth)
 		{
-			for (Type t = c.GetType (); t != null && t.Assembly != engine; t = t.BaseType)
+			for (Type t = type; t != null && t.Assembly != engine && t != typeof (object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					Type ft = f.FieldType;
-					if (f.GetValue (c) != null || f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField))) || !Serialized (ft) || typeof (Object).IsAssignableFrom (ft)) continue;
-					if (ft == typeof (string)) f.SetValue (c, "");
-					else if (ft.IsArray) f.SetValue (c, Array.CreateInstance (ft.GetElementType (), 0));
-					else if (ft.IsClass && ft.GetConstructor (Type.EmptyTypes) != null) f.SetValue (c, Activator.CreateInstance (ft));
+					if (f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField))) || !Serialized (ft) || typeof (Object).IsAssignableFrom (ft) || ft.IsValueType) continue;
+					object v = f.GetValue (o) ?? NewValue (ft, depth);
+					if (v == null) continue;
+					f.SetValue (o, v);
+					if (v is IList list) {
+						Type et = ft.IsArray ? ft.GetElementType () : ft.GetGenericArguments () [0];
+						if (et.IsClass && et != typeof (string) && !typeof (Object).IsAssignableFrom (et))
+							for (int i = 0; i < list.Count; i++)
+								if ((list [i] = list [i] ?? NewValue (et, depth + 1)) != null) SetSerializedDefaults (list [i], et, depth + 1);
+					} else if (!(v is string)) SetSerializedDefaults (v, ft, depth + 1);
 				}
 		}
+
+		// A new empty value of a serialized type: "", an empty array or list, a new [Serializable] object.
+		static object NewValue (Type t, int depth) =>
+			t == typeof (string) ? "" : t.IsArray ? Array.CreateInstance (t.GetElementType (), 0)
+			: t.IsClass && !typeof (Object).IsAssignableFrom (t) && depth < 10 && t.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null ? Activator.CreateInstance (t, true) : null;
 
 		static bool Serialized (Type t) =>
 			t.IsValueType || t == typeof (string) || typeof (Object).IsAssignableFrom (t)

@@ -19,18 +19,15 @@ public class CharacterTests : IDisposable
 
 	static GameObject Closed (string name) { GameObject g = new GameObject (name); g.SetActive (false); return g; }
 
-	// Fills what a scene gives a script and the test does not set: empty arrays and lists, the serializable
-	// classes, and a closed object (with an engine or UI component) for each engine or UI reference.
+	// Fills what a scene gives a script and the test does not set: a closed object (with an engine or UI
+	// component) for each engine or UI reference, also inside its serializable classes.
 	static T Wire<T> (T o)
 	{
 		foreach (FieldInfo f in o.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance)) {
 			Type t = f.FieldType;
 			if (f.IsInitOnly) continue;
 			if (f.GetValue (o) != null) { if (t.Assembly == typeof (Inventory).Assembly && t.IsDefined (typeof (SerializableAttribute), false)) Wire (f.GetValue (o)); }
-			else if (t.IsArray) f.SetValue (o, Array.CreateInstance (t.GetElementType (), 0));
-			else if (t.IsGenericType && typeof (IList).IsAssignableFrom (t)) f.SetValue (o, Activator.CreateInstance (t));
 			else if (t == typeof (GameObject)) f.SetValue (o, Closed (f.Name));
-			else if (t.Assembly == typeof (Inventory).Assembly && t.IsDefined (typeof (SerializableAttribute), false) && t.GetConstructor (Type.EmptyTypes) != null) f.SetValue (o, Wire (Activator.CreateInstance (t)));
 			else if (typeof (Component).IsAssignableFrom (t) && t != typeof (Transform) && !t.IsAbstract && t.Assembly != typeof (Inventory).Assembly) {
 				GameObject g = Closed (f.Name);
 				g.AddComponent<BoxCollider> ();

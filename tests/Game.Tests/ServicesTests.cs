@@ -39,8 +39,6 @@ public class ServicesTests : IDisposable
 			if (v != null) { if (t.IsDefined (typeof (SerializableAttribute), false) && t.Assembly == typeof (Inventory).Assembly) Wire (v); }
 			else if (t == typeof (GameObject)) f.SetValue (o, new GameObject (f.Name));
 			else if (typeof (Component).IsAssignableFrom (t) && !t.IsAbstract) { var go = new GameObject (f.Name); go.SetActive (false); f.SetValue (o, go.AddComponent (t)); }
-			else if (t.IsArray) f.SetValue (o, Array.CreateInstance (t.GetElementType (), 0));
-			else if (t.IsGenericType && t.GetGenericTypeDefinition () == typeof (List<>)) f.SetValue (o, Activator.CreateInstance (t));
 		}
 		return o;
 	}
