@@ -498,7 +498,7 @@ namespace DropboxKit
 					if(callback==null) result(null);
 					else
 					{
-						result( JsonUtility.FromJson<DocsUsersAddResult>(callback) );
+						result( JsonUtility.FromJson<DocsUsersAddResult>(BatchResultPatch("entries", callback)) );
 					}
 				}
 			}));
@@ -700,7 +700,7 @@ namespace DropboxKit
 				else
 				{
 					if(callback==null) result(null);
-					else result( JsonUtility.FromJson<SharingAddFileMemberResult>(callback) );
+					else result( JsonUtility.FromJson<SharingAddFileMemberResult>(BatchResultPatch("entries", callback)) );
 				}
 			}));
 		}

@@ -63,6 +63,7 @@ public class DropboxTests : IDisposable
 		Assert.Equal (data, File.ReadAllBytes (saved));
 
 		Assert.Contains (server.Url + "/s/", Wait<string> (done => DropboxAPI.SharingCreateSharedLinkWithSettings ("/saves/hero.chr", done)));
+		Assert.Null (Wait<SharingAddFileMemberResult> (done => DropboxAPI.SharingAddFileMember ("/saves/hero.chr", new [] { "ann@example.com" }, "", true, "viewer", done)).error_summary);
 		Assert.Equal ("World.zip", Wait<FilesDeletev2Result> (done => DropboxAPI.FilesDeletev2 ("/saves/world.zip", done)).metadata.name);
 		Assert.Contains ("path/not_found", Wait<string> (done => DropboxAPI.FilesDownload ("/saves/world.zip", null, bytes => done ("downloaded"), done)));
 	}
@@ -76,5 +77,6 @@ public class DropboxTests : IDisposable
 		var policy = Wait<DocsSharingPolicyGetResult> (done => DropboxAPI.DocsSharingPolicyGet ("doc1", done));
 		Assert.Equal ("people_with_link_can_view_and_comment", policy.public_sharing_policy.tag);
 		Assert.Equal ("invite_only", policy.team_sharing_policy.tag);
+		Assert.Null (Wait<DocsUsersAddResult> (done => DropboxAPI.DocsUsersAdd ("doc1", "ann@example.com", "edit", "", true, done)).error_summary);
 	}
 }
