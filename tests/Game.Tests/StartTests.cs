@@ -80,10 +80,14 @@ public class StartTests : System.IDisposable
 	public void CriticalBatteryQuitsTheGameAndTheStartReadsNoFurther ()
 	{
 		StringReader input = new StringReader ("type \"Profile Name\" Ann\nclick Create\nframes 60\nbattery 0.04\nframes 1500\nclick Create\n");
+		StringWriter output = new StringWriter ();
+		TextWriter console = System.Console.Out;
 		System.Console.SetIn (input);
-		Start.Program.Main (new [] { Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ()) });
+		System.Console.SetOut (output);
+		try { Start.Program.Main (new [] { Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ()) }); }
+		finally { System.Console.SetOut (console); }
 		Assert.True (Application.quitRequested);
-		Assert.Contains (Notify.message.Values, m => m.text.StartsWith ("Critical battery power"));
+		Assert.Contains ("[Notification] Critical battery power, the game will automatically quit in 15 seconds", output.ToString ());
 		Assert.Null (GameObject.FindWithTag ("Player"));
 		Assert.Equal ("click Create", input.ReadLine ());
 	}
