@@ -20,6 +20,7 @@ namespace Start
 			GameObject ui = Obj ("UI Root");
 			ui.transform.position = new Vector3 (0, -10000, 0);
 			ui.AddComponent<UICustomCursor> ();
+			Language (ui);
 
 			// The terrain, its worker and the saved worlds.
 			GameObject terrainGo = Obj ("Terrain", null, true, "Terrain");
@@ -65,7 +66,6 @@ namespace Start
 			health.worldLoader = terrain;
 			health.Player = player.transform;
 			health.mobManager = mobs;
-			health.guiShaking = ui.AddComponent<GUIShaking> ();
 			health.damageSound = player.AddComponent<AudioSource> ();
 			health.damageSounds = health.dieSounds = new [] { new AudioClip () };
 			experience.levelUpSoundSource = player;

@@ -41,6 +41,7 @@ namespace Start
 				dropbox.Start ();
 				DropboxKit.DropboxAPI.server = dropbox.Url;
 			}
+			if (string.IsNullOrEmpty (DropboxKit.DropboxAPI.appKey)) DropboxKit.DropboxAPI.appKey = "start";
 			if (Environment.GetEnvironmentVariable ("COUPON_SERVER") == null) {
 				var coupons = new CouponServer.Server (new Dictionary<string, int> (), 0);
 				coupons.Start ();

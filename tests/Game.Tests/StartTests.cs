@@ -35,7 +35,7 @@ public class StartTests : System.IDisposable
 	{
 		Assert.Equal ("", Run ("type \"Profile Name\" Ann", "click Create", "frames 300", "touch 400 300", "button Settings", "click \"Main Menu\"", "frames 300"));
 		Assert.NotNull (Object.FindObjectOfType<MenuActions> ());
-		Assert.Equal ("", Run ("type \"World Name\" Test", "click \"Create World\"", "frames 300"));
+		Assert.Equal ("", Run ("type \"World Name\" Test", "click \"Create World\"", "click \"Ann/Select\"", "frames 300"));
 		Assert.Equal ("Test", WorldManager.loadedWorldName);
 		Assert.Null (Object.FindObjectOfType<MenuActions> ());
 		Assert.NotNull (Object.FindObjectOfType<MasterDatabase> ().terrain.world);
