@@ -18,8 +18,7 @@ public class StartTests : System.IDisposable
 		Engine.Frame ();
 	}
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile, less the one
-	// the engine logs for Inventory's "Pause" message as a window opens or closes: no script of the game takes it.
+	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
 	static string Run (params string [] lines)
 	{
 		StringWriter errors = new StringWriter ();
@@ -27,8 +26,14 @@ public class StartTests : System.IDisposable
 		System.Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { System.Console.SetError (console); }
-		return errors.ToString ().Replace ("Error: SendMessage Pause has no receiver!" + System.Environment.NewLine, "");
+		return LessNoReceiver (errors.ToString ());
 	}
+
+	// Errors less those the engine logs, as Unity does, for two messages the game sends that no script of
+	// the game receives: Inventory's "Pause" as a window opens or closes, PlayerHealth's "GetHit" at a hit.
+	public static string LessNoReceiver (string errors) => errors
+		.Replace ("Error: SendMessage Pause has no receiver!" + System.Environment.NewLine, "")
+		.Replace ("Error: BroadcastMessage GetHit has no receiver!" + System.Environment.NewLine, "");
 
 	[Fact]
 	public void ScenesLoadFromTheMenuAndRunWithoutErrors ()
@@ -58,7 +63,7 @@ public class StartTests : System.IDisposable
 	{
 		PlayerPrefs.SetFloat ("Save Every", 10); // the autosave interval, as the settings keep it
 		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300", "button Settings", "click \"Main Menu\"", "frames 300",
-			"type \"World Name\" Test", "click \"Create World\"", "frames 300", "touch 400 300");
+			"type \"World Name\" Home", "click \"Create World\"", "click \"Ann/Select\"", "frames 300", "touch 400 300");
 		StringWriter log = new StringWriter ();
 		TextWriter console = System.Console.Out;
 		System.Console.SetOut (log);

@@ -25,8 +25,7 @@ public class StationsTests : System.IDisposable
 
 	void Shown (UILabel label) { if (label.name == "Notification") notices.Add (label.text); }
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile, less the one
-	// the engine logs for Inventory's "Pause" message as a window opens or closes: no script of the game takes it.
+	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
 	static string Run (params string [] lines)
 	{
 		StringWriter errors = new StringWriter ();
@@ -34,7 +33,7 @@ public class StationsTests : System.IDisposable
 		System.Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { System.Console.SetError (console); }
-		return errors.ToString ().Replace ("Error: SendMessage Pause has no receiver!" + System.Environment.NewLine, "");
+		return StartTests.LessNoReceiver (errors.ToString ());
 	}
 
 	static InventoryCollector Collector => GameObject.FindWithTag ("Inventory").GetComponent<InventoryCollector> ();

@@ -32,7 +32,7 @@ public class SurvivalTests : IDisposable
 		Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { Console.SetError (console); }
-		return errors.ToString ();
+		return StartTests.LessNoReceiver (errors.ToString ());
 	}
 
 	static CharacterAttributeScaled Stat (InvStat.Identifier id)
