@@ -8,6 +8,7 @@
 //                     "Text/W" is the widget W of the list entry whose label reads Text (e.g. "Alex/Select")
 //   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
+//   battery L [S]     the device's battery: level L (0 to 1, -1 unknown) and status S (Discharging, the default; Charging, NotCharging, Full, Unknown)
 //   copy TEXT         TEXT copied to the system clipboard (GUIUtility.systemCopyBuffer)
 //   quit              ends
 // A line starting with # is a comment.
@@ -51,6 +52,10 @@ namespace Start
 			case "type":
 				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
 				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
+				break;
+			case "battery":
+				Engine.BatteryLevel = float.Parse (w [1], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.BatteryStatus = w.Count > 2 ? (BatteryStatus) System.Enum.Parse (typeof (BatteryStatus), w [2]) : BatteryStatus.Discharging;
 				break;
 			case "copy": GUIUtility.systemCopyBuffer = string.Join (" ", w.GetRange (1, w.Count - 1)); break;
 			default:

@@ -33,7 +33,7 @@ public class StationsTests : System.IDisposable
 		System.Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { System.Console.SetError (console); }
-		return errors.ToString ();
+		return StartTests.LessNoReceiver (errors.ToString ());
 	}
 
 	static InventoryCollector Collector => GameObject.FindWithTag ("Inventory").GetComponent<InventoryCollector> ();
