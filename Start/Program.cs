@@ -18,7 +18,8 @@ namespace Start
 			UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
 			Engine.Frame ();
 			string line;
-			while ((line = System.Console.ReadLine ()) != null && Commands.Run (line)) {}
+			// Reading stops once the game quits (Application.Quit) or at "quit" or the end of input.
+			while (!Application.quitRequested && (line = System.Console.ReadLine ()) != null && Commands.Run (line)) {}
 			Application.Quit ();
 			return 0;
 		}
@@ -40,8 +41,9 @@ namespace Start
 				dropbox.Start ();
 				DropboxKit.DropboxAPI.server = dropbox.Url;
 			}
+			if (string.IsNullOrEmpty (DropboxKit.DropboxAPI.appKey)) DropboxKit.DropboxAPI.appKey = "start";
 			if (Environment.GetEnvironmentVariable ("COUPON_SERVER") == null) {
-				var coupons = new CouponServer.Server (new Dictionary<string, int> { ["123-456-789"] = 100 }, 0);
+				var coupons = new CouponServer.Server (new Dictionary<string, int> (), 0);
 				coupons.Start ();
 				Inventory.couponServer = coupons.Url;
 			}

@@ -37,14 +37,15 @@ namespace UnityEngine
 		public static string dataPath => Folder ("data");
 		public static string temporaryCachePath => Folder ("cache");
 
-		// Links the game opened, for the start program or a test to read.
+		// Links the game opened, for the start program or a test to read; the address is printed, as a browser would open it.
 		public static readonly List<string> openedURLs = new List<string> ();
-		public static void OpenURL (string url) => openedURLs.Add (url);
+		public static void OpenURL (string url) { openedURLs.Add (url); System.Console.WriteLine ("OpenURL: " + url); }
 		public static bool quitRequested { get; internal set; }
 		public static void Quit ()
 		{
+			if (quitRequested) return;
 			quitRequested = true;
-			Engine.Message (Engine.SceneObjects (), "OnApplicationQuit", null, SendMessageOptions.DontRequireReceiver);
+			if (!Engine.inFrame) Engine.Quit ();
 		}
 		public static AsyncOperation LoadLevelAsync (string name) => Engine.LoadScene (name);
 	}

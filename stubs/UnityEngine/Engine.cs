@@ -3,7 +3,8 @@
 //   Engine.Reset ()                   drops every object, coroutine and invoke; time back to 0
 //   Engine.Build (action)              builds objects as a scene load does: Awake/OnEnable once all is built
 //   Engine.Pause (bool)                OnApplicationPause / OnApplicationFocus to every script
-//   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, Scenes, Assets, Prefab (name)
+//   Application.Quit ()                at the end of the frame: OnApplicationQuit, then every scene object disabled and destroyed; no frame runs after
+//   Engine.FrameTime, DataFolder, ResourcesFolder, Platform, BatteryLevel, BatteryStatus, Scenes, Assets, Prefab (name)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,6 +23,9 @@ namespace UnityEngine
 		// Resources.Load reads files here (default: 010_ChartboostSDK/Resources above the working or program folder).
 		public static string ResourcesFolder = FindResources ();
 		public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
+		// What the device tells of its battery (SystemInfo): -1 and Unknown where it tells nothing.
+		public static float BatteryLevel = -1;
+		public static BatteryStatus BatteryStatus = BatteryStatus.Unknown;
 		// Scene name -> builder; SceneManager.LoadScene / Application.LoadLevelAsync run it at the start of the next frame.
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action> ();
 		// Resources path (no extension) -> asset (a Prefab, a TextAsset...), looked up before the folder.
@@ -38,7 +42,7 @@ namespace UnityEngine
 		internal const int UpdatePhase = 0, FixedPhase = 1, EndOfFramePhase = 2;
 		static int fixedSteps;
 		static float fixedTime;
-		internal static bool building;
+		internal static bool building, inFrame;
 		static string sceneToLoad;
 		static AsyncOperation sceneLoading;
 
@@ -48,6 +52,8 @@ namespace UnityEngine
 
 		public static void Frame ()
 		{
+			if (Application.quitRequested) return;
+			inFrame = true;
 			live.RemoveAll (b => !(b.listed = b.live));
 			if (sceneToLoad != null) LoadPendingScene ();
 			Time.frameCount++;
@@ -80,6 +86,16 @@ namespace UnityEngine
 				foreach (Object o in list) DestroyNow (o);
 			}
 			Input.EndFrame ();
+			inFrame = false;
+			if (Application.quitRequested) Quit ();
+		}
+
+		// The application ends (Application.Quit at the end of the frame): OnApplicationQuit to every
+		// script, then the scene unloads, every object disabled and destroyed (OnDisable, OnDestroy).
+		internal static void Quit ()
+		{
+			Message (SceneObjects (), "OnApplicationQuit", null, SendMessageOptions.DontRequireReceiver);
+			foreach (GameObject g in SceneObjects ().Where (g => g.transform.parent == null)) DestroyNow (g);
 		}
 
 		public static void Reset ()
@@ -87,8 +103,9 @@ namespace UnityEngine
 			foreach (GameObject g in SceneObjects ()) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; objects.Remove (g); }
 			live.Clear (); toDestroy.Clear (); coroutines.Clear (); invokes.Clear ();
 			Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0; Time.timeScale = 1;
-			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null;
+			fixedTime = 0; fixedSteps = 0; sceneToLoad = null; sceneLoading = null; inFrame = false;
 			Application.openedURLs.Clear (); Application.quitRequested = false;
+			BatteryLevel = -1; BatteryStatus = BatteryStatus.Unknown;
 			Input.Reset (); Physics.touching.Clear ();
 		}
 
@@ -184,14 +201,15 @@ namespace UnityEngine
 			return found;
 		}
 
-		internal static void Message (IEnumerable<GameObject> targets, string name, object arg, SendMessageOptions options)
+		// A message no script receives logs an error unless the sender said it needs no receiver; the game goes on.
+		internal static void Message (IEnumerable<GameObject> targets, string name, object arg, SendMessageOptions options, string call = "SendMessage")
 		{
 			bool found = false;
 			foreach (GameObject g in targets.ToArray ())
 				if (g.activeInHierarchy)
 					foreach (Component c in g.components.ToArray ())
 						if (c is MonoBehaviour && !c.destroyed) found |= Send (c, name, arg, arg != null);
-			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError ("SendMessage " + name + " has no receiver!");
+			if (!found && options == SendMessageOptions.RequireReceiver) Debug.LogError (call + " " + name + " has no receiver!");
 		}
 
 		// Coroutines
@@ -330,19 +348,33 @@ namespace UnityEngine
 						f.SetValue (to, CopyValue (f.GetValue (from), map));
 		}
 
-		// As the engine's serializer leaves a new script: its serialized strings, arrays, lists and
-		// [Serializable] class fields empty rather than null.
-		internal static void SetSerializedDefaults (Component c)
+		// As the engine's serializer leaves a new script: its serialized strings, arrays and lists empty
+		// rather than null, its [Serializable] class fields made, and so on inside those objects and the
+		// elements of their arrays and lists, down to the serializer's depth limit (10).
+		internal static void SetSerializedDefaults (Component c) => SetSerializedDefaults (c, c.GetType (), 0);
+
+		static void SetSerializedDefaults (object o, Type type, int depth)
 		{
-			for (Type t = c.GetType (); t != null && t.Assembly != engine; t = t.BaseType)
+			for (Type t = type; t != null && t.Assembly != engine && t != typeof (object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					Type ft = f.FieldType;
-					if (f.GetValue (c) != null || f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField))) || !Serialized (ft) || typeof (Object).IsAssignableFrom (ft)) continue;
-					if (ft == typeof (string)) f.SetValue (c, "");
-					else if (ft.IsArray) f.SetValue (c, Array.CreateInstance (ft.GetElementType (), 0));
-					else if (ft.IsClass && ft.GetConstructor (Type.EmptyTypes) != null) f.SetValue (c, Activator.CreateInstance (ft));
+					if (f.IsInitOnly || f.IsDefined (typeof (NonSerializedAttribute)) || !(f.IsPublic || f.IsDefined (typeof (SerializeField))) || !Serialized (ft) || typeof (Object).IsAssignableFrom (ft) || ft.IsValueType) continue;
+					object v = f.GetValue (o) ?? NewValue (ft, depth);
+					if (v == null) continue;
+					f.SetValue (o, v);
+					if (v is IList list) {
+						Type et = ft.IsArray ? ft.GetElementType () : ft.GetGenericArguments () [0];
+						if (et.IsClass && et != typeof (string) && !typeof (Object).IsAssignableFrom (et))
+							for (int i = 0; i < list.Count; i++)
+								if ((list [i] = list [i] ?? NewValue (et, depth + 1)) != null) SetSerializedDefaults (list [i], et, depth + 1);
+					} else if (!(v is string)) SetSerializedDefaults (v, ft, depth + 1);
 				}
 		}
+
+		// A new empty value of a serialized type: "", an empty array or list, a new [Serializable] object.
+		static object NewValue (Type t, int depth) =>
+			t == typeof (string) ? "" : t.IsArray ? Array.CreateInstance (t.GetElementType (), 0)
+			: t.IsClass && !typeof (Object).IsAssignableFrom (t) && depth < 10 && t.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null ? Activator.CreateInstance (t, true) : null;
 
 		static bool Serialized (Type t) =>
 			t.IsValueType || t == typeof (string) || typeof (Object).IsAssignableFrom (t)
