@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Blocksters.Terrain.chunk;
 using UnityEngine;
 using Xunit;
 
@@ -120,6 +121,18 @@ public class SurvivalTests : IDisposable
 		Assert.Equal (Player.eulerAngles.y, GameObject.Find ("Compass Arrow").transform.eulerAngles.z, 1);
 		Assert.NotEqual (0, Player.eulerAngles.y);
 		Assert.NotNull (GameObject.Find ("Crosshair Sprite"));
+	}
+
+	[Fact]
+	public void WalkingIntoACactusHurtsAndShowsPoison ()
+	{
+		Play ();
+		Run ("frames 120");
+		IWorld world = MasterDatabase.instance.terrain.world;
+		world [0, 16, 2] = world [0, 17, 2] = new Block (BlockTypes.Cactus);
+		Assert.Equal ("", Run ("axis Vertical 1", "frames 60", "axis Vertical 0"));
+		Assert.Contains ("[Health Change] -5", shown);
+		Assert.NotNull (GameObject.Find ("Poison Effect"));
 	}
 
 	[Fact]
