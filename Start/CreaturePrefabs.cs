@@ -54,6 +54,7 @@ namespace Start
 			BehaviourController behaviour = go.GetComponent<BehaviourController> ();
 			behaviour.dieEffect = death;
 			Health health = go.GetComponent<Health> ();
+			health.healthRecoverySpeed = 1;
 			health.hitLable = hit;
 			health.expLable = gain;
 			// Trees turn an angered mob's name red.
@@ -62,9 +63,11 @@ namespace Start
 			BehaviourController.MobType kind;
 			behaviour.mobType = kinds.TryGetValue (go.name, out kind) ? kind : BehaviourController.MobType.Enemy;
 			go.tag = behaviour.mobType.ToString ();
+			// Hostile and wild ones on the layer weapons reach, NPCs and pets on the one clicks reach.
+			go.layer = kind == BehaviourController.MobType.NPC || kind == BehaviourController.MobType.Pet ? 20 : 8;
 			// Scaled by the mob's level (MobLvl): about a tenth of these near the world's middle.
 			behaviour.attackDamage = 20;
-			behaviour.experienceGain = 300;
+			behaviour.experienceGain = 500;
 			go.AddComponent<AudioSource> ();
 			go.AddComponent<MobsSoundController> ().sounds = new [] { new AudioClip () };
 			if (kind == BehaviourController.MobType.NPC || kind == BehaviourController.MobType.Pet) {
@@ -102,7 +105,6 @@ namespace Start
 		{
 			behaviour.attackDamage = 10;
 			PetHealth health = go.GetComponent<PetHealth> ();
-			health.healthRecoverySpeed = 1;
 			GameObject gear = Scenes.Obj (go.name + " Equipment", go);
 			gear.AddComponent<BoxCollider> ();
 			health.equipmentStorage = gear.AddComponent<PetEquipmentStorage> ();

@@ -37,7 +37,7 @@ namespace Start
 			Achievements (inventory, ui, buttons);
 
 			// The daily gift: its button opens the window, where the gift is received.
-			inventory.giftButton = Button ("Gift", buttons, inventory.gameObject, "ShowGiftPanel");
+			inventory.giftButton = Button ("Gift Button", buttons, inventory.gameObject, "ShowGiftPanel");
 			inventory.giftWindow = Obj ("Gift Window", ui, false);
 			Button ("Close Gift", inventory.giftWindow, inventory.gameObject, "GameMode");
 			Button ("Receive Gift", inventory.giftWindow, inventory.achiveManager.gameObject, "ReceiveGift");
@@ -52,7 +52,7 @@ namespace Start
 			foreach (string file in Directory.GetFiles (Path.Combine (Engine.ResourcesFolder, "Quests"), "*.xml"))
 				files.Add ((TextAsset) Resources.Load ("Quests/" + Path.GetFileNameWithoutExtension (file)));
 			quests.quests = files.ToArray ();
-			quests.attention = Attention (Button ("Quests", buttons, quests.gameObject, "OnQuestButton"));
+			quests.attention = Attention (Button ("Quests Button", buttons, quests.gameObject, "OnQuestButton"));
 
 			GameObject dialog = inventory.questNPCGameObject = Obj ("Quest Dialog", ui, false);
 			Button ("Close Dialog", dialog, inventory.gameObject, "GameMode");
@@ -85,7 +85,7 @@ namespace Start
 		static void Achievements (Inventory inventory, GameObject ui, GameObject buttons)
 		{
 			AchievementManager achievements = inventory.achiveManager;
-			GameObject open = Button ("Achievements", buttons, achievements.gameObject, "ShowPanel");
+			GameObject open = Button ("Achievements Button", buttons, achievements.gameObject, "ShowPanel");
 			achievements.attention = Attention (open);
 			typeof (AchievementManager).GetField ("countLabel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue (achievements, Label ("Achievements Count", open));
 

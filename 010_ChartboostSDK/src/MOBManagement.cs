@@ -148,6 +148,7 @@ public partial class MOBManagement : MonoBehaviour {
 			if (mobHB != null)
 				mobHB.OnDestroyed += OnDestroyMOB;
 
+			MOB_COUNT++;
 			count++;
 			return instance;
 		}
@@ -287,8 +288,6 @@ public partial class MOBManagement : MonoBehaviour {
 	private IEnumerator SpawnBiome(MOBTypes mobId, Vector3i position, Action<GameObject> mobFunc, Quaternion rotation, int level = 0) {
 		// Runs over several frames: optional async load, summon effect, 1 s wait, spawn, another 1
 		// s wait, then activation.
-		MOB_COUNT++;
-
 		var mob = mobs[(int)mobId];
 		if (mob.count >= mob.maxCount)
 			yield break;
