@@ -203,9 +203,9 @@ public class ItemsTests
 		var persistence = new MemoryWorldPersistence("items");
 		terrain.world = new PriorityWorld(null, new Vector3i(0, 0, 0), new Vector3i(0, 0, 0), persistence);
 		var at = new Vector3i(3, 4, 5);
-		// Five sand went in 1.2 minutes ago; glass takes half a minute (a tenth of the file's 5).
+		// Five sand went in 7.2 seconds ago; glass takes 3 seconds (a tenth of the file's half minute).
 		persistence.SetData(at, new FurnaceItemStorage.FurnaceData {
-			start = DateTime.Now.AddMinutes(-1.2),
+			start = DateTime.Now.AddSeconds(-7.2),
 			lootList = new List<LootItem> { new LootItem { name = "Sand", count = 5 } } });
 		CraftingOutputSlotSpeedUp.location = at;
 		FurnaceItemStorage furnace = null;

@@ -18,7 +18,6 @@ public class StationsTests : System.IDisposable
 		UILabel.TextChanged += Shown;
 		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
 		Engine.Frame ();
-		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 	}
 
 	public void Dispose () { UILabel.TextChanged -= Shown; }
@@ -36,11 +35,21 @@ public class StationsTests : System.IDisposable
 		return errors.ToString ();
 	}
 
+	// Alex plays the default world, looking down at the ground in front (where a block is placed and used).
+	static string Play () => Run ("type \"Profile Name\" Alex", "click Create", "frames 60", "touch 400 300",
+		"axis \"Mouse Y\" -4", "frames 1", "axis \"Mouse Y\" 0", "frames 30");
+
+	// Places the block of a quick slot in front and uses it (a short press of Fire1).
+	static string [] PlaceAndUse (int slot) => new [] { "button \"Quick Slot " + slot + "\"", "button Fire2", "frames 5", "button Fire1", "frames 2" };
+
 	static InventoryCollector Collector => GameObject.FindWithTag ("Inventory").GetComponent<InventoryCollector> ();
+	static Inventory Settings => GameObject.FindWithTag ("Settings").GetComponent<Inventory> ();
+	static string Text (string widget) => GameObject.Find (widget).GetComponentInChildren<UILabel> ().text;
 
 	[Fact]
 	public void TheStoreBookSellsItemsForDiamondsAndRefusesWhenShort ()
 	{
+		Play ();
 		DiamondManager.Award (2);
 		Assert.Equal ("", Run ("click \"Store Book\"", "frames 2", "click \"Store Weapons\"", "click \"Buy Iron Sword\"",
 			"click \"Store Blocks\"", "click \"Buy Spider Spawner\"", "click \"Buy Stone\"", "frames 600"));
@@ -56,6 +65,7 @@ public class StationsTests : System.IDisposable
 	[Fact]
 	public void QueuedNotificationsShowOneAfterAnother ()
 	{
+		Play ();
 		Run ("frames 300");
 		notices.Clear ();
 		Notify.Notification ("First", Color.white);
@@ -64,5 +74,125 @@ public class StationsTests : System.IDisposable
 		Assert.Equal (new [] { "First" }, notices.ToArray ());
 		Run ("frames 300");
 		Assert.Equal (new [] { "First", "Second" }, notices.ToArray ());
+	}
+
+	[Fact]
+	public void TheCraftTableCraftsTwoRecipesAndTheFurnaceSmeltsOverTime ()
+	{
+		Play ();
+		DiamondManager.Award (5);
+		Assert.Equal ("", Run ("click \"Store Book\"", "frames 2", "click \"Buy Craft Table\"", "click \"Buy Bark\"", "button Settings"));
+		Assert.Equal ("", Run (PlaceAndUse (1)));
+		Assert.Equal ("", Text ("Quick Slot 1"));
+		Assert.Equal ("", Run ("click \"Quick Slot 2\" -2", "click \"Table 1\"", "click \"Table Result\" -2", "click \"Bag 5\" -2",
+			"click \"Bag 5\" -2", "click \"Table 1\"", "click \"Table 4\"", "click \"Bag 5\" -2", "click \"Table Result\" -2", "click \"Bag 6\" -2"));
+		Assert.Equal (2, Collector.Count ("Planks"));
+		Assert.Equal (4, Collector.Count ("Stick"));
+
+		// The table broken, the furnace takes its place: two sand, a glass every 3 seconds.
+		Assert.Equal ("", Run ("button Settings", "button Fire1 150", "frames 60", "click \"Store Book\"", "frames 2",
+			"click \"Buy Furnace\"", "click \"Buy Sand\"", "click \"Buy Sand\"", "button Settings"));
+		Assert.Equal (1, Collector.Count ("Craft Table"));
+		Assert.Equal ("", Run (PlaceAndUse (2)));
+		Assert.Equal ("", Run ("click \"Quick Slot 3\" -2", "click \"Furnace 1\" -2", "frames 60"));
+		Assert.Equal ("", Text ("Furnace Result"));
+		Assert.Equal ("", Run ("wait 3.5", "frames 30"));
+		Assert.Equal ("Glass", Text ("Furnace Result"));
+		Assert.Equal ("Sand", Text ("Furnace 1"));
+
+		// Broken with a sand and a glass in it, the furnace drops both and itself.
+		Assert.Equal ("", Run ("button Settings", "button Fire1 150", "frames 60"));
+		Assert.Equal (1, Collector.Count ("Glass"));
+		Assert.Equal (1, Collector.Count ("Sand"));
+		Assert.Equal (1, Collector.Count ("Furnace"));
+	}
+
+	[Fact]
+	public void AChestKeepsItsItemsOverAReloadAndDropsThemWhenBroken ()
+	{
+		// The saved world Demo, made before on the default world's seed (a new world's seed is the time).
+		string demo = Path.Combine (Application.persistentDataPath, "worlds", "Demo");
+		Directory.CreateDirectory (demo);
+		File.WriteAllText (Path.Combine (demo, "seed"), "start");
+		File.WriteAllText (Path.Combine (demo, "version"), "2");
+		string [] enter = { "click \"Alex/Select\"", "frames 100", "touch 400 300", "axis \"Mouse Y\" -4", "frames 1", "axis \"Mouse Y\" 0", "frames 30" };
+		Run ("type \"World Name\" Demo", "click \"Create World\"", "type \"Profile Name\" Alex", "click Create", "frames 100", "button Settings", "click \"Main Menu\"", "frames 300");
+		Assert.Equal ("", Run (enter));
+		DiamondManager.Award (3);
+		Assert.Equal ("", Run ("click \"Store Book\"", "frames 2", "click \"Buy Safebox\"", "click \"Buy Sand\"", "click \"Buy Sand\"", "button Settings"));
+		Assert.Equal ("", Run (PlaceAndUse (1)));
+		Assert.Equal ("", Run ("click \"Quick Slot 2\" -2", "click \"Chest 1\" -2", "button Settings", "button Settings", "click \"Main Menu\"", "frames 300"));
+		Assert.Equal ("", Run (enter));
+		Assert.Equal (0, Collector.Count ("Sand"));
+		Assert.Equal ("", Run ("button Fire1", "frames 2"));
+		Assert.Equal ("Sand", Text ("Chest 1"));
+		Assert.Equal ("", Run ("button Settings", "button Fire1 230", "frames 60"));
+		Assert.Equal (2, Collector.Count ("Sand"));
+		Assert.Equal (1, Collector.Count ("Safebox"));
+	}
+
+	[Fact]
+	public void ACouponRedeemsOnceAndDiamondsBuyABagRowASkillResetAndAnNpcOffer ()
+	{
+		var server = new CouponServer.Server (new Dictionary<string, int> { ["111-222-333"] = 20 });
+		server.Start ();
+		string before = Inventory.couponServer;
+		Inventory.couponServer = server.Url;
+		try {
+			Play ();
+			string [] redeem = { "button Settings", "click \"Redeem Coupon\"", "type \"Name Input\" 111 222 333", "click \"Name Ok\"", "wait 1" };
+			Assert.Equal ("", Run (redeem));
+			Assert.Equal ("Awarded 20 Diamonds!", Text ("Message"));
+			Assert.Equal ("", Run ("click \"Message Ok\""));
+			Assert.Equal (20, DiamondManager.amount);
+			Assert.Equal ("", Run (redeem));
+			Assert.StartsWith ("Coupon already redeemed.", Text ("Message"));
+			Assert.Equal ("", Run ("click \"Message Accept\""));
+			Assert.Equal (20, DiamondManager.amount);
+		} finally {
+			Inventory.couponServer = before;
+			server.Stop ();
+		}
+
+		// A bag row for 10 diamonds opens five slots.
+		InventoryStorage bag = Settings.playerLockedRows.storage;
+		int unlocked = bag.unlocked;
+		Assert.Equal ("", Run ("button Inventory", "click \"Unlock Row\"", "button Inventory"));
+		Assert.Equal (unlocked + 5, bag.unlocked);
+		Assert.Equal (10, DiamondManager.amount);
+
+		// A skill point spent on health is handed back for a diamond a level.
+		StatsCollector stats = Settings.GetComponent<StatsCollector> ();
+		stats.skillPoints = 1;
+		Assert.Equal ("", Run ("button \"Skill Points\"", "click \"Health Skill Up\"", "click \"Reset Skills\"", "button \"Skill Points\""));
+		Assert.Equal (1, stats.skillPoints);
+		Assert.Equal (9, DiamondManager.amount);
+
+		// The NPC store (a quest's store option opens it): the confirm window's Purchase gives the offer for
+		// its ask; short of it, nothing changes hands.
+		Settings.ShowStoreNPC ();
+		Assert.Equal ("", Run ("frames 2", "click \"Offer Iron Pickaxe\"", "click Purchase", "frames 2"));
+		Assert.Equal (1, Collector.Count ("Iron Pickaxe"));
+		Assert.Equal (4, DiamondManager.amount);
+		Assert.Equal ("", Run ("click \"Offer Bread\"", "click Purchase", "frames 2"));
+		Assert.Equal (0, Collector.Count ("Bread"));
+	}
+
+	[Fact]
+	public void EachWindowOpensAndClosesByItsKey ()
+	{
+		Play ();
+		foreach ((string open, string close, GameObject window) in new [] {
+			("button Inventory", "button Inventory", Settings.inventoryGameObject),
+			("button \"Recipe Book\"", "button \"Recipe Book\"", Settings.recipeBookGo),
+			("button \"Skill Points\"", "button \"Skill Points\"", Settings.statsGameObject),
+			("button Stats", "button Stats", Settings.playerStatisticGameObject),
+			("click \"Store Book\"", "button Settings", Settings.creativeBookGo),
+			("button Settings", "button Settings", Settings.settingsCamera.gameObject) }) {
+			Assert.Equal ("", Run (open, "frames 2"));
+			Assert.True (window.activeSelf, open);
+			Assert.Equal ("", Run (close, "frames 2"));
+			Assert.False (window.activeSelf, close);
+		}
 	}
 }
