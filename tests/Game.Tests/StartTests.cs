@@ -62,8 +62,7 @@ public class StartTests : System.IDisposable
 	public void ABlockDugJustAfterASaveIsKeptAtQuit ()
 	{
 		PlayerPrefs.SetFloat ("Save Every", 10); // the autosave interval, as the settings keep it
-		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300", "button Settings", "click \"Main Menu\"", "frames 300",
-			"type \"World Name\" Home", "click \"Create World\"", "click \"Ann/Select\"", "frames 300", "touch 400 300");
+		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 		StringWriter log = new StringWriter ();
 		TextWriter console = System.Console.Out;
 		System.Console.SetOut (log);
