@@ -98,12 +98,11 @@ namespace Start
 			changes.hitLablePos = Obj ("Health Change Position", camera).transform;
 			changes.hitLablePos.localPosition = new Vector3 (0, 0, 2);
 
-			// The HUD: a frame and a fill for each stat (breath only while not full), experience and level.
+			// The HUD: each stat's bar, sized to its maximum (breath only while not full), experience and level.
 			foreach (InvStat.Identifier id in new [] { InvStat.Identifier.Health, InvStat.Identifier.Mana, InvStat.Identifier.Hunger, InvStat.Identifier.Breath }) {
 				GameObject bar = Obj (id + " Bar", hud);
 				if (id == InvStat.Identifier.Breath) bar.AddComponent<IfNotFull> ().stat = attributes.GetScaled (id);
 				Obj (id + " Bar Frame", bar).AddComponent<StatMaxValueDisplay> ().stat = attributes.GetScaled (id);
-				Obj (id + " Bar Fill", bar).AddComponent<StatValueDisplay> ().stat = attributes.GetScaled (id);
 			}
 			Obj ("Experience Bar Frame", hud).AddComponent<ExpMaxValueDisplay> ().stat = experience;
 			Obj ("Experience Bar Fill", hud).AddComponent<ExpValueDisplay> ().stat = experience;
