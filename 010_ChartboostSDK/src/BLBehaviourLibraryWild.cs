@@ -1,3 +1,5 @@
+// Stand-in for the Behave behaviour library BLBehaviourLibraryWild, which has no trees in the
+// repository: it builds none.
 using Behave.Runtime;
 
 public class BLBehaviourLibraryWild

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -94,10 +95,13 @@ public class HiResScreenShots : MonoBehaviour
 		string savedAt = null;
 		string fileNameFormatted = ScreenShotName(resWidth, resHeight);
 
+		// The common pictures folder, then the game's data folder; a platform without the first
+		// gives an empty path for it, which is left out.
 		string[] candidates = new string[]
 		{
-			(Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures) is var pictures && pictures != "" ? pictures : Application.persistentDataPath) + "/Block Story/Screenshots",
-		};
+			Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures),
+			Application.persistentDataPath,
+		}.Where(folder => folder != "").Select(folder => folder + "/Block Story/Screenshots").ToArray();
 
 		byte[] bytes = screenShot.EncodeToPNG();
 		bool written = false;

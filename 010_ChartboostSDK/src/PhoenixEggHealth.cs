@@ -123,7 +123,7 @@ public class PhoenixEggHealth : HealthBase
 		lastItemHitBy = hitBy;
 		effected = type;
 
-		// Matching effects change the amount in array order: Value adds, Percent multiplies.
+		// Matching effects change the amount in array order: Added adds, Percent multiplies.
 		if(effects.Length > 0){
 			foreach(InvEffect effect in effects){
 				if(effect.id == type){

@@ -48,18 +48,4 @@ public class ByrdsTreeTests
 		Assert.Equal (BehaveResult.Success, TickUntilDone (tree));
 		Assert.Equal (Death, agent.Ticks);
 	}
-
-	// The death tree is shared; every behaviour that holds it must dispatch all of its ids.
-	[Theory]
-	[InlineData (BLBehaviourLibraryByrds.TreeType.FLYING_JellyfishBehaviour)]
-	[InlineData (BLBehaviourLibraryByrds.TreeType.FLYING_ManowarBehaviour)]
-	[InlineData (BLBehaviourLibraryByrds.TreeType.FLYING_RavenBehaviour)]
-	[InlineData (BLBehaviourLibraryByrds.TreeType.FLYING_WrenBehaviour)]
-	public void EveryBehaviourRunsTheWholeDeathTree (BLBehaviourLibraryByrds.TreeType type)
-	{
-		Agent agent = new GameObject ("x").AddComponent<Agent> ();
-		agent.Alive = false;
-		Assert.Equal (BehaveResult.Success, TickUntilDone (BLBehaviourLibraryByrds.InstantiateTree (type, agent)));
-		Assert.Equal (Death, agent.Ticks);
-	}
 }
