@@ -6,6 +6,7 @@
 //   click W [P]       click the widget named W with pointer P (-1 left mouse, the default; -2 right; 0.. a finger)
 //   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
+//   slide W V         drag the slider W to V (0 at one end, 1 at the other)
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -45,6 +46,11 @@ namespace Start
 			case "type":
 				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
 				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
+				break;
+			case "slide":
+				UISlider slider = Widget (w [1])?.GetComponent<UISlider> ();
+				if (slider != null) slider.sliderValue = float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.Frame ();
 				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);

@@ -15,12 +15,22 @@ public class UIRadios : MonoBehaviour
 
 	void Awake()
 	{
+		Options();
+	}
+
+	// The options are gathered once, on Awake or on the first selection set while the group is
+	// still inactive.
+	UICheckbox[] Options()
+	{
+		if (options != null)
+			return options;
 		options = GetComponentsInChildren<UICheckbox>(true);
 		foreach (UICheckbox option in options)
 		{
 			string name = option.name;
 			option.onStateChange += delegate(bool state) { if (state) Select(name); };
 		}
+		return options;
 	}
 
 	public string selection
@@ -28,7 +38,7 @@ public class UIRadios : MonoBehaviour
 		get { return mSelection; }
 		set
 		{
-			foreach (UICheckbox option in options)
+			foreach (UICheckbox option in Options())
 			{
 				if (option.name == value)
 					option.isChecked = true;

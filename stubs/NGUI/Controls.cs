@@ -169,8 +169,11 @@ public class UIPopupList : MonoBehaviour
 {
 	public GameObject eventReceiver;
 	public string functionName = "OnSelectionChange";
+	public List<string> items = new List<string> ();
+	public UILabel textLabel;
 
 	string mSelection;
+	GameObject mList;
 
 	public string selection
 	{
@@ -179,8 +182,32 @@ public class UIPopupList : MonoBehaviour
 		{
 			if (mSelection == value) return;
 			mSelection = value;
+			if (textLabel != null) textLabel.text = value;
 			if (eventReceiver != null && !string.IsNullOrEmpty (functionName))
 				eventReceiver.SendMessage (functionName, value, SendMessageOptions.DontRequireReceiver);
 		}
+	}
+
+	// A click opens the list: an entry per item, named after it; a click on an entry selects it and closes the list.
+	void OnClick ()
+	{
+		if (mList != null) return;
+		mList = new GameObject ("Drop-down List");
+		mList.transform.SetParent (transform, false);
+		foreach (string item in items)
+		{
+			GameObject entry = new GameObject (item);
+			entry.transform.SetParent (mList.transform, false);
+			UIButtonMessage message = entry.AddComponent<UIButtonMessage> ();
+			message.target = gameObject;
+			message.functionName = "OnItemClick";
+		}
+	}
+
+	void OnItemClick (GameObject entry)
+	{
+		selection = entry.name;
+		Destroy (mList);
+		mList = null;
 	}
 }

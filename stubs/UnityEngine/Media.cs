@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): audio, animation, legacy particles, GUI textures, immediate-mode GUI and gizmos.
-// They hold their state (which clip plays, whether a source plays) and sound or draw nothing.
+// They hold their state (which clip plays, whether a source plays) and sound or draw nothing; a named clip that
+// starts playing is written to the log ("Sound: <name>"), what the player would hear.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,14 +11,17 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip { get; set; }
+		AudioClip mClip;
+		// Another clip stops the one playing.
+		public AudioClip clip { get => mClip; set { if (value != mClip) isPlaying = false; mClip = value; } }
 		public float volume { get; set; } = 1;
 		public float pitch { get; set; } = 1;
 		public bool isPlaying { get; private set; }
-		public void Play () => isPlaying = true;
+		public void Play () { isPlaying = true; Heard (clip); }
 		public void Stop () => isPlaying = false;
-		public void PlayOneShot (AudioClip clip) {}
-		public void PlayOneShot (AudioClip clip, float volumeScale) {}
+		public void PlayOneShot (AudioClip clip) => Heard (clip);
+		public void PlayOneShot (AudioClip clip, float volumeScale) => Heard (clip);
+		static void Heard (AudioClip clip) { if (!string.IsNullOrEmpty (clip?.name)) Debug.Log ("Sound: " + clip.name); }
 		public static void PlayClipAtPoint (AudioClip clip, Vector3 position) {}
 	}
 

@@ -79,7 +79,7 @@ namespace UnityEngine
 			if (space == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
 		}
 		public void Rotate (float x, float y, float z, Space space = Space.Self) => Rotate (new Vector3 (x, y, z), space);
-		public void LookAt (Transform target) => LookAt (target.position, Vector3.up);
+		public void LookAt (Transform target) { if (target != null) LookAt (target.position, Vector3.up); }
 		public void LookAt (Vector3 target) => LookAt (target, Vector3.up);
 		public void LookAt (Vector3 target, Vector3 up) { Vector3 d = target - position; if (d.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation (d, up); }
 	}
