@@ -205,6 +205,7 @@ namespace Start
 			thunder.thunderSound.AddComponent<AudioSource> ();
 			thunder.lightningSound = new [] { Clip ("Thunder") };
 			thunder.lightningBolts = new [] { Prefabs.Flash ("Lightning Bolt") };
+			day.morningSounds = new [] { Clip ("Morning") };
 			Meteor meteor = day.gameObject.AddComponent<Meteor> ();
 			meteor.enabled = false;
 			meteor.meteorPrefab = Prefabs.Meteor (terrain);
@@ -259,13 +260,14 @@ namespace Start
 
 	public static partial class Prefabs
 	{
-		// A row of the theme list: its label, its radio checkbox and the event that tells the list.
+		// A row of the theme list: its label, and its radio checkbox "Choose" with the event that tells the list.
 		public static GameObject ThemeRow ()
 		{
-			GameObject go = Engine.Prefab ("Theme Row");
-			go.AddComponent<UILabel> ();
-			go.AddComponent<UICheckbox> ().startsChecked = false;
-			go.AddComponent<UIRadioEvent> ();
+			GameObject go = Engine.Prefab ("Theme");
+			Scenes.Label ("Name", go);
+			GameObject choose = Scenes.Obj ("Choose", go);
+			choose.AddComponent<UICheckbox> ().startsChecked = false;
+			choose.AddComponent<UIRadioEvent> ();
 			return go;
 		}
 
