@@ -58,6 +58,7 @@ namespace Start
 			behaviour.animation = go.AddComponent<Animation> ();
 			behaviour.libraryType = library;
 			behaviour.tree = tree;
+			Shadowed (go);
 			return go;
 		}
 

@@ -138,7 +138,7 @@ namespace Start
 			Ints ("Selector Blue", "BlueColor", 0, 255, 1, 255);
 			Floats ("Volume", "SetVolume", 0, 1, 11, 1);
 			Floats ("Mouse Sensitivity", "MouseSensivity", 1, 10, 10, 5);
-			Floats ("Save Every", "AutoSaveFrequensy", 60, 600, 10, 300);
+			Floats ("Save Every", "AutoSaveFrequensy", 10, 600, 60, 300);
 			// The weather forecast: the humidity the weather follows (dynamic weather would replace it every 2 s).
 			weather.dynamicWeather = false;
 			Floats ("Weather", "SetWeather", 0, 1, 21, 0.5f);
@@ -269,6 +269,14 @@ namespace Start
 			choose.AddComponent<UICheckbox> ().startsChecked = false;
 			choose.AddComponent<UIRadioEvent> ();
 			return go;
+		}
+
+		// The round shadow a creature casts while shadows are on (the Shadows setting), sized by its level.
+		static void Shadowed (GameObject go)
+		{
+			Shadow shadow = go.AddComponent<Shadow> ();
+			shadow.shadowPrefab = Engine.Prefab ("Shadow");
+			shadow.shadowPrefab.AddComponent<Projector> ();
 		}
 
 		// A flash in the sky or on the ground: shown a second, then gone.

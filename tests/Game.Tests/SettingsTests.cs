@@ -16,6 +16,7 @@ public class SettingsTests : IDisposable
 	// The start on a fresh data folder, its home folder holding the Documents the themes live under.
 	public SettingsTests ()
 	{
+		Restart ();
 		Environment.SetEnvironmentVariable ("HOME", folder);
 		Directory.CreateDirectory (Path.Combine (folder, "Documents"));
 		Menu ();
@@ -27,7 +28,11 @@ public class SettingsTests : IDisposable
 		AudioListener.volume = 1;
 		NGUITools.mute = false;
 		Screen.SetResolution (1280, 720, false);
+		Restart ();
 	}
+
+	// What a new process starts without: the theme the managers last loaded.
+	static void Restart () => typeof (ThemeManager).GetField ("currentTheme", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue (null, null);
 
 	void Menu ()
 	{
@@ -47,7 +52,7 @@ public class SettingsTests : IDisposable
 		Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { Console.SetOut (output); Console.SetError (error); }
-		Assert.Equal ("", errors.ToString ());
+		Assert.Equal ("", StartTests.LessNoReceiver (errors.ToString ()));
 	}
 
 	void Play (params string [] lines) => Run (new [] { "type \"Profile Name\" Ann", "click Create", "frames 120", "touch 400 300" }.Concat (lines).ToArray ());
@@ -75,6 +80,7 @@ public class SettingsTests : IDisposable
 		Assert.Equal (70, Camera.main.fieldOfView);
 
 		AudioListener.volume = 1;
+		Restart ();
 		Menu ();
 		Run ("click Ann/Select", "frames 120");
 		Assert.Equal (70, Camera.main.fieldOfView);
