@@ -8,7 +8,9 @@
 //                     "Text/W" is the widget W of the list entry whose label reads Text (e.g. "Alex/Select")
 //   touch X Y         a tap at the screen point X, Y on the world (NGUI's fall-through object: the tools)
 //   type W TEXT       the text typed into the input field W (its label)
+//   battery L [S]     the device's battery: level L (0 to 1, -1 unknown) and status S (Discharging, the default; Charging, NotCharging, Full, Unknown)
 //   copy TEXT         TEXT copied to the system clipboard (GUIUtility.systemCopyBuffer)
+//   slide W V         drag the slider W to V (0 at one end, 1 at the other)
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -52,7 +54,16 @@ namespace Start
 				UILabel field = Widget (w [1])?.GetComponentInChildren<UILabel> ();
 				if (field != null) field.text = string.Join (" ", w.GetRange (2, w.Count - 2));
 				break;
+			case "battery":
+				Engine.BatteryLevel = float.Parse (w [1], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.BatteryStatus = w.Count > 2 ? (BatteryStatus) System.Enum.Parse (typeof (BatteryStatus), w [2]) : BatteryStatus.Discharging;
+				break;
 			case "copy": GUIUtility.systemCopyBuffer = string.Join (" ", w.GetRange (1, w.Count - 1)); break;
+			case "slide":
+				UISlider slider = Widget (w [1])?.GetComponent<UISlider> ();
+				if (slider != null) slider.sliderValue = float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.Frame ();
+				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);
 				else Debug.LogWarning ("Unknown command: " + line);

@@ -32,7 +32,7 @@ public class StationsTests : System.IDisposable
 		System.Console.SetError (errors);
 		try { foreach (string line in lines) Start.Commands.Run (line); }
 		finally { System.Console.SetError (console); }
-		return errors.ToString ();
+		return StartTests.LessNoReceiver (errors.ToString ());
 	}
 
 	// Alex plays the default world, looking down at the ground in front (where a block is placed and used).
