@@ -21,6 +21,10 @@ namespace Start
 			Purchases (inventory, ui);
 			Coupons (inventory, ui);
 			Obj ("Device Notifications").AddComponent<DeviceNotificationManager> ();
+			// The hub's particle effect: Inventory's Pause message, sent on its own object as windows open and
+			// close, stops and starts it.
+			inventory.gameObject.AddComponent<EllipsoidParticleEmitter> ();
+			inventory.gameObject.AddComponent<ParticleEmitterController> ();
 		}
 
 		// The notice that slides in and out: Notify plays the queued messages on its label in turn.
