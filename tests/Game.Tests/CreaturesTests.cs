@@ -184,7 +184,7 @@ public class CreaturesTests : System.IDisposable
 		Spawner (MOBTypes.Wizard, 0, 14);
 		Run ("frames 600", "button Achievements", "click \"Achievements Button\"");
 		Assert.DoesNotContain ("[Notification] Achievement complete: Goblin Slayer", shown);
-		Assert.Null (AchievementManager.instance);
+		Assert.Null (Object.FindObjectOfType<AchievementManager> ());
 		Assert.Null (GameObject.Find ("Achievements Panel"));
 		Assert.Equal (0, CharPrefs.Current ().GetInt ("Achieve: Goblin Slayer kill " + (byte) MOBTypes.Goblin, 0));
 		Health wizard = Mobs<Health> ().Single ();
