@@ -89,7 +89,7 @@ namespace Start
 			// Clicked to mount (on a layer Use hits), picked up by the wrench (its tag).
 			go.tag = "Vehicle";
 			go.layer = EventFallthrough.DoorLayer;
-			go.AddComponent<SphereCollider> ();
+			go.AddComponent<SphereCollider> ().isTrigger = true;
 			return go;
 		}
 

@@ -192,8 +192,9 @@ namespace Start
 
 			TeleportEffect effect = tools.AddComponent<TeleportEffect> ();
 			effect.player = player.transform;
-			effect.guiShaking = ui.GetComponent<GUIShaking> ();
-			effect.soundSource = tools;
+			effect.guiShaking = health.guiShaking;
+			effect.soundSource = Obj ("Teleport Sound", tools);
+			effect.soundSource.AddComponent<AudioSource> ();
 			effect.teleportSounds = clip;
 			effect.teleportEffect = Prefabs.Effect ("Teleport Effect");
 			inventory.teleportList = Obj ("Teleport List", ui, false);
