@@ -10,6 +10,7 @@
 //   type W TEXT       the text typed into the input field W (its label)
 //   battery L [S]     the device's battery: level L (0 to 1, -1 unknown) and status S (Discharging, the default; Charging, NotCharging, Full, Unknown)
 //   copy TEXT         TEXT copied to the system clipboard (GUIUtility.systemCopyBuffer)
+//   slide W V         drag the slider W to V (0 at one end, 1 at the other)
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -58,6 +59,11 @@ namespace Start
 				Engine.BatteryStatus = w.Count > 2 ? (BatteryStatus) System.Enum.Parse (typeof (BatteryStatus), w [2]) : BatteryStatus.Discharging;
 				break;
 			case "copy": GUIUtility.systemCopyBuffer = string.Join (" ", w.GetRange (1, w.Count - 1)); break;
+			case "slide":
+				UISlider slider = Widget (w [1])?.GetComponent<UISlider> ();
+				if (slider != null) slider.sliderValue = float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture);
+				Engine.Frame ();
+				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);
 				else Debug.LogWarning ("Unknown command: " + line);
