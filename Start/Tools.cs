@@ -182,12 +182,17 @@ namespace Start
 			beds.radar = inventory.radar.transform;
 			beds.bedDot = beds.spawnDot = Engine.Prefab ("Spawn Dot").AddComponent<RadarPoint> ();
 			health.bedLocator = beds;
+			// The name dialog the bed, pet, sign and coupon share: its input and its Ok button, which sends
+			// the message of the one dialog shown (ShowBedNamePanel turns on bedNameMessage).
 			inventory.petNameWindow = inventory.petNameWindow ?? Obj ("Name Window", ui, false);
 			inventory.petNameTitle = inventory.petNameTitle ?? Label ("Name Title", inventory.petNameWindow);
-			inventory.inputPanel = inventory.inputPanel ?? Obj ("Name Panel", inventory.petNameWindow);
-			beds.bedName = Input ("Spawn Point Name", inventory.inputPanel);
+			inventory.inputPanel = inventory.inputPanel ?? Obj ("Name Input Panel", inventory.petNameWindow);
+			inventory.petNameWindowLabel = beds.bedName = inventory.petNameWindowLabel ?? Input ("Name Input", inventory.inputPanel);
 			beds.nameInput = beds.bedName.GetComponent<UIInput> ();
-			inventory.bedNameMessage = Button ("Spawn Point OK", inventory.inputPanel, beds.gameObject, "OnChangeBedName").GetComponent<UIButtonMessage> ();
+			GameObject ok = inventory.couponMessage != null ? inventory.couponMessage.gameObject : Obj ("Name Ok", inventory.petNameWindow);
+			inventory.bedNameMessage = ok.AddComponent<UIButtonMessage> ();
+			inventory.bedNameMessage.target = beds.gameObject;
+			inventory.bedNameMessage.functionName = "OnChangeBedName";
 			Placers<SpawnPointPlacer> (tools, "Teleporter").bedLocator = beds;
 
 			TeleportEffect effect = tools.AddComponent<TeleportEffect> ();

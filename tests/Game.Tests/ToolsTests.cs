@@ -337,8 +337,8 @@ public class ToolsTests
 		Buy ("Blocks/Teleporter", "Blocks/Teleporter", "Blocks/Bed", "Tools/World Teleport Staff");
 		// A teleporter ahead (its name is kept), another two steps back (named Home), then a walk into it.
 		Look (0, -5);
-		Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10", "click \"Spawn Point OK\"", "frames 10", "axis Vertical -1", "frames 90", "axis Vertical 0", "frames 30",
-			"button Fire2", "frames 10", "type \"Spawn Point Name\" Home", "click \"Spawn Point OK\"", "frames 10");
+		Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10", "click \"Name Ok\"", "frames 10", "axis Vertical -1", "frames 90", "axis Vertical 0", "frames 30",
+			"button Fire2", "frames 10", "type \"Name Input\" Home", "click \"Name Ok\"", "frames 10");
 		Assert.Equal (new [] { "Teleporter 1", "Home" }, World.GetSpawnPoints ().ConvertAll (p => p.name).ToArray ());
 		Assert.Equal ("", Run ("axis Vertical 1", "frames 40", "axis Vertical 0", "frames 30", "click \"Teleporter 1/Select\"", "frames 200"));
 		Assert.Equal (new Vector3 (0.5f, 17.9f, 1.5f), Player.position);
@@ -385,7 +385,7 @@ public class ToolsTests
 		Assert.Single (Object.FindObjectsOfType<Rails> ());
 		Run ("button Fire1 250", "frames 10");
 		Assert.Empty (Object.FindObjectsOfType<Rails> ());
-		Run ("button \"Quick Slot 2\"", "button Fire2", "frames 10", "click \"Spawn Point OK\"");
+		Run ("button \"Quick Slot 2\"", "button Fire2", "frames 10", "click \"Name Ok\"");
 		Assert.Equal ("Teleporter:8", World [0, 18, 1].ToString ());
 		TeleporterTrigger booth = Assert.Single (Object.FindObjectsOfType<TeleporterTrigger> ());
 		Assert.Equal (new Vector3 (0.5f, 17.5f, 1.5f), booth.transform.position);
