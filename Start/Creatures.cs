@@ -29,6 +29,15 @@ namespace Start
 			phoenix.terrainLoader = mobs.terrainLoader;
 			phoenix.player = player;
 			phoenix.mobManager = mobs;
+			// The Bear, held, is summoned where the player aims and called back the same way.
+			SpawnPlacer bear = Tool<SpawnPlacer> ("Bear Summoner", inventory.tools);
+			bear.summoner = bear.gameObject.AddComponent<Summoner> ();
+			bear.summoner.prefabName = "MobsPrefabs/Bear";
+			bear.summoner.summonEffect = mobs.summonEffect;
+			bear.collector = inventory.tools.GetComponent<EventFallthrough> ().collector;
+			bear.equipment = bear.collector.equipment;
+			bear.mouse = UnityEngine.Object.FindObjectOfType<MouseLook> ();
+			InvDatabase.FindByName ("Bear").attachment = bear.gameObject;
 			// The pet inventory button looks its names up on the tools.
 			inventory.tools.AddComponent<PetNames> ().petInputLabel = Input ("Pet Name", ui);
 
