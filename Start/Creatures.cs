@@ -45,7 +45,7 @@ namespace Start
 			Quests (inventory, ui, buttons);
 			Achievements (inventory, ui, buttons);
 
-			// The daily gift: its button opens the window, where the gift is received.
+			// The daily gift: its button opens the window, where the gift is received (AlmeFents, with the achievements).
 			inventory.giftButton = Button ("Gift Button", buttons, inventory.gameObject, "ShowGiftPanel");
 			inventory.giftWindow = Obj ("Gift Window", ui, false);
 			Button ("Close Gift", inventory.giftWindow, inventory.gameObject, "GameMode");
