@@ -24,7 +24,9 @@ namespace Start
 			(MOBTypes.Eagle, MOBManagement.ResourceType.MobsPrefabs, MOBManagement.SpawnStrategy.Air, BehaviourController.LibraryType.Byrds, "FLYING_EagleBehaviour"),
 			(MOBTypes.GoblinWarrior, MOBManagement.ResourceType.MobsPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Fantasy, "FANTASY_GoblinWarriorBehaviour"),
 			(MOBTypes.Dog, MOBManagement.ResourceType.PetPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Pets, "DOG_DogBehaviour"),
+			(MOBTypes.AlienDog, MOBManagement.ResourceType.PetPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.Pets, "ALIENDOG_AlienDogBehaviour"),
 			(MOBTypes.Mati, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Terrestrial, BehaviourController.LibraryType.DragonLord, "MATI_Behaviour"),
+			(MOBTypes.Phoenix, MOBManagement.ResourceType.BossPrefabs, MOBManagement.SpawnStrategy.Air, BehaviourController.LibraryType.DragonLord, "PHOENIX_PhoenixBehaviour"),
 		};
 
 		// The vehicles WorldVehicles and the vehicle placers load from Resources/Vehicles, by item name.
@@ -39,6 +41,7 @@ namespace Start
 			// Items that are no block drop as themselves.
 			foreach (InvBaseItem item in InvDatabase.items)
 				if (!BlockTypes.blocks.Any (b => b.name == item.name)) item.loot = Drop<Loot> (item.name);
+			Creatures ();
 		}
 
 		// A mob: the AI motor on the terrain, health with its bars, and the behaviour tree.
@@ -46,9 +49,9 @@ namespace Start
 		{
 			GameObject go = Engine.Prefab (name);
 			go.AddComponent<AABBCharacterController> ();
-			go.AddComponent<AICharacterMotor> ();
+			go.AddComponent (library == BehaviourController.LibraryType.Pets ? typeof (PetMotor) : typeof (AICharacterMotor));
 			Scenes.Obj ("Model", go).AddComponent<MeshRenderer> ();
-			Health health = go.AddComponent<Health> ();
+			Health health = (Health) go.AddComponent (HealthType (name, library));
 			health.maxHealth = health.curHealth = 100;
 			health.barObject = Scenes.Obj ("Health Bar", go);
 			health.barObject.AddComponent<UISlicedSprite> ();
@@ -99,6 +102,7 @@ namespace Start
 		public static GameObject Drop<T> (string name) where T : Loot
 		{
 			GameObject go = Engine.Prefab (name);
+			go.tag = "Loot";
 			SphereCollider trigger = go.AddComponent<SphereCollider> ();
 			trigger.isTrigger = true;
 			trigger.radius = 0.25f;
