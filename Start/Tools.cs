@@ -160,14 +160,6 @@ namespace Start
 				eat.isDrink = food.EndsWith ("Potion");
 			}
 
-			// Mobs the weapons hit: hostile ones on a layer the sword and the staffs reach, pets and
-			// NPCs on the one clicks reach.
-			foreach (KeyValuePair<string, Object> asset in Engine.Assets)
-				if (asset.Value is GameObject mob && mob.GetComponent<BehaviourController> () != null && mob.tag == "Untagged") {
-					mob.tag = asset.Key.StartsWith ("NPC") ? "NPC" : asset.Key.StartsWith ("Pet") ? "Pet" : asset.Key.StartsWith ("Fish") ? "Animal" : "Enemy";
-					mob.layer = mob.CompareTag ("NPC") || mob.CompareTag ("Pet") ? 20 : 8;
-				}
-
 			// Using a block: a click on the world (Use) sends the block's message or clicks the object hit.
 			if (!tools.GetComponentsInChildren<Use> (true).Any (u => u.GetType () == typeof (Use)))
 				Obj ("Use", tools).AddComponent<Use> ().terrain = terrain;
