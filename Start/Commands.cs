@@ -11,6 +11,7 @@
 //   battery L [S]     the device's battery: level L (0 to 1, -1 unknown) and status S (Discharging, the default; Charging, NotCharging, Full, Unknown)
 //   copy TEXT         TEXT copied to the system clipboard (GUIUtility.systemCopyBuffer)
 //   slide W V         drag the slider W to V (0 at one end, 1 at the other)
+//   show N            what the screen shows of the objects named N: each one active in the scene and where it is
 //   quit              ends
 // A line starting with # is a comment.
 using System.Collections.Generic;
@@ -63,6 +64,10 @@ namespace Start
 				UISlider slider = Widget (w [1])?.GetComponent<UISlider> ();
 				if (slider != null) slider.sliderValue = float.Parse (w [2], System.Globalization.CultureInfo.InvariantCulture);
 				Engine.Frame ();
+				break;
+			case "show":
+				foreach (GameObject go in Object.FindObjectsOfType<GameObject> ())
+					if (go.name == w [1]) Debug.Log (go.name + " at " + go.transform.position);
 				break;
 			default:
 				if (int.TryParse (w [0], out n)) Engine.RunFrames (n);

@@ -1,6 +1,6 @@
 // The prefabs of the tools and special blocks, made of the game's own components: the objects a
 // chunk places in the cell of a block with a model of its own (rails and their shapes, the
-// teleporter booth, pipes, trap doors), the weapon model a sword swings, and blank effects.
+// teleporter booth, pipes, trap doors, signs, fences, wall torches), the weapon model a sword swings, and blank effects.
 // Missing art is a blank placeholder.
 using UnityEngine;
 
@@ -42,7 +42,37 @@ namespace Start
 			segment.AddComponent<PipeOrientation> ();
 			pipe.AddComponent<Pipe> ().pipe = segment;
 
-			return new [] { rails, teleporter, pipe, TrapDoor<TrapDoorWood> ("Trap Door"), TrapDoor<TrapDoorMetal> ("Metal Trap Door") };
+			// A sign shows its text; clicked (on a layer Use hits) it opens the sign's dialog.
+			GameObject sign = Engine.Prefab ("Sign");
+			sign.layer = EventFallthrough.DoorLayer;
+			sign.AddComponent<BoxCollider> ().isTrigger = true;
+			sign.AddComponent<Sign> ().text = Scenes.Label ("Sign Text", sign);
+
+			// A fence post (the placers refresh the parent of a "Fence" collider) and the planks it
+			// adds toward a neighbour: their pivot at the far end, so the plank (a "FencePlank",
+			// dug through its parent) runs from post to post.
+			GameObject fence = Engine.Prefab ("Fence");
+			Trigger (Scenes.Obj ("Fence Post", fence, true, "Fence"), 0.2f);
+			GameObject planks = Engine.Prefab ("Fence Planks");
+			GameObject plank = Scenes.Obj ("Fence Plank", planks, true, "FencePlank");
+			plank.transform.localPosition = new Vector3 (-0.4f, 0f, 0f);
+			plank.AddComponent<BoxCollider> ().size = new Vector3 (0.8f, 0.1f, 0.1f);
+			plank.GetComponent<BoxCollider> ().isTrigger = true;
+			fence.AddComponent<Fence> ().planks = planks;
+
+			// A wall torch with a connector toward each side it can hang on.
+			GameObject torch = Engine.Prefab ("Wall Torch");
+			torch.tag = "WallTorch";
+			Trigger (torch, 0.2f);
+			WallTorch wall = torch.AddComponent<WallTorch> ();
+			wall.sideConnectorNorth = Scenes.Obj ("Side Connector North", torch, false);
+			wall.sideConnectorSouth = Scenes.Obj ("Side Connector South", torch, false);
+			wall.sideConnectorWest = Scenes.Obj ("Side Connector West", torch, false);
+			wall.sideConnectorEast = Scenes.Obj ("Side Connector East", torch, false);
+			wall.topConnector = Scenes.Obj ("Top Connector", torch, false);
+			wall.bottomConnector = Scenes.Obj ("Bottom Connector", torch, false);
+
+			return new [] { rails, teleporter, pipe, TrapDoor<TrapDoorWood> ("Trap Door"), TrapDoor<TrapDoorMetal> ("Metal Trap Door"), sign, fence, torch };
 		}
 
 		// A shape of track at the bottom of its cell; a junction is clicked (on a layer Use hits) to switch it.

@@ -1,7 +1,8 @@
 // The play scene's tools: a tool under "Tools" for each kind of item, turned on while the item is
 // held (its attachment), joined as the block placer is; the objects the special blocks stand in
-// (rails, teleporters, pipes); beds and teleports with their lists; the vehicle buttons; the use
-// path that sends a used block's message (a bed's "Sleep") and clicks objects (vehicles, junctions).
+// (rails, teleporters, pipes, signs, fences, wall torches); beds and teleports with their lists; a
+// sign's text; the vehicle buttons; the use path that sends a used block's message (a bed's "Sleep")
+// and clicks objects (vehicles, junctions, signs).
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -133,6 +134,7 @@ namespace Start
 			soul.soundSource = soul.castSoundSource = soul.gameObject;
 			soul.doMagicSound = clip [0];
 			RocketLauncher launcher = Item<RocketLauncher> (tools, "Rocket Launcher");
+			Object.FindObjectOfType<Crosshair> ().rocketLauncher = launcher.gameObject;
 			launcher.terrain = terrain;
 			launcher.user = player;
 			launcher.handTool = Obj ("Hand", launcher.gameObject);
@@ -186,6 +188,13 @@ namespace Start
 			inventory.bedNameMessage.target = beds.gameObject;
 			inventory.bedNameMessage.functionName = "OnChangeBedName";
 			Placers<SpawnPointPlacer> (tools, "Teleporter").bedLocator = beds;
+			// A sign's text: its own input in the dialog, the names of the world's signs (persistence "Sign").
+			inventory.signNames = Obj ("Sign Names").AddComponent<SignNames> ();
+			inventory.inputPanelSign = Obj ("Sign Input Panel", inventory.petNameWindow);
+			inventory.signTextWindowLabel = inventory.signNames.signInputLabel = Input ("Sign Input", inventory.inputPanelSign);
+			inventory.signMessage = ok.AddComponent<UIButtonMessage> ();
+			inventory.signMessage.target = inventory.signNames.gameObject;
+			inventory.signMessage.functionName = "OnChangeSignText";
 
 			TeleportEffect effect = tools.AddComponent<TeleportEffect> ();
 			effect.player = player.transform;

@@ -11,7 +11,7 @@ using UnityEngine;
 /// mob id; 255 holds none). Load runs again when a block of the chunk changes.
 /// A block with a model of its own (rails, a teleporter, a pipe...) gets a copy of the block object
 /// named after its type at the cell's centre, made again when the block changes; the second cell of
-/// a two-cell block (data bit 8) gets none.
+/// a two-cell block (data bit 8) gets none (in a coloured block, such as a sign, the bit is colour).
 /// </summary>
 public class ChunkLoader : MonoBehaviour
 {
@@ -39,7 +39,7 @@ public class ChunkLoader : MonoBehaviour
 					Block block = chunk[lx, ly, lz];
 					if (block.type.spawner && block.data != 255)
 						spawners.Add(new KeyValuePair<Vector3i, MOBTypes>(new Vector3i(x + lx, y + ly, z + lz), (MOBTypes)block.data));
-					GameObject prefab = (block.data & 8) == 0 ? System.Array.Find(blockObjects, o => o.name == block.type.name) : null;
+					GameObject prefab = block.type.colored || (block.data & 8) == 0 ? System.Array.Find(blockObjects, o => o.name == block.type.name) : null;
 					if (prefab != null)
 						Place(new Vector3i(x + lx, y + ly, z + lz), block, prefab, old);
 				}

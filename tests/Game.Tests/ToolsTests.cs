@@ -404,4 +404,52 @@ public class ToolsTests
 		Assert.Equal ("Alpha", WorldManager.loadedWorldName);
 		Assert.Equal (1, Collector.Count ("World Teleport Staff"));
 	}
+
+	// Two fences side by side share one plank, also once the first is refreshed (the placer refreshes the
+	// fences near a placed block). A wall torch shows a connector toward each block it hangs on, and one more
+	// once the placer refreshes it for a block placed beside it.
+	[Fact]
+	public void FencesJoinByAPlankAndAWallTorchHangsOnItsNeighbours ()
+	{
+		Play ();
+		Buy ("Blocks/Fence", "Blocks/Fence", "Blocks/Wall Torch", "Blocks/Stone");
+		Look (0, -3);
+		Assert.Equal ("", Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10"));
+		Look (0, -2);
+		Assert.Equal ("", Run ("button Fire2", "frames 90"));
+		Assert.Equal ("Fence", World [0, 17, 1].type.name);
+		Assert.Equal ("Fence", World [0, 17, 2].type.name);
+		GameObject plank = Assert.Single (System.Array.FindAll (Object.FindObjectsOfType<GameObject> (), g => g.CompareTag ("FencePlank")));
+		Assert.Equal (new Vector3 (0.5f, 17.5f, 2f), plank.transform.position);
+
+		Look (10.5f, 2);
+		Assert.Equal ("", Run ("button \"Quick Slot 2\"", "button Fire2", "frames 10"));
+		WallTorch torch = Assert.Single (Object.FindObjectsOfType<WallTorch> ());
+		Assert.Equal ("Wall Torch", World [Vector3i.Floor (torch.transform.position)].type.name);
+		Assert.True (torch.bottomConnector.activeSelf);
+		Assert.False (torch.sideConnectorSouth.activeSelf);
+		Assert.Equal ("", Run ("button \"Quick Slot 3\"", "button Fire2", "frames 90"));
+		Assert.Equal ("Stone", World [Vector3i.Floor (torch.transform.position) - new Vector3i (1, 0, 0)].type.name);
+		Assert.True (torch.sideConnectorSouth.activeSelf);
+	}
+
+	// A sign clicked is named in the name dialog; its text is kept with the world, and comes back on the
+	// sign after a reload and when its block is painted (a colour whose data has bit 8 set).
+	[Fact]
+	public void ASignIsNamedAndKeepsItsText ()
+	{
+		Saved ("Town");
+		Play ();
+		Buy ("Blocks/Sign");
+		Look (0, -5);
+		Assert.Equal ("", Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10", "button Fire1", "frames 10"));
+		Assert.Equal ("", Run ("type \"Sign Input\" Home", "click \"Name Ok\"", "frames 10"));
+		Assert.Equal ("Home", Assert.Single (Object.FindObjectsOfType<Sign> ()).text.text);
+		Assert.Equal ("", Run ("button Settings", "click \"Main Menu\"", "frames 300", "click \"Town/Select\"", "click \"Ann/Select\"", "frames 60"));
+		Sign sign = Assert.Single (Object.FindObjectsOfType<Sign> ());
+		Assert.Equal ("Home", sign.text.text);
+		World [Vector3i.Floor (sign.transform.position)] = new Block (BlockTypes.Sign, 8);
+		Run ("frames 10");
+		Assert.Equal ("Home", Assert.Single (Object.FindObjectsOfType<Sign> ()).text.text);
+	}
 }

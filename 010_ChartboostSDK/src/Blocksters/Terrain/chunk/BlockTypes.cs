@@ -84,6 +84,8 @@ namespace Blocksters.Terrain.chunk
 		public static readonly BlockType Generator = Add("Generator", Kind.Metal);
 		public static readonly BlockType Spawner = Add("Spawner", Kind.Metal);
 		public static readonly BlockType Pipe = Add("Pipe", Kind.Metal);
+		public static readonly BlockType Fence = Add("Fence", Kind.Wood);
+		public static readonly BlockType WallTorch = Add("Wall Torch", Kind.Wood);
 
 		static BlockTypes()
 		{
@@ -109,6 +111,10 @@ namespace Blocksters.Terrain.chunk
 			// A teleporter is a booth the player stands in (TerrainAwareSpawner.RespawnAt puts the
 			// feet in its lower cell); an elevator rides through its pipes.
 			Teleporter.solid = Pipe.solid = false;
+			// A fence post joins its neighbours with planks (Fence.cs); a wall torch hangs on the
+			// blocks beside it (WallTorch.cs) and is no block to join or hang on.
+			WallTorch.solid = WallTorch.connectToFence = WallTorch.connectToTorch = false;
+			Fence.material = WallTorch.material = 1;
 			Sign.shape = Ladder.shape = MetalLadder.shape = Rails.shape = TrapDoor.shape = MetalTrapDoor.shape = BlockType.Shape.FlatSlab;
 			Sign.connectToFence = Ladder.connectToFence = MetalLadder.connectToFence = Rails.connectToFence = false;
 			Sign.connectToTorch = Ladder.connectToTorch = MetalLadder.connectToTorch = Rails.connectToTorch = false;
