@@ -116,7 +116,7 @@ public class CreaturesTests : System.IDisposable
 	{
 		Play ();
 		Spawner (MOBTypes.Wizard, 0, 14);
-		Run ("frames 600");
+		for (int i = 0; i < 10 && Mobs<NPCButton> ().Length == 0; i++) Run ("frames 300");
 		NPCButton wizard = Mobs<NPCButton> ().Single ();
 		Assert.True (wizard.button.activeSelf);
 		Assert.Equal ("", Run ("click \"Wizard(Clone)\"", "frames 2"));
@@ -181,8 +181,13 @@ public class CreaturesTests : System.IDisposable
 		Play ();
 		Run ("frames 120");
 		Kill (MOBTypes.Goblin, 10);
+		// The world's seed is new: spawners on four sides, one Wizard comes.
 		Spawner (MOBTypes.Wizard, 0, 14);
-		Run ("frames 600", "button Achievements", "click \"Achievements Button\"");
+		Spawner (MOBTypes.Wizard, 0, -14);
+		Spawner (MOBTypes.Wizard, 14, 0);
+		Spawner (MOBTypes.Wizard, -14, 0);
+		for (int i = 0; i < 10 && Mobs<Health> ().Length == 0; i++) Run ("frames 300");
+		Run ("button Achievements", "click \"Achievements Button\"");
 		Assert.DoesNotContain ("[Notification] Achievement complete: Goblin Slayer", shown);
 		Assert.Null (Object.FindObjectOfType<AchievementManager> ());
 		Assert.Null (GameObject.Find ("Achievements Panel"));
