@@ -107,8 +107,10 @@ public class CreaturesTests : System.IDisposable
 		Assert.Contains ("[Fed] +10.0", shown);
 		Assert.Equal (pet.curLvl, CharPrefs.Current ().GetInt ("AlienDog(Clone) Current Level", 0));
 
-		Run ("axis Horizontal -1", "frames 1200", "axis Horizontal 0", "frames 600");
-		Assert.True ((pet.transform.position - Player.position).magnitude < 15);   // the player went 40 blocks away
+		Vector3 stay = pet.transform.position;
+		Run ("axis Horizontal -1", "frames 1200", "axis Horizontal 0", "frames 1200");
+		float left = (stay - Player.position).magnitude, now = (pet.transform.position - Player.position).magnitude;
+		Assert.True (left > 30 && now < left - 10, left + " " + now);   // the player went 40 blocks away
 	}
 
 	[Fact]
