@@ -1,5 +1,5 @@
 // The play scene's health, survival, experience and skills: the player's flight, breath, hunger,
-// earthquakes, touch effects and Hardcore hearts; the HUD with the stat bars, the floating health
+// earthquakes, touch effects, the shield and Hardcore hearts; the HUD with the stat bars, the floating health
 // changes, level and experience, the fly button, crosshair, compass and coordinates; the die panel
 // with its respawn button; the skills and statistics windows; the bag rows that open by level.
 using Blocksters.Terrain;
@@ -82,6 +82,18 @@ namespace Start
 			touch.poison = Obj ("Poison Effect", camera, false);
 			touch.electricity = Obj ("Electricity Effect", camera, false);
 			touch.magic = Obj ("Magic Effect", camera, false);
+
+			// A shield held in the left hand (its item's tool, on while held) may stop a blow (NormalDamage:
+			// a mob's, an arrow, TNT): a roll of 0..10 at most 2, about one in five; each stop uses one up.
+			Shield shield = Item<Shield> (inventory.tools, "Shield");
+			shield.inventoryCollector = health.inventory;
+			shield.health = health;
+			shield.soundSource = shield.gameObject;
+			shield.protectSounds = new [] { new AudioClip () };
+			shield.shieldTool = Obj ("Shield Model", shield.gameObject);
+			shield.shieldTool.AddComponent<Animation> ();
+			shield.attackedAnimationName = new [] { "Block" };
+			shield.random = 10;
 
 			// Hardcore: the hearts a new character gets, the world's end when none is left.
 			health.hardcore = health.inventory.gameObject.AddComponent<HardcoreMode> ();

@@ -136,6 +136,28 @@ public class SurvivalTests : IDisposable
 	}
 
 	[Fact]
+	public void AShieldInTheLeftHandStopsASpidersBlowAndIsUsedUp ()
+	{
+		Play ();
+		DiamondManager.Award (2);
+		Assert.Equal ("", Run ("click \"Store Book\"", "frames 2", "click \"Store Items\"", "click \"Buy Shield\"", "click \"Store Blocks\"",
+			"click \"Buy Spider Spawner\"", "button Settings", "button \"Quick Slot 1\"", "button \"Quick Slot 2\"",
+			"axis \"Mouse Y\" -5", "frames 1", "axis \"Mouse Y\" 0", "frames 30", "button Fire2", "frames 10", "axis Vertical -1", "frames 420", "axis Vertical 0"));
+		PlayerHealth health = Player.GetComponent<PlayerHealth> ();
+		Assert.Same (GameObject.Find ("Shield").GetComponent<Shield> (), health.equippedShield);
+		InventoryCollector collector = GameObject.FindWithTag ("Inventory").GetComponent<InventoryCollector> ();
+		// One blow in five is stopped; the others hurt (the player may die: Respawn).
+		for (int i = 0; i < 40 && collector.Count ("Shield") > 0; i++) {
+			Run ("frames 300");
+			if (GameObject.Find ("Die Panel") != null) Run ("click Respawn");
+		}
+		Assert.Equal (0, collector.Count ("Shield"));
+		Assert.Null (health.equippedShield);
+		Assert.Null (GameObject.Find ("Shield"));
+		Assert.Contains ("[Health Change] -5", shown);
+	}
+
+	[Fact]
 	public void CreativeFlightCostsNoManaAndFallsDoNotHurt ()
 	{
 		Play ("Creative");
