@@ -54,7 +54,7 @@ namespace Start
 			BehaviourController behaviour = go.GetComponent<BehaviourController> ();
 			behaviour.dieEffect = death;
 			Health health = go.GetComponent<Health> ();
-			health.healthRecoverySpeed = 1;
+			health.healthRecoverySpeed = go.name == "Dog" || go.name == "AlienDog" ? 1 : 0.2f;
 			health.hitLable = hit;
 			health.expLable = gain;
 			// Trees turn an angered mob's name red.
@@ -103,7 +103,7 @@ namespace Start
 		// keeps the loot it reaches, hunger and experience with their bars.
 		static void Pet (GameObject go, BehaviourController behaviour, GameObject levelUp)
 		{
-			behaviour.attackDamage = 10;
+			behaviour.attackDamage = 20;
 			PetHealth health = go.GetComponent<PetHealth> ();
 			GameObject gear = Scenes.Obj (go.name + " Equipment", go);
 			gear.AddComponent<BoxCollider> ();
@@ -133,6 +133,11 @@ namespace Start
 			hunger.hungerBarObject.AddComponent<UISlicedSprite> ();
 			hunger.hungerBarIcon = Scenes.Obj ("Hunger Icon", go, false);
 			PetExperience experience = go.AddComponent<PetExperience> ();
+			// As fast as the other mobs (their motors' speeds) at level 0, twice as fast at the top level.
+			experience.minLvlSpeed = 3;
+			experience.maxLvlSpeed = 6;
+			experience.minLvlFlyingSpeed = experience.minLvlSwimmingSpeed = 5;
+			experience.maxLvlFlyingSpeed = experience.maxLvlSwimmingSpeed = 10;
 			experience.expBar = Scenes.Obj ("Experience Bar", go);
 			experience.label = Scenes.Label (go.name + " Level", go);
 			experience.levelUpEffect = levelUp;

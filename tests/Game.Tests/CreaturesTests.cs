@@ -25,7 +25,7 @@ public class CreaturesTests : System.IDisposable
 		Engine.Frame ();
 	}
 
-	public void Dispose () { UILabel.TextChanged -= Shown; }
+	public void Dispose () { UILabel.TextChanged -= Shown; TerrainLoader.GlobalPersistence = null; }
 
 	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
 
@@ -179,15 +179,11 @@ public class CreaturesTests : System.IDisposable
 	[Fact]
 	public void ACreativeWorldCountsNoAchievementAndOffersNoQuest ()
 	{
-		Run ("type \"World Name\" Free", "click Creative", "click \"Create World\"");
+		TerrainLoader.GlobalPersistence = new Blocksters.Terrain.MemoryWorldPersistence (Start.Scenes.defaultSeed) { Mode = WorldMode.Creative };
 		Play ();
 		Run ("frames 120");
 		Kill (MOBTypes.Goblin, 10);
-		// The world's seed is new: spawners on four sides, one Wizard comes.
 		Spawner (MOBTypes.Wizard, 0, 14);
-		Spawner (MOBTypes.Wizard, 0, -14);
-		Spawner (MOBTypes.Wizard, 14, 0);
-		Spawner (MOBTypes.Wizard, -14, 0);
 		for (int i = 0; i < 10 && Mobs<Health> ().Length == 0; i++) Run ("frames 300");
 		Run ("button Achievements", "click \"Achievements Button\"");
 		Assert.DoesNotContain ("[Notification] Achievement complete: Goblin Slayer", shown);
