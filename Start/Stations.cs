@@ -256,8 +256,9 @@ namespace Start
 			row.price = Label ("Unlock Row Price", rowGo);
 			row.askName = "Diamond";
 
-			GameObject resetGo = Obj ("Reset Skills", ui);
-			resetGo.AddComponent<InWindow> ().Set (inventory, "statsGameObject");
+			// In the skills window ("Skill Points", filled by Start/Survival.cs).
+			inventory.statsGameObject = inventory.statsGameObject ?? Obj ("Skills", ui, false);
+			GameObject resetGo = Obj ("Reset Skills", inventory.statsGameObject);
 			resetGo.AddComponent<UIButtonMessage> ().functionName = "RefreshAsk";
 			resetGo.AddComponent<UIButtonMessage> ().functionName = "CheckPurchase";
 			SkillResetPurchase reset = resetGo.AddComponent<SkillResetPurchase> ();
@@ -313,22 +314,6 @@ namespace Start
 			inventory.couponMessage = Button ("Name Ok", inventory.petNameWindow, inventory.gameObject, "RedeemCoupon").GetComponent<UIButtonMessage> ();
 			Button ("Name Cancel", inventory.petNameWindow, inventory.gameObject, "GameMode");
 		}
-	}
-
-	// Moves its object into a window of the inventory that a later part of the scene makes (the skills
-	// window: Start/Survival.cs), once the whole scene is built.
-	public class InWindow : MonoBehaviour
-	{
-		public Inventory inventory;
-		public string window;
-
-		public void Set (Inventory inventory, string window)
-		{
-			this.inventory = inventory;
-			this.window = window;
-		}
-
-		void Awake () { transform.SetParent (((GameObject) typeof (Inventory).GetField (window).GetValue (inventory)).transform, false); }
 	}
 
 	// Names a widget made from a template after what its label shows, so that input lines can click it

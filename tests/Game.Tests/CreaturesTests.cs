@@ -29,16 +29,7 @@ public class CreaturesTests : System.IDisposable
 
 	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
-	static string Run (params string [] lines)
-	{
-		StringWriter errors = new StringWriter ();
-		TextWriter console = System.Console.Error;
-		System.Console.SetError (errors);
-		try { foreach (string line in lines) Start.Commands.Run (line); }
-		finally { System.Console.SetError (console); }
-		return StartTests.LessNoReceiver (errors.ToString ());
-	}
+	static string Run (params string [] lines) => StartTests.Run (lines);
 
 	static void Play () => Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 

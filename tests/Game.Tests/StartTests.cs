@@ -19,7 +19,7 @@ public class StartTests : System.IDisposable
 	}
 
 	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
-	static string Run (params string [] lines)
+	public static string Run (params string [] lines)
 	{
 		StringWriter errors = new StringWriter ();
 		TextWriter console = System.Console.Error;

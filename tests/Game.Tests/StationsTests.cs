@@ -24,16 +24,7 @@ public class StationsTests : System.IDisposable
 
 	void Shown (UILabel label) { if (label.name == "Notification") notices.Add (label.text); }
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
-	static string Run (params string [] lines)
-	{
-		StringWriter errors = new StringWriter ();
-		TextWriter console = System.Console.Error;
-		System.Console.SetError (errors);
-		try { foreach (string line in lines) Start.Commands.Run (line); }
-		finally { System.Console.SetError (console); }
-		return StartTests.LessNoReceiver (errors.ToString ());
-	}
+	static string Run (params string [] lines) => StartTests.Run (lines);
 
 	// Alex plays the default world, looking down at the ground in front (where a block is placed and used).
 	static string Play () => Run ("type \"Profile Name\" Alex", "click Create", "frames 60", "touch 400 300",

@@ -31,16 +31,7 @@ public class SurvivalTests : IDisposable
 
 	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
 
-	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
-	static string Run (params string [] lines)
-	{
-		StringWriter errors = new StringWriter ();
-		TextWriter console = Console.Error;
-		Console.SetError (errors);
-		try { foreach (string line in lines) Start.Commands.Run (line); }
-		finally { Console.SetError (console); }
-		return StartTests.LessNoReceiver (errors.ToString ());
-	}
+	static string Run (params string [] lines) => StartTests.Run (lines);
 
 	static CharacterAttributeScaled Stat (InvStat.Identifier id)
 		=> GameObject.FindWithTag ("Attributes").GetComponent<CharacterAttributeList> ().GetScaled (id);
