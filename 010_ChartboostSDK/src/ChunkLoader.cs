@@ -12,15 +12,19 @@ using UnityEngine;
 /// A block with a model of its own (rails, a teleporter, a pipe...) gets a copy of the block object
 /// named after its type at the cell's centre, made again when the block changes; the second cell of
 /// a two-cell block (data bit 8) gets none (in a coloured block, such as a sign, the bit is colour).
+/// Each wheat of the chunk younger than 3 (CrossBlock.GetAge) ages a step every GrowInterval seconds
+/// of play while the chunk is loaded; the age is the block's data, kept with the world's blocks.
 /// </summary>
 public class ChunkLoader : MonoBehaviour
 {
 	public Chunk chunk;
 	public MeshParams mesh;
 	private const float SpawnInterval = 5f;
+	private const float GrowInterval = 20f;
 
 	private readonly List<KeyValuePair<Vector3i, MOBTypes>> spawners = new List<KeyValuePair<Vector3i, MOBTypes>>();
 	private float nextSpawn;
+	private Dictionary<Vector3i, float> crops = new Dictionary<Vector3i, float>(new Vector3iEqualityComparer());
 
 	public GameObject[] blockObjects = new GameObject[0];
 	private readonly Dictionary<Vector3i, KeyValuePair<Block, GameObject>> objects = new Dictionary<Vector3i, KeyValuePair<Block, GameObject>>(new Vector3iEqualityComparer());
@@ -33,18 +37,25 @@ public class ChunkLoader : MonoBehaviour
 		spawners.Clear();
 		Dictionary<Vector3i, KeyValuePair<Block, GameObject>> old = new Dictionary<Vector3i, KeyValuePair<Block, GameObject>>(objects, new Vector3iEqualityComparer());
 		objects.Clear();
+		Dictionary<Vector3i, float> growing = new Dictionary<Vector3i, float>(new Vector3iEqualityComparer());
 		for (int ly = 0; ly < Chunk.SIZE; ly++)
 			for (int lz = 0; lz < Chunk.SIZE; lz++)
 				for (int lx = 0; lx < Chunk.SIZE; lx++) {
 					Block block = chunk[lx, ly, lz];
 					if (block.type.spawner && block.data != 255)
 						spawners.Add(new KeyValuePair<Vector3i, MOBTypes>(new Vector3i(x + lx, y + ly, z + lz), (MOBTypes)block.data));
+					if (block.id == BlockTypes.Wheat.id && CrossBlock.GetAge(block.data) < 3) {
+						Vector3i p = new Vector3i(x + lx, y + ly, z + lz);
+						float left;
+						growing[p] = crops.TryGetValue(p, out left) ? left : GrowInterval;
+					}
 					GameObject prefab = block.type.colored || (block.data & 8) == 0 ? System.Array.Find(blockObjects, o => o.name == block.type.name) : null;
 					if (prefab != null)
 						Place(new Vector3i(x + lx, y + ly, z + lz), block, prefab, old);
 				}
 		foreach (KeyValuePair<Block, GameObject> o in old.Values)
 			Destroy(o.Value);
+		crops = growing;
 	}
 
 	private void Place(Vector3i p, Block block, GameObject prefab, Dictionary<Vector3i, KeyValuePair<Block, GameObject>> old)
@@ -59,6 +70,17 @@ public class ChunkLoader : MonoBehaviour
 
 	void Update()
 	{
+		// Writing a block loads this chunk again at once (new crops), so the loop runs over a copy.
+		foreach (KeyValuePair<Vector3i, float> crop in new List<KeyValuePair<Vector3i, float>>(crops)) {
+			float left = crop.Value - Time.deltaTime;
+			crops[crop.Key] = left > 0f ? left : GrowInterval;
+			if (left > 0f)
+				continue;
+			IWorld world = MasterDatabase.instance.terrain.world;
+			Block block = world[crop.Key];
+			world[crop.Key] = new Block(block.id, (byte)(block.data + 1));
+			Debug.Log("grow " + block.type.name + " @ " + crop.Key + " @ age " + (CrossBlock.GetAge(block.data) + 1));
+		}
 		if (spawners.Count == 0 || (nextSpawn -= Time.deltaTime) > 0f)
 			return;
 		nextSpawn = SpawnInterval;
@@ -71,6 +93,7 @@ public class ChunkLoader : MonoBehaviour
 		chunk = null;
 		mesh = null;
 		spawners.Clear();
+		crops.Clear();
 		foreach (KeyValuePair<Block, GameObject> o in objects.Values)
 			Destroy(o.Value);
 		objects.Clear();

@@ -136,7 +136,7 @@ public class ToolsTests
 		// The bare hand digs the grass ahead; wheat goes on the dirt under it.
 		Assert.Equal ("", Run ("button Fire1 100", "frames 10", "button \"Quick Slot 2\"", "button Fire2", "frames 10"));
 		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
-		// The hoe leaves young wheat; nothing in the game ages it, so it is made ripe (age 3) here.
+		// The hoe leaves young wheat; it is made ripe (age 3) here without waiting.
 		Hold ("Hoe");
 		Assert.Equal ("", Run ("button Fire1 60", "frames 10"));
 		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
@@ -442,5 +442,33 @@ public class ToolsTests
 		World [Vector3i.Floor (sign.transform.position)] = new Block (BlockTypes.Sign, 8);
 		Run ("frames 10");
 		Assert.Equal ("Home", Assert.Single (Object.FindObjectsOfType<Sign> ()).text.text);
+	}
+
+	// Wheat ages a step every 20 s of play (1200 frames), also across a reload of the world; the hoe reaps
+	// ripe wheat (age 3) into three Wheat and leaves young wheat.
+	[Fact]
+	public void WheatRipensAndTheHoeReapsIt ()
+	{
+		Saved ("Field");
+		Play ();
+		Buy ("Tools/Hoe", "Plants/Wheat", "Plants/Wheat", "Plants/Wheat");
+		Look (0, -5);
+		Run ("button Fire1 100", "frames 10", "button \"Quick Slot 2\"", "button Fire2", "frames 10", "button \"Quick Slot 2\"");
+		Look (10.5f, 0);
+		Assert.Equal ("", Run ("button Fire1 100", "frames 10", "button \"Quick Slot 2\"", "button Fire2", "frames 2700"));
+		Assert.Equal ("Wheat:2", World [1, 16, 0].ToString ());
+		Assert.Equal ("", Run ("button Settings", "click \"Main Menu\"", "frames 300", "click \"Field/Select\"", "click \"Ann/Select\"", "touch 400 300", "frames 1500"));
+		Assert.Equal ("Wheat:3", World [0, 16, 1].ToString ());
+		Look (0, -5);
+		Hold ("Hoe");
+		Assert.Equal ("", Run ("button Fire1 60", "frames 60"));
+		Look (10.5f, 0);
+		Assert.Equal ("", Run ("button Fire1 60", "frames 60"));
+		Assert.Equal (1 + 3 + 3, Collector.Count ("Wheat"));
+		Hold ("Wheat");
+		Assert.Equal ("", Run ("button Fire2", "frames 10"));
+		Hold ("Hoe");
+		Assert.Equal ("", Run ("button Fire1 60", "frames 60"));
+		Assert.Equal ("Wheat:0", World [1, 16, 0].ToString ());
 	}
 }
