@@ -180,4 +180,12 @@ public class SurvivalTests : IDisposable
 		Assert.Equal ("", Run ("click Respawn", "frames 10"));
 		Assert.Equal (100, Stat (InvStat.Identifier.Health).value);
 	}
+
+	[Fact]
+	public void ALandingOverABlockEdgeHurtsOnce ()
+	{
+		Play ();
+		Assert.Equal ("", Run ("button Fly", "button Jump 110", "axis Horizontal -1", "frames 8", "axis Horizontal 0", "button Fly", "frames 200"));
+		Assert.Single (shown, s => s.StartsWith ("[Health Change]"));
+	}
 }

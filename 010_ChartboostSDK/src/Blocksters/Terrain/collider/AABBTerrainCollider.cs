@@ -54,7 +54,8 @@ namespace Blocksters.Terrain.collider
 
 		/// <summary>
 		/// The part of delta the box at pos can move, axis by axis (up or down first, then x,
-		/// then z). flags tell which sides were blocked; every block hit raises OnCollide.
+		/// then z). flags tell which sides were blocked; the first solid block of each blocking layer
+		/// raises OnCollide.
 		/// </summary>
 		public Vector3 ClipMove(Vector3 pos, Vector3 delta, out CollisionFlags flags)
 		{
@@ -121,7 +122,7 @@ namespace Blocksters.Terrain.collider
 						cell[a1] = i;
 						cell[a2] = j;
 						Block block = world[cell[0], cell[1], cell[2]];
-						if (!block.IsSolid)
+						if (!block.IsSolid || hit)
 							continue;
 						hit = true;
 						Vector3i normal = new Vector3i();
