@@ -72,8 +72,11 @@ namespace Start
 
 			// Digging tools: the pickaxes dig faster than the hand; the hoe reaps ripe wheat, the
 			// bucket scoops a liquid (and is used up for it), the sponge soaks one up.
-			Diggers<Digger> (tools, hand, "Stone Pickaxe").diggerPower = 0.6f;
-			Diggers<Digger> (tools, hand, "Iron Pickaxe").diggerPower = 0.3f;
+			Digger stone = Diggers<Digger> (tools, hand, "Stone Pickaxe"), iron = Diggers<Digger> (tools, hand, "Iron Pickaxe");
+			stone.diggerPower = 0.6f;
+			iron.diggerPower = 0.3f;
+			// Each block a pickaxe digs wears it by a unit of its durability.
+			stone.canConsume = iron.canConsume = true;
 			Diggers<Hoe> (tools, hand, "Hoe");
 			Diggers<Bucket> (tools, hand, "Bucket").canConsume = true;
 			Diggers<Sponge> (tools, hand, "Sponge");

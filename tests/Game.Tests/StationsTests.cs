@@ -186,4 +186,16 @@ public class StationsTests : System.IDisposable
 			Assert.False (window.activeSelf, close);
 		}
 	}
+
+	[Fact]
+	public void DiggingWearsAPickaxe ()
+	{
+		Play ();
+		DiamondManager.Award (1);
+		Run ("click \"Store Book\"", "frames 2", "click \"Store Tools\"", "click \"Buy Iron Pickaxe\"", "button Settings");
+		Assert.Equal ("", Run ("button \"Quick Slot 1\"", "button Fire1 40", "frames 60"));
+		Assert.Equal (1, Collector.Count ("Grass"));
+		Assert.Equal (249, Collector.CurrentDurability ("Iron Pickaxe", 0));
+	}
+
 }
