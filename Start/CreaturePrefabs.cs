@@ -95,7 +95,7 @@ namespace Start
 				button.health = go.GetComponent<Health> ();
 				button.button = Scenes.Obj ("Quest Marker", go);
 				button.button.AddComponent<UISprite> ();
-				go.AddComponent<NPCStore> ();
+				go.AddComponent<NPCOffers> ();
 			}
 		}
 

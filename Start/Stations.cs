@@ -245,6 +245,7 @@ namespace Start
 			verify.purchaseButton = Button ("Purchase", verify.gameObject, verify.gameObject, "Purchase");
 
 			inventory.storeNPC = Obj ("NPC Store Window", ui, false);
+			offers = new List<Blocksters.DataServer.StoreInventory.Item> ();
 			Offer (inventory, "Iron Pickaxe", 1, "Diamond", 5);
 			Offer (inventory, "Bread", 4, "Wheat", 3);
 
@@ -276,6 +277,10 @@ namespace Start
 			return number;
 		}
 
+		// The NPC store window's offers, the very items its StoreItems show when it first opens: what each NPC's
+		// store sells (NPCOffers), so that a quest's store option scales their asks before they show.
+		internal static List<Blocksters.DataServer.StoreInventory.Item> offers;
+
 		// An NPC store offer: the button opens the confirm window; its Purchase gives count of the item for the ask.
 		static void Offer (Inventory inventory, string item, int count, string ask, int askCount)
 		{
@@ -283,6 +288,7 @@ namespace Start
 			StoreItem offer = go.AddComponent<StoreItem> ();
 			offer._offerItem = new InvDatabase.GameItem { name = item, count = count };
 			offer._askItem = new InvDatabase.GameItem { name = ask, count = askCount };
+			offers.Add (new Blocksters.DataServer.StoreInventory.Item { offer = offer._offerItem, ask = offer._askItem });
 			DisplayCount display = Obj ("Owned", go).AddComponent<DisplayCount> ();
 			display.itemName = item;
 			display.data = -1;
@@ -338,5 +344,11 @@ namespace Start
 			for (i--; i >= 0 && parent.GetChild (i).GetComponent<WidgetName> () is WidgetName before && before.label.text == label.text; i--) n++;
 			name = prefix + label.text + (n > 1 ? " " + n : "");
 		}
+	}
+
+	// An NPC's store, which NPCButton hands to QuestManager.store: it sells the NPC store window's offers.
+	public class NPCOffers : NPCStore
+	{
+		void Awake () { SetItems (Scenes.offers, 1f); }
 	}
 }

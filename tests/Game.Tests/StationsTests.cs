@@ -198,4 +198,27 @@ public class StationsTests : System.IDisposable
 		Assert.Equal (249, Collector.CurrentDurability ("Iron Pickaxe", 0));
 	}
 
+	[Fact]
+	public void AQuestsStoreOptionOpensTheNpcStoreWithItsPricesScaled ()
+	{
+		Play ();
+		QuestManager quests = QuestManager.instance;
+		quests.questsTitle ["The Wizard's Test"].timesCompleted = 1;
+		Quest trials = quests.questsTitle ["Trials of the Apprentice"];
+		trials.current = trials.FindStep ("won");
+		TerrainLoader terrain = MasterDatabase.instance.terrain;
+		Vector3 at = GameObject.FindWithTag ("Player").transform.position;
+		int x = Mathf.FloorToInt (at.x), z = Mathf.FloorToInt (at.z) + 4;
+		MasterDatabase.instance.mobManager.ForceSpawn (new Blocksters.MathLib.Vector3i (x, terrain.generator.GetTerrainHeight (x, z) + 1, z), Blocksters.Terrain.chunk.MOBTypes.Wizard);
+		Run ("frames 200");
+		// A price that any cost from the quest's 0.8 to 1.2 but 1 changes.
+		NPCStore store = GameObject.Find ("Wizard(Clone)").GetComponent<NPCStore> ();
+		store.GetItems () [0].ask.count = 100000;
+		Assert.Equal ("", Run ("click \"Wizard(Clone)\"", "frames 2", "click \"UI Root/Quest Dialog/Quest Options/00\"", "frames 2"));
+		Assert.Same (store, quests.store);
+		int price = store.GetItems () [0].ask.count;
+		Assert.InRange (price, 80000, 120000);
+		Assert.NotEqual (100000, price);
+		Assert.Equal (price.ToString (), Text ("Offer Iron Pickaxe Price"));
+	}
 }
