@@ -451,7 +451,7 @@ public class QuestPetLevel : QuestOptionNode
 	protected override bool Met()
 	{
 		foreach (var pet in UnityEngine.Object.FindObjectsOfType<PetExperience>())
-			if (pet.gameObject.name.StartsWith(name) && pet.curLvl >= level)
+			if (pet.gameObject.name.StartsWith(name) && pet.curLvl + 1 >= level)
 				return true;
 		return false;
 	}
