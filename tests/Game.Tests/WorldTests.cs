@@ -239,4 +239,32 @@ public class WorldTests : IDisposable
 		Assert.Equal (new Vector2 (6.5f, -2.5f), new Vector2 (player.position.x, player.position.z));
 		Assert.InRange (player.position.y, 2f, 6f);
 	}
+
+	[Fact]
+	public void SpaceAboveTheDefaultWorldLowersGravityAndItsGreensGetThePhoenixEgg ()
+	{
+		Start.Program.Setup (folder);
+		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
+		Engine.Frame ();
+		// Up from the spawn of the default world (seed "start") into the greens of space, west onto their ground.
+		string [] turn = { "axis \"Mouse X\" -10.5", "frames 1", "axis \"Mouse X\" 0", "frames 30" };
+		StartTests.Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300", "button Fly", "button Jump 1000");
+		StartTests.Run (turn.Concat (new [] { "axis Vertical 1", "frames 90", "axis Vertical 0", "button Fly", "frames 120" }).ToArray ());
+		Transform player = GameObject.FindWithTag ("Player").transform;
+		float ground = player.position.y;
+		Assert.InRange (ground, Blocksters.Terrain.generator.ChunkGenerator.SpaceLevel, 98);
+		StartTests.Run ("button Jump 60");
+		float greens = player.position.y - ground;
+		Assert.InRange (greens, 0, 5.3f);
+		// South into space: the same jump, held as long, rises higher than any jump on the greens.
+		StartTests.Run (turn.Concat (new [] { "axis Vertical 1", "frames 600", "axis Vertical 0", "frames 120", "button Jump 60" }).ToArray ());
+		Assert.InRange (player.position.y - ground, 6, 8.5f);
+		// Back north onto the greens, where the phoenix lays its egg (60 to 105 s from the start); broken by the player, it hatches.
+		StartTests.Run (turn.Concat (turn).Concat (new [] { "axis Vertical 1", "frames 600", "axis Vertical 0" }).ToArray ());
+		PhoenixEggHealth egg = null;
+		for (int i = 0; i < 80 && (egg = UnityEngine.Object.FindObjectOfType<PhoenixEggHealth> ()) == null; i++) StartTests.Run ("frames 60");
+		egg.Attacked (-egg.maxHealth, player.GetComponent<PlayerHealth> (), null);
+		StartTests.Run ("frames 180"); // the summoning takes two seconds
+		Assert.NotNull (GameObject.Find ("Phoenix(Clone)"));
+	}
 }

@@ -30,8 +30,8 @@ namespace Blocksters.Terrain
 	}
 
 	/// <summary>
-	/// What GetEnvironment tells about a column: its biome, the ground height and the world
-	/// floor, both measured from the water level.
+	/// What GetEnvironment tells about a position: its biome, the ground height of its column
+	/// and the world floor, both measured from the water level.
 	/// </summary>
 	[Serializable]
 	public struct SurfaceProperties

@@ -355,7 +355,7 @@ namespace Blocksters.Terrain
 
 		public SurfaceProperties GetEnvironment(Vector3i position, out int surface)
 		{
-			return generator.GetEnvironment(position.X, position.Z, out surface);
+			return generator.GetEnvironment(position.X, position.Y, position.Z, out surface);
 		}
 
 		#region Data

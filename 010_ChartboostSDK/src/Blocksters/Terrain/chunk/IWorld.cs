@@ -28,8 +28,8 @@ namespace Blocksters.Terrain.chunk
 		void Modify(Dictionary<Vector3i, Block> blocks, Action onDone);
 
 		/// <summary>
-		/// The biome at a column; surface gets the water level that the returned height and
-		/// depth are measured from.
+		/// The biome at a position (space's above its level); surface gets the water level that
+		/// the returned height and depth are measured from.
 		/// </summary>
 		SurfaceProperties GetEnvironment(Vector3i position, out int surface);
 

@@ -15,6 +15,12 @@ namespace Blocksters.Terrain.generator
 		/// Bedrock from here down.
 		/// </summary>
 		public const int Bottom = -64;
+		/// <summary>
+		/// Space from here up, above the highest ground: its biomes are space's, and its ground
+		/// floats just below, at most SpaceDepth blocks thick.
+		/// </summary>
+		public const int SpaceLevel = 96;
+		public const int SpaceDepth = 8;
 
 		protected readonly Noise3D noise;
 		protected readonly uint seedHash;
@@ -50,12 +56,42 @@ namespace Blocksters.Terrain.generator
 			return Biome.Plains;
 		}
 
-		public SurfaceProperties GetEnvironment(int x, int z, out int surface)
+		/// <summary>
+		/// Space's biome at a column: green land where its noise is high, elsewhere the clouds
+		/// or one of the numbered space biomes, by 64×64 area.
+		/// </summary>
+		protected Biome GetSpaceBiome(int x, int z)
+		{
+			if (Noise2(x, z, 1 / 128f, 6) > 0.2f) return Biome.spaceGreens;
+			int n = (int)(Hash(x >> 6, z >> 6, 6) % 24);
+			return n == 0 ? Biome.Cloud : Biome.Space1 + (n - 1);
+		}
+
+		/// <summary>
+		/// The floating ground of space: islands under SpaceLevel where their noise is high, of
+		/// grass over dirt in the greens, clouds in the clouds and moon sand elsewhere.
+		/// </summary>
+		protected Block SpaceBlock(int x, int y, int z)
+		{
+			if (y >= SpaceLevel || y < SpaceLevel - (int)(Noise2(x, z, 1 / 32f, 5) * SpaceDepth))
+				return new Block(BlockTypes.None);
+			switch (GetSpaceBiome(x, z))
+			{
+				case Biome.spaceGreens:
+					return new Block(y == SpaceLevel - 1 ? BlockTypes.Grass : BlockTypes.Dirt);
+				case Biome.Cloud:
+					return new Block(BlockTypes.Clouds);
+				default:
+					return new Block(BlockTypes.MoonSand);
+			}
+		}
+
+		public SurfaceProperties GetEnvironment(int x, int y, int z, out int surface)
 		{
 			int height = GetTerrainHeight(x, z);
 			surface = WaterLevel;
 			SurfaceProperties props = new SurfaceProperties();
-			props.biome = GetBiome(x, z, height);
+			props.biome = y >= SpaceLevel ? GetSpaceBiome(x, z) : GetBiome(x, z, height);
 			props.height = height - WaterLevel;
 			props.depth = Bottom - WaterLevel;
 			return props;
@@ -96,6 +132,8 @@ namespace Blocksters.Terrain.generator
 
 		public Block get(int x, int y, int z)
 		{
+			if (y >= SpaceLevel - SpaceDepth)
+				return SpaceBlock(x, y, z);
 			int height = GetTerrainHeight(x, z);
 			return ColumnBlock(y, height, GetBiome(x, z, height));
 		}
@@ -107,6 +145,12 @@ namespace Blocksters.Terrain.generator
 			{
 				for (int lz = 0; lz < Chunk.SIZE; lz++)
 				{
+					if (o.Y + Chunk.SIZE > SpaceLevel - SpaceDepth)
+					{
+						for (int ly = 0; ly < Chunk.SIZE && o.Y + ly < SpaceLevel; ly++)
+							chunk[lx, ly, lz] = get(o.X + lx, o.Y + ly, o.Z + lz);
+						continue;
+					}
 					int height = GetTerrainHeight(o.X + lx, o.Z + lz);
 					// Above both the ground and the water the column is air, which a new chunk already is.
 					if (o.Y > height && o.Y > WaterLevel)

@@ -1,7 +1,7 @@
 namespace Blocksters.Terrain.generator
 {
 	/// <summary>
-	/// A flat world: grass at the water level over dirt and stone, the same for every seed.
+	/// A flat world: grass at the water level over dirt and stone, the same for every seed below space.
 	/// </summary>
 	public class ChunkGeneratorFlat : ChunkGenerator
 	{

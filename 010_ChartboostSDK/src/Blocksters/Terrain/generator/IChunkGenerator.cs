@@ -17,7 +17,10 @@ namespace Blocksters.Terrain.generator
 		/// </summary>
 		int GetTerrainHeight(int x, int z);
 
-		SurfaceProperties GetEnvironment(int x, int z, out int surface);
+		/// <summary>
+		/// The biome at a position (space's above SpaceLevel), the ground height and the world floor.
+		/// </summary>
+		SurfaceProperties GetEnvironment(int x, int y, int z, out int surface);
 
 		/// <summary>
 		/// Fills a new chunk with its generated blocks.
