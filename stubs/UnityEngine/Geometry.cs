@@ -66,7 +66,9 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random random = new System.Random ();
+		static System.Random random = new System.Random ();
+		// Starts the rolls over from the seed: the same seed, the same rolls.
+		public static void InitState (int seed) => random = new System.Random (seed);
 		public static float value => (float) random.NextDouble ();
 		public static float Range (float min, float max) => min + (max - min) * value;
 		public static int Range (int min, int max) => max > min ? random.Next (min, max) : min;

@@ -1,4 +1,4 @@
-// Achievements (job 18) through AchievementManager and the Achieve* classes, wired as the play scene wires them.
+// Achievements through AchievementManager and the Achieve* classes, wired as the play scene wires them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -106,33 +106,6 @@ public class AchievementTests : IDisposable
 	static string Count (AchievementManager m) => m.GetComponentsInChildren<UILabel> ().First (l => l.name == "Count").text;
 
 	[Fact]
-	public void KillingTheNamedMobCompletesItsAchievementAndClaimingGivesTheExp ()
-	{
-		AchievementManager m = Scene (WorldMode.Survival);
-		Kill (MOBTypes.Goblin, 9);
-		Kill (MOBTypes.Spider, 1);
-		AchievementDisplay goblins = Rows (m, Achievement.Category.Combat) [0];
-		Assert.Equal ("9/10", goblins.countLabel.text);
-		Assert.False (goblins.rewardButton.gameObject.activeSelf);
-		Assert.Equal ("1", Count (m));   // level 30 has done "Apprentice" (level 5)
-
-		Kill (MOBTypes.Goblin, 1);
-		Assert.Equal ("2", Count (m));
-		Assert.True (m.attention.enabled);
-		AchievementDisplay [] rows = Rows (m, Achievement.Category.Combat);
-		Assert.Equal (new [] { "10/10", "11/50" }, rows.Take (2).Select (r => r.countLabel.text));
-		Assert.True (rows [0].rewardButton.gameObject.activeSelf);
-
-		int exp = m.playerExp.curExp;
-		UICamera.Click (rows [0].rewardButton.gameObject, 0, Vector2.zero);
-		Assert.Equal (exp + 100, m.playerExp.curExp);
-		Assert.False (rows [0].rewardButton.gameObject.activeSelf);
-		Assert.Equal ("1", Count (m));
-		UICamera.Click (rows [0].rewardButton.gameObject, 0, Vector2.zero);   // claimed once only
-		Assert.Equal (exp + 100, m.playerExp.curExp);
-	}
-
-	[Fact]
 	public void OnlyKillsWithTheBowOrItsArrowsCountForABowAchievement ()
 	{
 		AchievementManager m = Scene (WorldMode.Survival);
@@ -160,14 +133,5 @@ public class AchievementTests : IDisposable
 		Assert.Equal (100, m.playerExp.curExp);
 		Assert.False (rows [0].rewardButton.gameObject.activeSelf);   // saved as claimed with its Exp, not claimable again
 		Assert.Equal ("1", Count (m));   // "Apprentice" only
-	}
-
-	[Fact]
-	public void NothingIsCountedInCreative ()
-	{
-		AchievementManager m = Scene (WorldMode.Creative);
-		Kill (MOBTypes.Goblin, 10);
-		Assert.True (m == null);   // the achievements object is gone
-		Assert.Equal (0, CharPrefs.Current ().GetInt ("Achieve: Goblin Slayer kill " + (byte) MOBTypes.Goblin, 0));
 	}
 }

@@ -1,8 +1,7 @@
-// Mobs, pets, NPCs, quests and achievements (jobs 14, 17, 18) from the start: spawner blocks bring a mob of each
-// behaviour library, a pet fights, eats and follows, the Wizard's quest runs from his click to its reward, an
-// achievement is told, counted and claimed, and a Creative world counts none.
+// Mobs, pets, NPCs, quests and achievements from the start: spawner blocks bring a mob of each behaviour
+// library, a pet fights, eats and follows, the Wizard's quest runs from his click to its reward, an achievement
+// is told, counted and claimed, and a Creative world counts none.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
@@ -10,25 +9,8 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class CreaturesTests : System.IDisposable
+public class CreaturesTests : AtTheMenu
 {
-	readonly List<string> shown = new List<string> ();
-
-	public CreaturesTests ()
-	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "creatures-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		Notify.message.Clear ();
-		MOBManagement.MOB_COUNT = 0;
-		UILabel.TextChanged += Shown;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
-
-	public void Dispose () { UILabel.TextChanged -= Shown; TerrainLoader.GlobalPersistence = null; }
-
-	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
-
 	static string Run (params string [] lines) => StartTests.Run (lines);
 
 	static void Play () => Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");

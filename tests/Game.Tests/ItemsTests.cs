@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Blocksters.MathLib;
-using Blocksters.Terrain;
 using UnityEngine;
 using Xunit;
 
-// Jobs 8 and 9: inventory, slots, storage stations and crafting, through the game's own classes.
+// Inventory, slots, storage stations and crafting, through the game's own classes.
 public class ItemsTests
 {
 	static void Fresh()
@@ -193,37 +191,6 @@ public class ItemsTests
 		Assert.Equal("Graviton", output.observedItem.name);
 		Assert.Equal(2, shown());
 		Assert.True(RecipeManager.IsUnlocked("Graviton"));
-	}
-
-	[Fact]
-	public void FurnaceTurnsItsInputIntoOutputAsTimePasses()
-	{
-		Fresh();
-		var terrain = Engine.Prefab("Terrain").AddComponent<TerrainLoader>();
-		var persistence = new MemoryWorldPersistence("items");
-		terrain.world = new PriorityWorld(null, new Vector3i(0, 0, 0), new Vector3i(0, 0, 0), persistence);
-		var at = new Vector3i(3, 4, 5);
-		// Five sand went in 7.2 seconds ago; glass takes 3 seconds (a tenth of the file's half minute).
-		persistence.SetData(at, new FurnaceItemStorage.FurnaceData {
-			start = DateTime.Now.AddSeconds(-7.2),
-			lootList = new List<LootItem> { new LootItem { name = "Sand", count = 5 } } });
-		CraftingOutputSlotSpeedUp.location = at;
-		FurnaceItemStorage furnace = null;
-		CraftingOutputSlotSpeedUp output = null;
-		Engine.Build(() =>
-		{
-			var recipes = Recipes<RecipeManager>(InvBaseItem.CreativeCategory.Blocks, "Furnace/Blocks/Glass");
-			furnace = new GameObject("Furnace").AddComponent<FurnaceItemStorage>();
-			furnace.terrain = terrain;
-			furnace.size = 1;
-			output = Output<CraftingOutputSlotSpeedUp>(furnace, recipes);
-		});
-		Engine.Frame();
-
-		Assert.Equal("Glass", output.observedItem.name);
-		Assert.Equal(2, output.observedItem.count);
-		Assert.Equal(3, furnace[0].item.count);
-		Assert.Equal(3, ((FurnaceItemStorage.FurnaceData)persistence.GetData(at)).lootList[0].count);
 	}
 
 	[Fact]

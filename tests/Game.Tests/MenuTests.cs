@@ -1,5 +1,5 @@
-// The menu from the start (issue 25): world first then character, world modes, an empty world name, list
-// entries reached by their label, the language, and cloud save through the Dropbox stand-in (jobs 1, 2, 22, 24).
+// The menu from the start: world first then character, world modes, an empty world name, list entries reached
+// by their label, the language, and cloud save through the Dropbox stand-in.
 using System;
 using System.IO;
 using System.Linq;
@@ -11,23 +11,9 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class MenuTests : IDisposable
+public class MenuTests : AtTheMenu
 {
-	string folder;
-
-	public MenuTests () { Menu (); }
-
-	public void Dispose () { T.currentLanguage = T.English; TerrainLoader.GlobalPersistence = null; }
-
-	// The start on a fresh data folder, at the menu.
-	void Menu ()
-	{
-		folder = Path.Combine (Path.GetTempPath (), "menu-tests-" + Path.GetRandomFileName ());
-		Start.Program.Setup (folder);
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
+	public override void Dispose () { base.Dispose (); T.currentLanguage = T.English; }
 
 	static void Run (params string [] lines) { foreach (string line in lines) Start.Commands.Run (line); }
 

@@ -1,4 +1,4 @@
-// Spawner blocks (job 14): the start program's play scene, a spawner placed in the loaded world near the player.
+// Spawner blocks: the start program's play scene, a spawner placed in the loaded world near the player.
 using System.IO;
 using System.Linq;
 using Blocksters.MathLib;
@@ -7,15 +7,11 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class MobSpawnTests
+public class MobSpawnTests : AtTheMenu
 {
 	[Fact]
 	public void SpawnerWithAMobIdSpawnsItUpToItsMaxCountAndOneWith255SpawnsNothing ()
 	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "spawn-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
 		foreach (string line in new [] { "type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300" })
 			Start.Commands.Run (line);
 		MOBManagement.MOB_COUNT = 0;

@@ -1,4 +1,4 @@
-// Job 17: quests and NPCs, through the quest manager, an NPC's button, its dialog and the journal as the play scene wires them.
+// Quests and NPCs, through the quest manager, an NPC's button, its dialog and the journal as the play scene wires them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -136,47 +136,6 @@ public class QuestTests : IDisposable
 	static string Said (Scene s) { Engine.RunFrames (250); return s.quests.dialogLabel.text; }
 
 	static Quest Test (Scene s) { return s.quests.questsTitle ["The Wizard's Test"]; }
-
-	[Fact]
-	public void QuestAdvancesThroughCollectAndKillCompletesRewardsAndStaysCompleted ()
-	{
-		Scene s = Play ();
-		Recipe graviton = s.recipes.search ("Graviton", false);
-		Assert.IsType<RecipeLockedQuest> (Assert.Single (graviton.locks));
-		Assert.True (s.wizard.button.activeSelf);
-		Click (s.wizard.gameObject);
-		Assert.Equal ("T", s.quests.dialogLabel.text);   // the dialog types out
-		Assert.Equal ("Traveller! Pass my test and I will teach you to make Graviton.", Said (s));
-		Choose (s, "I accept.");
-		Assert.True (s.journal.activeSelf);   // the accept option opens the journal, listing the quest at its collect step
-		Assert.Equal ("Bring the Wizard two Iron Ingots.", Assert.Single (s.journal.GetComponentsInChildren<QuestEntry> ()).desc.text);
-
-		s.bag.Collect ("Iron Ingot", 0, 2);
-		Click (s.wizard.gameObject);
-		Choose (s, "On to the hunt.");
-		for (int i = 0; i < 3; i++) MasterDatabase.instance.OnKilled ((byte)MOBTypes.Goblin, null);
-		Engine.RunFrames (10);   // auto options are checked every 0.1 s
-		Assert.Equal ("deliver", Test (s).current.id);   // the kill step moves on by itself
-		Assert.True (s.quests.attention.enabled);
-
-		Click (s.wizard.gameObject);
-		Choose (s, "Here they are.");
-		Assert.True (s.quests.QuestCompleted ("The Wizard's Test"));
-		Assert.False (Test (s).active);
-		Assert.Equal (0, s.bag.Count ("Iron Ingot"));
-		Assert.Equal (1, s.bag.Count ("Sand Clock"));
-		Assert.Equal (2, s.exp.curLvl);   // 100 experience from level 0
-		Assert.False (graviton.locked);
-		Assert.Equal ("Well done. Graviton is yours to craft.", Said (s));
-		s.quests.Save ();   // as PlayerStateSave saves the character
-		CharPrefs.Current ().Save ();
-
-		s = Play ();
-		Assert.True (s.quests.QuestCompleted ("The Wizard's Test"));
-		Assert.Null (s.recipes.search ("Graviton", false).locks);
-		Click (s.wizard.gameObject);   // the Wizard now offers the next quest
-		Assert.Equal ("You have talent. Will you face my trials?", Said (s));
-	}
 
 	[Fact]
 	public void StepsWaitForTheirConditionsAndKeepTheirCountsOverALoad ()

@@ -1,4 +1,4 @@
-// Part 010 hubs and services: language switching, the diamond store, coupon redemption, the profiles menu.
+// Part 010 hubs and services: the diamond store and the profiles menu.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,28 +61,6 @@ public class ServicesTests : IDisposable
 	}
 
 	[Fact]
-	public void LanguageSwitchRelabels ()
-	{
-		PlayerPrefs.SetString ("Language", "de");
-		GameObject switcher = null;
-		UILabel label = null;
-		Engine.Build (() => {
-			switcher = new GameObject ("Language");
-			switcher.AddComponent<LangSwitcher> ();
-			LangLoader loader = switcher.AddComponent<LangLoader> ();
-			loader.Key = "Language"; loader.DefaultValue = "N"; loader.functionName = "SetLanguage";
-			IntPreference pref = Wire (new GameObject ("Pref").AddComponent<IntPreference> ());
-			pref.sliderlabel = "Hello, {0}";
-			label = pref.label;
-		});
-		Engine.Frame ();
-		Assert.Equal ("Hallo, 0", label.text);
-		switcher.SendMessage ("SetLanguage", "English");
-		Assert.Equal ("Hello, 0", label.text);
-		Assert.Equal ("en", PlayerPrefs.GetString ("Language"));
-	}
-
-	[Fact]
 	public void StorePurchaseSpendsDiamondsOrAsksForMore ()
 	{
 		Inventory inv = null;
@@ -118,34 +96,6 @@ public class ServicesTests : IDisposable
 		Assert.Equal (5, DiamondManager.amount);
 		Assert.Equal ("4", count.label.text);
 		Assert.Contains ("Purchase successful!", Notify.message.Values.Select (m => m.text));
-	}
-
-	[Fact]
-	public void CouponRedeemsOnce ()
-	{
-		var server = new CouponServer.Server (new Dictionary<string, int> { ["123-456-789"] = 100 });
-		server.Start ();
-		string before = Inventory.couponServer;
-		Inventory.couponServer = server.Url;
-		try {
-			Inventory inv = null;
-			Engine.Build (() => inv = Settings ());
-			Engine.Frame ();
-			string Redeem () {
-				inv.ShowRedeemCoupon ();
-				inv.couponCode.text = "123 456 789";
-				inv.RedeemCoupon ();
-				for (int i = 0; i < 2500 && !inv.messageWindow.gameObject.activeSelf; i++) { Engine.Frame (); System.Threading.Thread.Sleep (2); }
-				return inv.messageWindow.message;
-			}
-			Assert.Equal ("Awarded 100 Diamonds!", Redeem ());
-			Assert.Equal (100, DiamondManager.amount);
-			Assert.StartsWith ("Coupon already redeemed.", Redeem ());
-			Assert.Equal (100, DiamondManager.amount);
-		} finally {
-			Inventory.couponServer = before;
-			server.Stop ();
-		}
 	}
 
 	[Fact]

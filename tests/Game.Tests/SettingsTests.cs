@@ -1,5 +1,5 @@
-// The settings page, screenshots, themes, and the day, weather and music from the start (issue 29; jobs 19,
-// 21, 25, 26), then the rules they rest on.
+// The settings page, screenshots, themes, and the day, weather and music from the start, then the rules they
+// rest on.
 using System;
 using System.IO;
 using System.Linq;
@@ -7,23 +7,26 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class SettingsTests : IDisposable
+public class SettingsTests : AtTheMenu
 {
-	readonly string folder = Path.Combine (Path.GetTempPath (), "settings-tests-" + Path.GetRandomFileName ());
 	readonly string home = Environment.GetEnvironmentVariable ("HOME");
 	readonly StringWriter log = new StringWriter ();
 
-	// The start on a fresh data folder, its home folder holding the Documents the themes live under.
-	public SettingsTests ()
+	public SettingsTests () : base (Home ()) { }
+
+	// A fresh data folder that is also the home folder, holding the Documents the themes live under.
+	static string Home ()
 	{
 		Restart ();
+		string folder = Path.Combine (Path.GetTempPath (), "settings-tests-" + Path.GetRandomFileName ());
 		Environment.SetEnvironmentVariable ("HOME", folder);
 		Directory.CreateDirectory (Path.Combine (folder, "Documents"));
-		Menu ();
+		return folder;
 	}
 
-	public void Dispose ()
+	public override void Dispose ()
 	{
+		base.Dispose ();
 		Environment.SetEnvironmentVariable ("HOME", home);
 		AudioListener.volume = 1;
 		NGUITools.mute = false;
@@ -33,14 +36,6 @@ public class SettingsTests : IDisposable
 
 	// What a new process starts without: the theme the managers last loaded.
 	static void Restart () => typeof (ThemeManager).GetField ("currentTheme", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue (null, null);
-
-	void Menu ()
-	{
-		Start.Program.Setup (folder);
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
 
 	// Runs input lines as the start reads them; the errors the game logged meanwhile must be none. What it
 	// printed is kept in log.
@@ -81,7 +76,7 @@ public class SettingsTests : IDisposable
 
 		AudioListener.volume = 1;
 		Restart ();
-		Menu ();
+		Menu (folder);
 		Run ("click Ann/Select", "frames 120");
 		Assert.Equal (70, Camera.main.fieldOfView);
 		Assert.Equal (-1, Find<MouseLook> ().yfactor);

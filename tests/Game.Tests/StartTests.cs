@@ -1,22 +1,47 @@
 // The start program (Start/): its scenes load and run, and its input lines play the game.
+using System.Collections.Generic;
 using System.IO;
 using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
 using UnityEngine;
 using Xunit;
 
+// The start on a fresh data folder at the menu, as each test of the start's input lines begins it, with the
+// engine's rolls seeded (the same mobs, blows and weather each run); the labels the screen shows, "[name] text".
 [Collection ("Engine")]
-public class StartTests : System.IDisposable
+public abstract class AtTheMenu : System.IDisposable
 {
-	public void Dispose () => Inventory.allowInput = true; // the quit leaves it off
+	protected readonly List<string> shown = new List<string> ();
+	protected string folder;
 
-	public StartTests ()
+	protected AtTheMenu (string folder = null)
 	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ()));
+		UILabel.TextChanged += Shown;
+		Menu (folder);
+	}
+
+	public virtual void Dispose () { UILabel.TextChanged -= Shown; TerrainLoader.GlobalPersistence = null; }
+
+	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
+
+	// The start on the data folder (a new one if none is given), at the menu.
+	protected void Menu (string folder = null)
+	{
+		this.folder = folder ?? Path.Combine (Path.GetTempPath (), "start-tests-" + Path.GetRandomFileName ());
+		Start.Program.Setup (this.folder);
+		Random.InitState (1);
 		TerrainLoader.GlobalPersistence = null;
+		Notify.message.Clear ();
+		MOBManagement.MOB_COUNT = 0;
 		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
 		Engine.Frame ();
 	}
+}
+
+[Collection ("Engine")]
+public class StartTests : AtTheMenu
+{
+	public override void Dispose () { base.Dispose (); Inventory.allowInput = true; } // the quit leaves it off
 
 	// Runs input lines as the start reads them; returns the errors the game logged meanwhile.
 	public static string Run (params string [] lines)
@@ -29,10 +54,9 @@ public class StartTests : System.IDisposable
 		return LessNoReceiver (errors.ToString ());
 	}
 
-	// Errors less those the engine logs, as Unity does, for two messages the game sends that no script of
-	// the game receives: Inventory's "Pause" as a window opens or closes, PlayerHealth's "GetHit" at a hit.
+	// Errors less the one the engine logs, as Unity does, for a message the game sends that no script of the
+	// game receives: PlayerHealth's "GetHit" at a hit.
 	public static string LessNoReceiver (string errors) => errors
-		.Replace ("Error: SendMessage Pause has no receiver!" + System.Environment.NewLine, "")
 		.Replace ("Error: BroadcastMessage GetHit has no receiver!" + System.Environment.NewLine, "");
 
 	[Fact]

@@ -1,28 +1,16 @@
-// Stations, chests, the store book, diamonds, coupons and notifications (jobs 8, 9, 20, 27), driven by the
-// start program's input lines.
+// Stations, chests, the store book, diamonds, coupons and notifications, driven by the start program's input
+// lines.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class StationsTests : System.IDisposable
+public class StationsTests : AtTheMenu
 {
-	readonly List<string> notices = new List<string> ();
-
-	public StationsTests ()
-	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "stations-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		Notify.message.Clear ();
-		UILabel.TextChanged += Shown;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
-
-	public void Dispose () { UILabel.TextChanged -= Shown; }
-
-	void Shown (UILabel label) { if (label.name == "Notification") notices.Add (label.text); }
+	// The notifications shown, in turn.
+	List<string> notices => shown.Where (s => s.StartsWith ("[Notification] ")).Select (s => s.Substring (15)).ToList ();
 
 	static string Run (params string [] lines) => StartTests.Run (lines);
 
@@ -58,7 +46,7 @@ public class StationsTests : System.IDisposable
 	{
 		Play ();
 		Run ("frames 300");
-		notices.Clear ();
+		shown.Clear ();
 		Notify.Notification ("First", Color.white);
 		Notify.Notification ("Second", Color.white);
 		Run ("frames 30");

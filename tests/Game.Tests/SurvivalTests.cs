@@ -7,29 +7,14 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class SurvivalTests : IDisposable
+public class SurvivalTests : AtTheMenu
 {
-	readonly List<string> shown = new List<string> ();
-
-	public SurvivalTests ()
-	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "survival-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-		UILabel.TextChanged += Shown;
-	}
-
 	// A new character in a new world of the mode given, or in the default world.
 	static void Play (string mode = null)
 	{
 		if (mode != null) Run ("click " + mode, "type \"World Name\" " + mode, "click \"Create World\"");
 		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 	}
-
-	public void Dispose () { UILabel.TextChanged -= Shown; }
-
-	void Shown (UILabel label) { shown.Add ("[" + label.name + "] " + label.text); }
 
 	static string Run (params string [] lines) => StartTests.Run (lines);
 

@@ -1,5 +1,5 @@
-// Tools, placers, plants, weapons, vehicles, beds and teleports (jobs 4-7, 13, 15, 16), driven by the start
-// program's input lines on the default world (seed "start": the ground rises to +x and +z from the spawn).
+// Tools, placers, plants, weapons, vehicles, beds and teleports, driven by the start program's input lines on
+// the default world (seed "start": the ground rises to +x and +z from the spawn).
 using System.IO;
 using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
@@ -7,16 +7,8 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class ToolsTests
+public class ToolsTests : AtTheMenu
 {
-	public ToolsTests ()
-	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "tools-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
-
 	// A saved world, made on the default world's seed so that its ground is known.
 	static void Saved (string name)
 	{

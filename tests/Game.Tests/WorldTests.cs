@@ -1,5 +1,5 @@
-// The world (issue 14) through the game's classes as the scenes join them: worlds menu, world loading, digging,
-// placing, plants, beds (jobs 2, 3, 5, 6, 7, 16).
+// The world through the game's classes as the scenes join them: the worlds menu, world loading and saving,
+// placing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,15 +86,6 @@ public class WorldTests : IDisposable
 		Engine.Frame ();
 	}
 
-	// What a dropped item is given (the scene's loot prefab takes these messages).
-	class Drop : MonoBehaviour
-	{
-		public Block block;
-		void SelectBlock (Block b) { block = b; }
-		void SetCount (int count) { }
-		void SetPickup (bool pickup) { }
-	}
-
 	[Fact]
 	public void WorldMadeFromItsSeedKeepsWhatIsSetThroughIWorldAfterSaveAndLoad ()
 	{
@@ -169,74 +160,5 @@ public class WorldTests : IDisposable
 		Assert.Equal (BlockTypes.Brick, terrain.world [2, 1, 0].type);
 		Assert.Equal (BlockTypes.None, terrain.world [4, 1, 0].type);
 		Assert.Equal (2, placer.collector.weapon.count);
-	}
-
-	[Fact]
-	public void DiggerBreaksTheFirstSolidBlockOnTheRayAndDropsIt ()
-	{
-		TerrainLoader terrain = Play ("Flat", "flat");
-		terrain.world [3, 1, 0] = terrain.world [5, 1, 0] = new Block (BlockTypes.Stone);
-		Digger digger = Holding<Digger> ("Stone Pickaxe", 1, (d, hand) => {
-			CharacterAttributeMin digSpeed = new GameObject ("Attributes") { tag = "Attributes" }.AddComponent<CharacterAttributeMin> ();
-			digSpeed.gameObject.AddComponent<CharacterAttributeList> ();
-			digSpeed.id = InvStat.Identifier.DigSpeed;
-			digSpeed.startValue = 1;
-			new GameObject ("Chest") { tag = "ChestStorage" }.AddComponent<ChestStorage> ();
-			d.gameObject.AddComponent<MeshRenderer> ();
-			d.selectorMaterial = new Material ((Shader) null);
-			d.particleEffect = Engine.Prefab ("Dig");
-			d.terrain = terrain;
-			d.inventoryCollector = hand;
-			hand.drops = Engine.Prefab ("Loot").AddComponent<Drop> ().gameObject;
-		});
-		player.position = new Vector3 (0.5f, 1.9f, 0.5f);
-
-		for (int i = 0; i < 130; i++) { // fire held 2 s: 0.3 s to select, 1.5 s to break stone with a pickaxe
-			digger.SendMessage ("Firing", new Ray (player.position, Vector3.right));
-			Engine.Frame ();
-		}
-
-		Assert.Equal (BlockTypes.None, terrain.world [3, 1, 0].type);
-		Assert.Equal (BlockTypes.Stone, terrain.world [5, 1, 0].type);
-		Drop drop = UnityEngine.Object.FindObjectOfType<Drop> ();
-		Assert.Equal (new Block (BlockTypes.Stone), drop.block);
-		Assert.Equal (new Vector3 (3.5f, 1f, 0.5f), drop.transform.position);
-	}
-
-	[Fact]
-	public void SaplingOnGrassGrowsStepByStepAndGoesOnAfterTheWorldIsLoadedAgain ()
-	{
-		TerrainLoader terrain = Play ("Flat", "flat");
-		OakPlantPlacer placer = Placer<OakPlantPlacer> ("Oak Sapling", 1);
-		placer.growsOn = new List<string> { "Grass" };
-
-		Place (placer, new Ray (new Vector3 (0.5f, 1.5f, 0.5f), new Vector3 (2, -1, 0)));
-		Assert.Equal (BlockTypes.OakSapling, terrain.world [1, 1, 0].type);
-		Engine.RunFrames (1300); // an oak grows a step every 20 s
-		Assert.Equal (BlockTypes.Bark, terrain.world [1, 1, 0].type);
-		Assert.Equal (BlockTypes.None, terrain.world [1, 2, 0].type);
-
-		GrowingPlant.SaveData (); // the autosave
-		terrain = Play ("Flat");
-		Engine.RunFrames (1300);
-		Assert.Equal (BlockTypes.Bark, terrain.world [1, 2, 0].type);
-	}
-
-	[Fact]
-	public void BedMakesTheSpawnThePlayerRespawnsAt ()
-	{
-		TerrainLoader terrain = Play ("Flat", "flat");
-		BedLocator beds = null;
-		Engine.Build (() => {
-			beds = new GameObject ("Beds").AddComponent<BedLocator> ();
-			beds.terrain = terrain;
-			beds.spawnDot = Engine.Prefab ("Spawn").AddComponent<RadarPoint> ();
-		});
-
-		beds.SetBedSpawn (new Vector3i (6, 1, -3)); // sleeping in a bed there
-		player.SendMessage ("Respawn");
-
-		Assert.Equal (new Vector2 (6.5f, -2.5f), new Vector2 (player.position.x, player.position.z));
-		Assert.InRange (player.position.y, 2f, 6f);
 	}
 }
