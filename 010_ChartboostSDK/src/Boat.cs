@@ -27,16 +27,4 @@ public class Boat : WorldVehicle
 		transform.Rotate(0f, Input.GetAxis("Horizontal") * rotationSpeed * Time.deltaTime, 0f);
 		motor.SetInputMoveDirection(CharacterMotor.INPUT_KEYBOARD, transform.forward * Input.GetAxis("Vertical"));
 	}
-
-	void LateUpdate()
-	{
-		if (mounted)
-			player.transform.position = saddlePivot.position;
-	}
-
-	protected override void UnMount()
-	{
-		base.UnMount();
-		player.transform.position = saddlePivot.position + Vector3.up;
-	}
 }

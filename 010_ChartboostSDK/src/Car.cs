@@ -23,18 +23,6 @@ public class Car : WorldVehicle
 		motor.SetInputMoveDirection(CharacterMotor.INPUT_KEYBOARD, new Vector3(Input.GetAxis("Horizontal"), 0f, Input.GetAxis("Vertical")));
 	}
 
-	void LateUpdate()
-	{
-		if (mounted)
-			player.transform.position = saddlePivot.position;
-	}
-
-	protected override void UnMount()
-	{
-		base.UnMount();
-		player.transform.position = saddlePivot.position + Vector3.up;
-	}
-
 	public override void DestroyOnLoad()
 	{
 		base.DestroyOnLoad();

@@ -65,7 +65,17 @@ public class WorldVehicle : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Also reached by the "UnMount" message PlayerMounted sends to the ridden object.
+	/// The rider sits on the saddle while mounted.
+	/// </summary>
+	void LateUpdate()
+	{
+		if (mounted)
+			player.transform.position = saddlePivot.position;
+	}
+
+	/// <summary>
+	/// Also reached by the "UnMount" message PlayerMounted sends to the ridden object. The player gets
+	/// off one unit above the saddle.
 	/// </summary>
 	protected virtual void UnMount()
 	{
@@ -76,6 +86,7 @@ public class WorldVehicle : MonoBehaviour
 		}
 		settings.ActivatePlayerController();
 		WorldVehicles.UpdateVehicleData(this);
+		player.transform.position = saddlePivot.position + Vector3.up;
 	}
 
 	public virtual void DestroyOnLoad()
