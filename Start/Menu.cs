@@ -1,4 +1,4 @@
-// The menu's worlds, modes, language and cloud save (issue 25): the new world form's mode buttons, the
+// The menu's worlds, modes, language and cloud save: the new world form's mode buttons, the
 // language object and its choice, and the Dropbox panel with its four lists.
 using UnityEngine;
 

@@ -252,7 +252,14 @@ namespace Start
 			inventory.verifyPurchaseWindow = Obj ("Verify Purchase", ui, false).AddComponent<VerifyPurchase> ();
 			inventory.playerLockedRows = Obj ("Locked Rows", inventory.invInventory).AddComponent<StorageLockedRows> ();
 			inventory.playerLockedRows.storage = bag;
-			// Each issue's part of the play scene, in a file of its own (Start/Stations.cs, Start/Survival.cs, ...).
+			// The windows more than one part fills: the skills ("Skill Points") and the name dialog the coupon,
+			// bed, pet and sign share, with its title and input.
+			inventory.statsGameObject = Obj ("Skills", ui, false);
+			inventory.petNameWindow = Obj ("Name Window", ui, false);
+			inventory.petNameTitle = Label ("Name Title", inventory.petNameWindow);
+			inventory.inputPanel = Obj ("Name Input Panel", inventory.petNameWindow);
+			inventory.petNameWindowLabel = Input ("Name Input", inventory.inputPanel);
+			// The play scene's parts, each in a file of its own (Start/Stations.cs, Start/Survival.cs, ...).
 			Stations (inventory, ui);
 			Survival (inventory, ui);
 			Tools (inventory, ui);

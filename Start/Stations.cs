@@ -1,4 +1,4 @@
-// Issue 24's part of the play scene: the notifications, the store book, the crafting stations and the
+// The play scene's stations part: the notifications, the store book, the crafting stations and the
 // chest opened by using their blocks, the recipe book, the message, purchase and coupon windows, the bag
 // row and skill reset purchases, the NPC store's offers and the device notifications.
 using System;
@@ -257,7 +257,6 @@ namespace Start
 			row.askName = "Diamond";
 
 			// In the skills window ("Skill Points", filled by Start/Survival.cs).
-			inventory.statsGameObject = inventory.statsGameObject ?? Obj ("Skills", ui, false);
 			GameObject resetGo = Obj ("Reset Skills", inventory.statsGameObject);
 			resetGo.AddComponent<UIButtonMessage> ().functionName = "RefreshAsk";
 			resetGo.AddComponent<UIButtonMessage> ().functionName = "CheckPurchase";
@@ -306,10 +305,6 @@ namespace Start
 		static void Coupons (Inventory inventory, GameObject ui)
 		{
 			Button ("Redeem Coupon", inventory.settingsCamera.gameObject, inventory.gameObject, "ShowRedeemCoupon");
-			inventory.petNameWindow = inventory.petNameWindow ?? Obj ("Name Window", ui, false);
-			inventory.petNameTitle = inventory.petNameTitle ?? Label ("Name Title", inventory.petNameWindow);
-			inventory.inputPanel = inventory.inputPanel ?? Obj ("Name Input Panel", inventory.petNameWindow);
-			inventory.petNameWindowLabel = inventory.petNameWindowLabel ?? Input ("Name Input", inventory.inputPanel);
 			inventory.couponCode = inventory.petNameWindowLabel;
 			inventory.couponMessage = Button ("Name Ok", inventory.petNameWindow, inventory.gameObject, "RedeemCoupon").GetComponent<UIButtonMessage> ();
 			Button ("Name Cancel", inventory.petNameWindow, inventory.gameObject, "GameMode");

@@ -151,7 +151,6 @@ namespace Start
 			inventory.nonRewardedDiePanelButtonKey.cancelFunction = "RespawnPlayer";
 
 			// Skills ("Skill Points" window): a level label and a button spending a point on each.
-			inventory.statsGameObject = inventory.statsGameObject ?? Obj ("Skills", ui, false);
 			stats.skills = new Skill [skills.Length];
 			for (int i = 0; i < skills.Length; i++) {
 				GameObject go = Obj (skills [i].id + " Skill", inventory.statsGameObject);

@@ -178,10 +178,7 @@ namespace Start
 			health.bedLocator = beds;
 			// The name dialog the bed, pet, sign and coupon share: its input and its Ok button, which sends
 			// the message of the one dialog shown (ShowBedNamePanel turns on bedNameMessage).
-			inventory.petNameWindow = inventory.petNameWindow ?? Obj ("Name Window", ui, false);
-			inventory.petNameTitle = inventory.petNameTitle ?? Label ("Name Title", inventory.petNameWindow);
-			inventory.inputPanel = inventory.inputPanel ?? Obj ("Name Input Panel", inventory.petNameWindow);
-			inventory.petNameWindowLabel = beds.bedName = inventory.petNameWindowLabel ?? Input ("Name Input", inventory.inputPanel);
+			beds.bedName = inventory.petNameWindowLabel;
 			beds.nameInput = beds.bedName.GetComponent<UIInput> ();
 			GameObject ok = inventory.couponMessage != null ? inventory.couponMessage.gameObject : Obj ("Name Ok", inventory.petNameWindow);
 			inventory.bedNameMessage = ok.AddComponent<UIButtonMessage> ();
