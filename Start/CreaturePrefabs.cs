@@ -54,7 +54,7 @@ namespace Start
 			BehaviourController behaviour = go.GetComponent<BehaviourController> ();
 			behaviour.dieEffect = death;
 			Health health = go.GetComponent<Health> ();
-			health.healthRecoverySpeed = go.name == "Dog" || go.name == "AlienDog" ? 1 : 0.2f;
+			if (go.name == "Dog" || go.name == "AlienDog") health.healthRecoverySpeed = 1;
 			health.hitLable = hit;
 			health.expLable = gain;
 			// Trees turn an angered mob's name red.
