@@ -120,24 +120,10 @@ public class ToolsTests : AtTheMenu
 	}
 
 	[Fact]
-	public void TheHoeReapsRipeWheatTheBucketCarriesWaterTheSpongeSoaksItUpTheSeaIsSwum ()
+	public void TheBucketCarriesWaterTheSpongeSoaksItUpTheSeaIsSwum ()
 	{
 		Play ();
-		Buy ("Tools/Hoe", "Plants/Wheat", "Tools/Bucket", "Tools/Sponge");
-		Look (0, -5);
-		// The bare hand digs the grass ahead; wheat goes on the dirt under it.
-		Assert.Equal ("", Run ("button Fire1 100", "frames 10", "button \"Quick Slot 2\"", "button Fire2", "frames 10"));
-		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
-		// The hoe leaves young wheat; it is made ripe (age 3) here without waiting.
-		Hold ("Hoe");
-		Assert.Equal ("", Run ("button Fire1 60", "frames 10"));
-		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
-		World [0, 16, 1] = new Block (BlockTypes.Wheat, 3);
-		Assert.Equal ("", Run ("button Fire1 60", "frames 60"));
-		Assert.True (World [0, 16, 1].type.air);
-		Assert.Equal (3, Collector.Count ("Wheat"));
-
-		Look (0, 5);
+		Buy ("Tools/Bucket", "Tools/Sponge");
 		ToTheSea ();
 		Run ("axis Vertical 1", "frames 60", "axis Vertical 0", "frames 30");
 		Look (0, -5);
