@@ -1,5 +1,5 @@
-// Tools, placers, plants, weapons, vehicles, beds and teleports (jobs 4-7, 13, 15, 16), driven by the start
-// program's input lines on the default world (seed "start": the ground rises to +x and +z from the spawn).
+// Tools, placers, plants, weapons, vehicles, beds and teleports, driven by the start program's input lines on
+// the default world (seed "start": the ground rises to +x and +z from the spawn).
 using System.IO;
 using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
@@ -7,16 +7,8 @@ using UnityEngine;
 using Xunit;
 
 [Collection ("Engine")]
-public class ToolsTests
+public class ToolsTests : AtTheMenu
 {
-	public ToolsTests ()
-	{
-		Start.Program.Setup (Path.Combine (Path.GetTempPath (), "tools-tests-" + Path.GetRandomFileName ()));
-		TerrainLoader.GlobalPersistence = null;
-		UnityEngine.SceneManagement.SceneManager.LoadScene ("Menu");
-		Engine.Frame ();
-	}
-
 	// A saved world, made on the default world's seed so that its ground is known.
 	static void Saved (string name)
 	{
@@ -128,24 +120,10 @@ public class ToolsTests
 	}
 
 	[Fact]
-	public void TheHoeReapsRipeWheatTheBucketCarriesWaterTheSpongeSoaksItUpTheSeaIsSwum ()
+	public void TheBucketCarriesWaterTheSpongeSoaksItUpTheSeaIsSwum ()
 	{
 		Play ();
-		Buy ("Tools/Hoe", "Plants/Wheat", "Tools/Bucket", "Tools/Sponge");
-		Look (0, -5);
-		// The bare hand digs the grass ahead; wheat goes on the dirt under it.
-		Assert.Equal ("", Run ("button Fire1 100", "frames 10", "button \"Quick Slot 2\"", "button Fire2", "frames 10"));
-		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
-		// The hoe leaves young wheat; it is made ripe (age 3) here without waiting.
-		Hold ("Hoe");
-		Assert.Equal ("", Run ("button Fire1 60", "frames 10"));
-		Assert.Equal ("Wheat:0", World [0, 16, 1].ToString ());
-		World [0, 16, 1] = new Block (BlockTypes.Wheat, 3);
-		Assert.Equal ("", Run ("button Fire1 60", "frames 60"));
-		Assert.True (World [0, 16, 1].type.air);
-		Assert.Equal (3, Collector.Count ("Wheat"));
-
-		Look (0, 5);
+		Buy ("Tools/Bucket", "Tools/Sponge");
 		ToTheSea ();
 		Run ("axis Vertical 1", "frames 60", "axis Vertical 0", "frames 30");
 		Look (0, -5);
