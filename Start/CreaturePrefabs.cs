@@ -40,7 +40,22 @@ namespace Start
 			foreach (var m in mobs) {
 				GameObject go = (GameObject) Engine.Assets [m.resource + "/" + m.mob];
 				Parts (go, bubble, levelUp, death);
+				// A swimmer (the Fish) keeps to the water: it neither walks nor jumps ashore.
+				bool swimmer = m.spawn == MOBManagement.SpawnStrategy.Aquatic;
+				go.GetComponent<BehaviourController> ().canOnlySwimming = swimmer;
+				go.GetComponent<AICharacterMotor> ().jumping.enabled = !swimmer;
+				// A boss (Mati, the Phoenix) plays the boss music near the player.
+				if (m.resource == MOBManagement.ResourceType.BossPrefabs) go.AddComponent<BossSoundCheck> ();
 				go.SetActive (false);
+			}
+			// The Wizard's and the Phoenix's trees shoot fireballs (AttackWizard "Fireball", "PhoenixFireballs"), from a
+			// spawn point before the head.
+			GameObject fireball = Fireball ();
+			foreach (string shooter in new [] { "NPCPrefabs/Wizard", "BossPrefabs/Phoenix" }) {
+				GameObject go = (GameObject) Engine.Assets [shooter];
+				Transform spawn = Scenes.Obj ("Fireball Spawn", go).transform;
+				spawn.localPosition = new Vector3 (0, 1, 2);
+				go.GetComponent<BehaviourController> ().fireball.fireballs = new [] { new BehaviourController.Fireball { fireBall = fireball, spawnPoint = spawn } };
 			}
 			Parts ((GameObject) Engine.Assets ["MobsPrefabs/Bear"], bubble, levelUp, death);
 			GameObject egg = Egg ();
@@ -144,6 +159,18 @@ namespace Start
 		}
 
 		static GameObject hit, gain, fed;
+
+		// A fireball: it flies on the terrain toward its target and explodes on what it meets.
+		static GameObject Fireball ()
+		{
+			GameObject go = Engine.Prefab ("Fireball");
+			// It falls only once its flight stops (Homing).
+			go.AddComponent<FireballMotor> ().gravity = 0;
+			go.AddComponent<AudioSource> ().clip = Scenes.Clip ("Fireball Explosion");
+			go.AddComponent<BoxCollider> ().isTrigger = true;
+			go.AddComponent<Homing> ().hitEffect = Effect ("Fireball Explosion");
+			return go;
+		}
 
 		// A number that rises over a creature and is gone after a second (hits, experience, food).
 		static GameObject Floating (string name)

@@ -200,4 +200,20 @@ public class CreaturesTests : System.IDisposable
 		Assert.NotEmpty (Mobs<Health> ());
 		Assert.Equal (Mobs<Health> ().Length, MOBManagement.MOB_COUNT);
 	}
+
+	[Fact]
+	public void ThePhoenixShootsAFireballThatBlowsUp ()
+	{
+		Play ();
+		Spawner (MOBTypes.Phoenix, 0, 14);
+		Homing shot = null;
+		for (int i = 0; i < 100 && shot == null; i++) {
+			Run ("frames 60");
+			shot = Object.FindObjectOfType<Homing> ();
+		}
+		Assert.NotNull (shot);
+		AudioSource blast = shot.GetComponent<AudioSource> ();
+		for (int i = 0; i < 600 && !blast.isPlaying; i++) Run ("frames 1");
+		Assert.True (blast.isPlaying);
+	}
 }
