@@ -239,7 +239,7 @@ public class Homing : MonoBehaviour
             if (health != null)
             {
                 // check self and turn
-                if (!canHitSelf && health == user) {
+                if (!canHitSelf && health.gameObject == user) {
                     // Returning here stops processing of all remaining colliders, not just this
                     // one.
                     return;
