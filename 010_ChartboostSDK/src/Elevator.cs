@@ -40,7 +40,6 @@ public class Elevator : WorldVehicle
 		settings.ElevatorButtons.gameObject.SetActive(false);
 		settings.ElevatorButtons.activatedElevator = null;
 		base.UnMount();
-		player.transform.position = saddlePivot.position + Vector3.up;
 	}
 
 	void Update()
@@ -66,12 +65,6 @@ public class Elevator : WorldVehicle
 		transform.position = Vector3.MoveTowards(transform.position, target, speed * Time.deltaTime);
 		if (transform.position == target)
 			moving = false;
-	}
-
-	void LateUpdate()
-	{
-		if (mounted)
-			player.transform.position = saddlePivot.position;
 	}
 
 	private bool HasPipe(Vector3 position)

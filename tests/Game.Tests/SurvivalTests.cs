@@ -9,10 +9,14 @@ using Xunit;
 [Collection ("Engine")]
 public class SurvivalTests : AtTheMenu
 {
-	// A new character in a new world of the mode given, or in the default world.
+	// A new character in a new world of the mode given (on the default world's seed, so its ground is known), or in
+	// the default world.
 	static void Play (string mode = null)
 	{
-		if (mode != null) Run ("click " + mode, "type \"World Name\" " + mode, "click \"Create World\"");
+		if (mode != null) {
+			Run ("click " + mode, "type \"World Name\" " + mode, "click \"Create World\"");
+			TerrainLoader.GlobalPersistence.seed = "start";
+		}
 		Run ("type \"Profile Name\" Ann", "click Create", "frames 60", "touch 400 300");
 	}
 
