@@ -19,7 +19,7 @@ namespace Start
 			RecipeBook (inventory, ui, books);
 			Messages (inventory);
 			Purchases (inventory, ui);
-			Coupons (inventory, ui);
+			Coupons (inventory);
 			Obj ("Device Notifications").AddComponent<DeviceNotificationManager> ();
 			// The hub's particle effect: Inventory's Pause message, sent on its own object as windows open and
 			// close, stops and starts it.
@@ -308,7 +308,7 @@ namespace Start
 
 		// Coupons: the settings page's "Redeem Coupon" button opens the name window for a code; typed into
 		// "Name Input", "Name Ok" redeems it at the coupon server, "Name Cancel" closes the window.
-		static void Coupons (Inventory inventory, GameObject ui)
+		static void Coupons (Inventory inventory)
 		{
 			Button ("Redeem Coupon", inventory.settingsCamera.gameObject, inventory.gameObject, "ShowRedeemCoupon");
 			inventory.couponCode = inventory.petNameWindowLabel;
