@@ -259,11 +259,11 @@ namespace Start
 			return digger;
 		}
 
-		// What the rocket launcher fires: a homing rocket that flies on the terrain and explodes.
+		// What the rocket launcher fires: a rocket that flies straight (no gravity until its flight stops) and explodes.
 		static GameObject Rocket ()
 		{
 			GameObject go = Engine.Prefab ("Rocket");
-			go.AddComponent<FireballMotor> ();
+			go.AddComponent<FireballMotor> ().gravity = 0;
 			go.AddComponent<AudioSource> ();
 			go.AddComponent<BoxCollider> ().isTrigger = true;
 			go.AddComponent<Homing> ().hitEffect = Prefabs.Effect ("Explosion");
