@@ -16,7 +16,7 @@ public class FallCheck : MonoBehaviour
 	{
 		// Only the object the player is currently mounted on reports falls, using its own vertical
 		// velocity.
-		if (PlayerMounted.mounted == gameObject)
+		if (PlayerMounted.mounted == gameObject && !motor.IsGrounded() && hit.normal.Y > 0)
 		{
 			health.FallCheck(motor.movement.velocity.y);
 		}

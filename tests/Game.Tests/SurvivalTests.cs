@@ -177,4 +177,19 @@ public class SurvivalTests : AtTheMenu
 		Assert.Equal ("", Run ("button Fly", "button Jump 110", "axis Horizontal -1", "frames 8", "axis Horizontal 0", "button Fly", "frames 200"));
 		Assert.Single (shown, s => s.StartsWith ("[Health Change]"));
 	}
+
+	[Fact]
+	public void ACarDrivenDownAShaftHurtsItsRiderOnce ()
+	{
+		Play ();
+		DiamondManager.Award (1);
+		Run ("frames 120");
+		IWorld world = MasterDatabase.instance.terrain.world;
+		for (int y = 3; y < 20; y++) world [0, y, 3] = new Block (BlockTypes.None);
+		Assert.Equal ("", Run ("click \"Store Book\"", "frames 2", "click \"Store Vehicles\"", "click \"Buy Car\"", "button Settings",
+			"axis \"Mouse Y\" -5", "frames 1", "axis \"Mouse Y\" 0", "frames 30", "button \"Quick Slot 1\"", "button Fire2", "frames 30", "button Fire1", "frames 150"));
+		Assert.Equal ("", Run ("axis Vertical 1", "frames 120", "axis Vertical 0", "frames 60"));
+		Assert.Single (shown, s => s.StartsWith ("[Health Change]"));
+		Assert.Null (GameObject.Find ("Die Panel"));
+	}
 }
