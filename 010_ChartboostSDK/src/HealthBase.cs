@@ -128,7 +128,7 @@ public abstract class HealthBase : MonoBehaviour {
 	}
 
     private void OnTerrainColliderHit(Blocksters.Terrain.collider.TerrainColliderHit hit) {
-        if (!immuneToFalling && !motor.IsGrounded()) FallCheck(motor.movement.velocity.y);
+        if (!immuneToFalling && !motor.IsGrounded() && hit.normal.Y > 0) FallCheck(motor.movement.velocity.y);
     }
 
     private void OnTouch(Block block) {

@@ -179,6 +179,17 @@ public class SurvivalTests : AtTheMenu
 	}
 
 	[Fact]
+	public void AFallDownAShaftPressedOnItsWallHurtsOnce ()
+	{
+		Play ();
+		IWorld world = MasterDatabase.instance.terrain.world;
+		for (int y = 3; y < 16; y++) world [0, y, 0] = new Block (BlockTypes.None);
+		Assert.Equal ("", Run ("frames 60", "axis Vertical 1", "button Fly", "button Jump 120", "button Fly", "frames 200"));
+		Assert.True (Player.position.y < 5);
+		Assert.Single (shown, s => s.StartsWith ("[Health Change]"));
+	}
+
+	[Fact]
 	public void ACarDrivenDownAShaftHurtsItsRiderOnce ()
 	{
 		Play ();
