@@ -140,6 +140,8 @@ namespace Start
 			Object.FindObjectOfType<Crosshair> ().rocketLauncher = launcher.gameObject;
 			launcher.terrain = terrain;
 			launcher.user = player;
+			// It reloads once the time between shots is over (below zero: with none it never reloads).
+			launcher.coolDown = 1;
 			launcher.handTool = Obj ("Hand", launcher.gameObject);
 			AssignRocket loaded = Obj ("Launcher", launcher.handTool).AddComponent<AssignRocket> ();
 			loaded.regularRocket = Obj ("Rocket", loaded.gameObject, false);
@@ -259,12 +261,14 @@ namespace Start
 			return digger;
 		}
 
-		// What the rocket launcher fires: a rocket that flies straight (no gravity until its flight stops) and explodes.
+		// What the rocket launcher fires: a rocket that flies straight (no gravity until its flight stops) and explodes;
+		// its box is a rocket's (the controller's default is a player's, which met the ground beside the player).
 		static GameObject Rocket ()
 		{
 			GameObject go = Engine.Prefab ("Rocket");
+			go.AddComponent<AABBCharacterController> ().eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
 			go.AddComponent<FireballMotor> ().gravity = 0;
-			go.AddComponent<AudioSource> ();
+			go.AddComponent<AudioSource> ().clip = Scenes.Clip ("Explosion");
 			go.AddComponent<BoxCollider> ().isTrigger = true;
 			go.AddComponent<Homing> ().hitEffect = Prefabs.Effect ("Explosion");
 			return go;

@@ -200,6 +200,28 @@ public class ToolsTests : AtTheMenu
 		Assert.True (System.Array.Exists (Object.FindObjectsOfType<Health> (), h => h.name.StartsWith ("Spider") && h.curHealth < h.maxHealth), "player " + Player.position + " hp " + Stat (InvStat.Identifier.Health).value + " spiders " + string.Join (" ", System.Array.ConvertAll (Object.FindObjectsOfType<Health> (), h => h.transform.position + ":" + h.curHealth)));
 	}
 
+	// A rocket leaves the launcher level and flies straight (it falls only once its flight stops) at the Bear
+	// summoned ahead on the rising ground, and blows up on it.
+	[Fact]
+	public void ARocketFliesStraightAtTheBear ()
+	{
+		Play ();
+		Buy ("Weapons/Rocket Launcher", "Weapons/Rockets", "Animals/Bear");
+		Look (0, -2);
+		Hold ("Bear");
+		Assert.Equal ("", Run ("button Fire2", "frames 60"));
+		Look (0, 2);
+		Hold ("Rocket Launcher");
+		Vector3 launcher = Object.FindObjectOfType<AssignRocket> ().regularRocket.transform.position;
+		Assert.Equal ("", Run ("button Fire1", "frames 20"));
+		Vector3 rocket = Object.FindObjectOfType<Homing> ().transform.position;
+		Assert.Equal (launcher.y, rocket.y, 3);
+		Assert.True (rocket.z - launcher.z > 1.5f, "rocket " + rocket + " from " + launcher);
+		Assert.Equal ("", Run ("frames 30"));
+		Health bear = System.Array.Find (Object.FindObjectsOfType<Health> (), h => h.name.StartsWith ("Bear"));
+		Assert.True (bear.curHealth < bear.maxHealth, "bear " + bear.transform.position + " rocket " + Object.FindObjectOfType<Homing> ().transform.position);
+	}
+
 	[Fact]
 	public void AMinecartRidesTheRailsThroughABoosterAndASwitchedJunction ()
 	{
