@@ -164,6 +164,9 @@ namespace Start
 		static GameObject Fireball ()
 		{
 			GameObject go = Engine.Prefab ("Fireball");
+			// A ball's box on the terrain, not the motor's default one a character's size (that met the ground
+			// before its caster whenever he stood a step above his target).
+			go.AddComponent<AABBCharacterController> ().eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
 			// It falls only once its flight stops (Homing).
 			go.AddComponent<FireballMotor> ().gravity = 0;
 			go.AddComponent<AudioSource> ().clip = Scenes.Clip ("Fireball Explosion");
