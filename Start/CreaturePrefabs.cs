@@ -50,7 +50,7 @@ namespace Start
 			}
 			// The Wizard's and the Phoenix's trees shoot fireballs (AttackWizard "Fireball", "PhoenixFireballs"), from a
 			// spawn point before the head.
-			GameObject fireball = Fireball ();
+			GameObject fireball = Projectile ("Fireball", "Fireball Explosion");
 			foreach (string shooter in new [] { "NPCPrefabs/Wizard", "BossPrefabs/Phoenix" }) {
 				GameObject go = (GameObject) Engine.Assets [shooter];
 				Transform spawn = Scenes.Obj ("Fireball Spawn", go).transform;
@@ -160,18 +160,19 @@ namespace Start
 
 		static GameObject hit, gain, fed;
 
-		// A fireball: it flies on the terrain toward its target and explodes on what it meets.
-		static GameObject Fireball ()
+		// A fireball or the rocket launcher's rocket: it flies on the terrain toward its target (the rocket straight
+		// ahead) and explodes on what it meets.
+		public static GameObject Projectile (string name, string explosion)
 		{
-			GameObject go = Engine.Prefab ("Fireball");
+			GameObject go = Engine.Prefab (name);
 			// A ball's box on the terrain, not the motor's default one a character's size (that met the ground
-			// before its caster whenever he stood a step above his target).
+			// beside its shooter).
 			go.AddComponent<AABBCharacterController> ().eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
 			// It falls only once its flight stops (Homing).
 			go.AddComponent<FireballMotor> ().gravity = 0;
-			go.AddComponent<AudioSource> ().clip = Scenes.Clip ("Fireball Explosion");
+			go.AddComponent<AudioSource> ().clip = Scenes.Clip (explosion);
 			go.AddComponent<BoxCollider> ().isTrigger = true;
-			go.AddComponent<Homing> ().hitEffect = Effect ("Fireball Explosion");
+			go.AddComponent<Homing> ().hitEffect = Effect (explosion);
 			return go;
 		}
 

@@ -145,7 +145,7 @@ namespace Start
 			launcher.handTool = Obj ("Hand", launcher.gameObject);
 			AssignRocket loaded = Obj ("Launcher", launcher.handTool).AddComponent<AssignRocket> ();
 			loaded.regularRocket = Obj ("Rocket", loaded.gameObject, false);
-			launcher.regularRocket = Rocket ();
+			launcher.regularRocket = Prefabs.Projectile ("Rocket", "Explosion");
 			launcher.playerItemStorage = toolCollector.storage [1] as PlayerItemStorage;
 			launcher.playerQuickSlotStorage = toolCollector.storage [0] as PlayerItemStorage;
 			launcher.label = Label ("Rockets", launcher.gameObject);
@@ -259,19 +259,6 @@ namespace Start
 			digger.selectorMaterial = hand.selectorMaterial;
 			digger.particleEffect = hand.particleEffect;
 			return digger;
-		}
-
-		// What the rocket launcher fires: a rocket that flies straight (no gravity until its flight stops) and explodes;
-		// its box is a rocket's (the controller's default is a player's, which met the ground beside the player).
-		static GameObject Rocket ()
-		{
-			GameObject go = Engine.Prefab ("Rocket");
-			go.AddComponent<AABBCharacterController> ().eRadius = new Vector3 (0.2f, 0.2f, 0.2f);
-			go.AddComponent<FireballMotor> ().gravity = 0;
-			go.AddComponent<AudioSource> ().clip = Scenes.Clip ("Explosion");
-			go.AddComponent<BoxCollider> ().isTrigger = true;
-			go.AddComponent<Homing> ().hitEffect = Prefabs.Effect ("Explosion");
-			return go;
 		}
 	}
 }
