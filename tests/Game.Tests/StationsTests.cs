@@ -209,4 +209,29 @@ public class StationsTests : AtTheMenu
 		Assert.NotEqual (100000, price);
 		Assert.Equal (price.ToString (), Text ("Offer Iron Pickaxe Price"));
 	}
+
+	[Fact]
+	public void TheDuelSummonsOnceNoWindowIsOpenAndIsWonByKillingAGoblinWarrior ()
+	{
+		Play ();
+		Quest trials = QuestManager.instance.questsTitle ["Trials of the Apprentice"];
+		Transform player = GameObject.FindWithTag ("Player").transform;
+		// The GoblinWarrior of a duel lost before, still about 20 blocks off.
+		TerrainLoader terrain = MasterDatabase.instance.terrain;
+		int x = Mathf.FloorToInt (player.position.x) + 20, z = Mathf.FloorToInt (player.position.z);
+		MasterDatabase.instance.mobManager.ForceSpawn (new Blocksters.MathLib.Vector3i (x, terrain.generator.GetTerrainHeight (x, z) + 1, z), Blocksters.Terrain.chunk.MOBTypes.GoblinWarrior);
+		// The journal opened straight from the Viking's dialog pauses the game: no summoning, no duel yet.
+		Run ("button Quests", "frames 2");
+		trials.current = trials.FindStep ("summon");
+		Run ("frames 300");
+		Assert.Equal ("summon", trials.current.id);
+		Run ("click \"Close Journal\"", "frames 200");
+		Assert.Equal ("duel", trials.current.id);
+		Health summoned = MasterDatabase.instance.mobManager.GetComponentsInChildren<Health> ().Where (h => h.name == "GoblinWarrior(Clone)")
+			.OrderBy (h => Vector3.Distance (h.transform.position, player.position)).First ();
+		Assert.InRange (Vector3.Distance (summoned.transform.position, player.position), 0, 6);
+		summoned.Attacked (-summoned._maxHealth, player.GetComponent<PlayerHealth> (), null);
+		Run ("frames 300"); // its behaviour tree reports the death
+		Assert.Equal ("won", trials.current.id);
+	}
 }
