@@ -15,7 +15,7 @@ public class FallCheck : MonoBehaviour
 	private void OnTerrainColliderHit(TerrainColliderHit hit)
 	{
 		// Only the object the player is currently mounted on reports falls, using its own vertical
-		// velocity.
+		// velocity, when it meets the ground below it while in the air.
 		if (PlayerMounted.mounted == gameObject && !motor.IsGrounded() && hit.normal.Y > 0)
 		{
 			health.FallCheck(motor.movement.velocity.y);
