@@ -521,15 +521,14 @@ default:
 switch (t)
 {
 case Behave.Runtime.BehaveResult.Success:
-	// A successful step advances the cursor but reports Running, so the next step only starts on a
-	// later tick. The sequence can succeed no earlier than the third tick.
+	// A successful step advances the cursor and the next step is ticked at once, in the same tick.
 	idx0 += 1;
 	if (idx0 >= 3)
 	{
 		Reset0(sender);
 		return Behave.Runtime.BehaveResult.Success;
 	}
-	return Behave.Runtime.BehaveResult.Running;
+	return Tick0(sender);
 case Behave.Runtime.BehaveResult.Failure:
 	Reset0(sender);
 	return Behave.Runtime.BehaveResult.Failure;
