@@ -883,10 +883,9 @@ public class BTBehaviourLibraryPetsT83 : Tree {
 	private void Reset1 (Tree sender) {
 		if (!rst1) return;
 		init1 = true;
-		// 8 is passed as a literal id here, while Tick1 ticks DragonSeekTarget by enum. The reset
-		// therefore reaches whatever action or decorator carries id 8 in ResetAgent, which is not
-		// necessarily DragonSeekTarget.
-		sender.ResetAgent(8, sender, string.Empty, 1);
+		// The reset uses the same DragonSeekTarget id that Tick1 ticks, so it reaches that
+		// action in ResetAgent.
+		sender.ResetAgent((int)BLBehaviourLibraryPets.ActionType.DragonSeekTarget, sender, string.Empty, 1);
 		rst1 = false;
 	}
 	private BehaveResult Tick2 (Tree sender) {
