@@ -627,13 +627,12 @@ public class BTBehaviourLibraryPrehistoricT41 : Behave.Runtime.Tree
         init5 = (ret != BehaveResult.Running);
         switch (ret)
         {
-            // Inverted on purpose: a failed second fire breath reports Success to the selector,
-            // and a finished one reports Failure, which ends the whole attack before the attack
-            // action runs.
-            case Behave.Runtime.BehaveResult.Failure: Reset5(sender); return BehaveResult.Success;
-            // A Success from "Breath Fire 2" becomes Failure here, so Tick0 resets and reports
-            // Failure; the attack action (id 2) is never ticked on this path.
-            case Behave.Runtime.BehaveResult.Success: Reset5(sender); return BehaveResult.Failure;
+            // A failed second fire breath reports Failure to the selector, which ends the whole
+            // attack before the attack action runs.
+            case Behave.Runtime.BehaveResult.Failure: Reset5(sender); return BehaveResult.Failure;
+            // A Success from "Breath Fire 2" is passed on as Success, so Tick0 moves on to the
+            // attack action (id 2).
+            case Behave.Runtime.BehaveResult.Success: Reset5(sender); return BehaveResult.Success;
         }
         return Behave.Runtime.BehaveResult.Running;
     }
