@@ -545,8 +545,7 @@ public class SharingListFileMembersContinueResultError
 
 
 /// <summary>
-/// First page of file members. It has no cursor field, so a cursor sent with this reply is dropped;
-/// paging continues only through the continue result.
+/// First page of file members. Pass cursor to the continue call to fetch the next page.
 /// </summary>
 [Serializable]
 public class SharingListFileMembersResult
@@ -554,6 +553,7 @@ public class SharingListFileMembersResult
     public List<SharingListFileMembersResultUser> users;
     public List<SharingListFileMembersResultGroup> groups;
     public List<SharingListFileMembersResultInvitee> invitees;
+    public string cursor;
     public string error_summary;
     public SharingListFileMembersResultError error;
 }
@@ -783,7 +783,7 @@ public class SharingListFolderMembersContinueResultInvitee
 
 
 /// <summary>
-/// First page of folder members. Unlike the file-member first page it does carry a cursor, so
+/// First page of folder members. Like the file-member first page it carries a cursor, so
 /// paging can start from here.
 /// </summary>
 [Serializable]
