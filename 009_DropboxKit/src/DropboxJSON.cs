@@ -191,7 +191,7 @@ namespace DropboxKit {
 
 	[System.Serializable]
 	public class GetSpaceUsageResult {
-		public int used;
+		public long used;
 		/// <summary>
 		/// Space usage is split in two: the amount used here, and the quota in the allocation
 		/// below.

@@ -69,6 +69,15 @@ public class DropboxTests : IDisposable
 	}
 
 	[Fact]
+	public void SpaceUsageOfAFullAccount ()
+	{
+		Assert.Null (Wait<FilesUploadResult> (done => DropboxAPI.FilesUpload ("/saves/big.zip", new byte [] { 1 }, null, done, null)).error_summary);
+		using (FileStream big = File.OpenWrite (Directory.GetFiles (Path.Combine (folder, "server", "files"), "big.zip", SearchOption.AllDirectories).Single ()))
+			big.SetLength (2147483648L);
+		Assert.Equal (2147483648L, Wait<GetSpaceUsageResult> (done => DropboxAPI.GetSpaceUsage (done)).used);
+	}
+
+	[Fact]
 	public void PaperDocRoundTrip ()
 	{
 		var update = Wait<DocsUpdateResult> (done => DropboxAPI.DocsUpdate (Encoding.UTF8.GetBytes ("# Plans\nbuild a tower"), "doc1", "overwrite_all", 0, "markdown", done));
