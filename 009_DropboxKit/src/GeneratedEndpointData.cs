@@ -81,9 +81,9 @@ namespace DropboxKit {
 		public string server_modified;
 		public string rev;
 		/// <summary>
-		/// The byte count is held in an int, so it is read within int's range.
+		/// The byte count is held in a long, so it is read within long's range.
 		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesUploadSessionFinishBatchCheckResultSharingInfo sharing_info;
@@ -139,7 +139,7 @@ namespace DropboxKit {
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesUploadSessionFinishBatchResultSharingInfo sharing_info;
@@ -154,7 +154,7 @@ namespace DropboxKit {
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesUploadSessionFinishResultSharingInfo sharing_info;
