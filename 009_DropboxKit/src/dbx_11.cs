@@ -32,10 +32,6 @@ namespace DropboxKit
 	public class FilesMoveBatchCheckResultEntry {
 		public FilesMoveBatchCheckResultMetadata metadata;
 	}
-	/// <summary>
-	/// This result and its nested types below use auto-properties. Unity's JsonUtility fills only
-	/// public fields, so these values are set only by a serializer that reads properties.
-	/// </summary>
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2Result {
 		public string tag;
@@ -49,22 +45,18 @@ namespace DropboxKit
 	}
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2ResultSharingInfo {
-		/// <summary>
-		/// Properties are not serialized by JsonUtility. After a parse with it, these stay at their
-		/// defaults.
-		/// </summary>
-		public bool read_only {get; set;}
-		public string parent_shared_folder_id {get; set;}
-		public string modified_by {get; set;}
+		public bool read_only;
+		public string parent_shared_folder_id;
+		public string modified_by;
 	}
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2ResultField {
-		public string name {get; set;}
-		public string value {get; set;}
+		public string name;
+		public string value;
 	}
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2ResultPropertyGroup {
-		public string template_id {get; set;}
-		public List<FilesMoveBatchCheckv2ResultField> fields {get; set;}
+		public string template_id;
+		public List<FilesMoveBatchCheckv2ResultField> fields;
 	}
 }

@@ -11,42 +11,42 @@ namespace DropboxKit
 		/// This is true when the current account holds the lock. Then lockholder_name names that
 		/// account.
 		/// </summary>
-		public bool is_lockholder {get; set;}
-		public string lockholder_name {get; set;}
+		public bool is_lockholder;
+		public string lockholder_name;
 		/// <summary>
 		/// The creation time is kept as a raw string and is not parsed.
 		/// </summary>
-		public string created {get; set;}
+		public string created;
 	}
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2ResultSuccess {
 		/// <summary>
-		/// This is a property, not a field. JsonUtility leaves it unset.
+		/// This is a field, so JsonUtility fills it.
 		/// </summary>
-		public string tag {get; set;}
-		public string name {get; set;}
-		public string id {get; set;}
-		public string client_modified {get; set;}
-		public string server_modified {get; set;}
-		public string rev {get; set;}
+		public string tag;
+		public string name;
+		public string id;
+		public string client_modified;
+		public string server_modified;
+		public string rev;
 		/// <summary>
 		/// This is 32-bit. A size over 2147483647 will not fit.
 		/// </summary>
-		public int size {get; set;}
-		public string path_lower {get; set;}
-		public string path_display {get; set;}
-		public FilesMoveBatchCheckv2ResultSharingInfo sharing_info {get; set;}
+		public int size;
+		public string path_lower;
+		public string path_display;
+		public FilesMoveBatchCheckv2ResultSharingInfo sharing_info;
 		/// <summary>
 		/// When this is false, the item is listed but its content cannot be downloaded directly.
 		/// </summary>
-		public bool is_downloadable {get; set;}
-		public List<FilesMoveBatchCheckv2ResultPropertyGroup> property_groups {get; set;}
-		public bool has_explicit_shared_members {get; set;}
-		public string content_hash {get; set;}
+		public bool is_downloadable;
+		public List<FilesMoveBatchCheckv2ResultPropertyGroup> property_groups;
+		public bool has_explicit_shared_members;
+		public string content_hash;
 		/// <summary>
-		/// This is null when the file has no lock or when the parser skips properties.
+		/// This is unset when the file has no lock.
 		/// </summary>
-		public FilesMoveBatchCheckv2ResultFileLockInfo file_lock_info {get; set;}
+		public FilesMoveBatchCheckv2ResultFileLockInfo file_lock_info;
 	}
 	[System.Serializable]
 	public class FilesMoveBatchCheckv2ResultEntry {
@@ -54,8 +54,8 @@ namespace DropboxKit
 		/// Each entry's tag tells whether that single move succeeded. Success is filled only in
 		/// that case.
 		/// </summary>
-		public string tag {get; set;}
-		public FilesMoveBatchCheckv2ResultSuccess success {get; set;}
+		public string tag;
+		public FilesMoveBatchCheckv2ResultSuccess success;
 	}
 	/// <summary>
 	/// This result either finishes at once and fills entries, or returns async_job_id to poll
