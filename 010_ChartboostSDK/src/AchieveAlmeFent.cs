@@ -74,6 +74,7 @@ public class AchieveAlmeFent : AchieveOption
 	void OnDailyReset()
 	{
 		complete = 0;
+		CharPrefs.Current().SetInt(PrefsKey(), complete);
 	}
 
 	public override bool Verify()
