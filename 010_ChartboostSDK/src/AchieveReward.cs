@@ -76,8 +76,8 @@ public sealed class AchieveRewardRecipe : AchieveReward
 		// has no registered manager.
 		var recipeManager = AchievementManager.FindRecipeManager(type);
 
-		// A missing recipe is only logged, leaving recipe null, so Activate and the drawable would
-		// see null.
+		// A missing recipe is only logged, leaving recipe null, so Activate does nothing and the
+		// drawable shows no recipe.
 		recipe = recipeManager.search(rewardXml.recipe, false);
 		if (recipe == null)
 			Debug.LogWarning("ACHIEVE REWARD: Invalid recipe " + rewardXml.recipe + " in " + rewardXml.type);
@@ -85,6 +85,9 @@ public sealed class AchieveRewardRecipe : AchieveReward
 
 	public override void Activate()
 	{
+		if (recipe == null)
+			return;
+
 		recipe.Unlock();
 
 		Debug.Log("ACHIEVE REWARD: Recipe " + recipe.name);
@@ -98,7 +101,7 @@ public sealed class AchieveRewardRecipe : AchieveReward
 		obj.transform.localScale = Vector3.one;
 
 		var drawable = obj.GetComponent<DisplayRecipe>();
-		if (drawable != null)
+		if (drawable != null && recipe != null)
 			drawable.ShowRecipe(recipe, null);
 		Object.Destroy(obj.GetComponent<UIPanel>());
 	}
