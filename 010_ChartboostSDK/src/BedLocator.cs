@@ -56,7 +56,7 @@ public class BedLocator : MonoBehaviour
         Debug.Log("Create spawn radar point " + position);
 
         if(spawnPoint != null)
-            Object.Destroy(spawnPoint);
+            Object.Destroy(spawnPoint.gameObject);
 
         // Offsets by 0.5 so the dot sits at the centre of the voxel.
         Vector3 posv = new Vector3(position.X + 0.5f, position.Y + 0.5f, position.Z + 0.5f);

@@ -60,6 +60,18 @@ public class ToolsTests : AtTheMenu
 		Assert.Equal (0, Collector.Count ("Bed") + Collector.Count ("Door Block") + Collector.Count ("Ladder"));
 	}
 
+	// Sleeping in a bed moves the spawn's radar dot to it: the old dot goes.
+	[Fact]
+	public void SleepingInABedLeavesOneSpawnDot ()
+	{
+		Play ();
+		Buy ("Blocks/Bed");
+		Look (0, -3);
+		Assert.Equal ("", Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10", "button Fire1", "frames 10"));
+		GameObject [] dots = System.Array.FindAll ((GameObject []) Object.FindObjectsOfType (typeof (GameObject)), g => g.name == "Spawn Dot(Clone)");
+		Assert.Equal (17.5f, Assert.Single (dots).transform.position.y);
+	}
+
 	// The cell near the player holding the block of this name.
 	static Vector3i Find (string block)
 	{
