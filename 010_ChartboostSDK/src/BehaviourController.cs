@@ -317,9 +317,9 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl {
 			// only logs an error).
 			yield return new WaitForSeconds(1.0f / m_Tree.Frequency);
 			CheckPauseAnimation();
-			// Ticks the tree once per frame while it reports Running, and stops as soon as it
-			// returns anything else. While a game window is open the inner loop exits at once and
-			// the mob does not tick.
+			// Ticks the tree once per wait while it reports Running; a tree that returns anything
+			// else, or a mounted or unseen mob, is ticked again each frame until it runs. While a
+			// game window is open the inner loop exits at once and the mob does not tick.
 			while (!Inventory.Instance.isWindowOpen() && !AIUpdate()){
 				yield return 0;
 			}
@@ -1433,10 +1433,10 @@ public class BehaviourController : BABehaviourLibrary_BehaviourImpl {
         Collider[] Colliders = Physics.OverlapSphere(pos, attackRange);
         
 		foreach (Collider hit in Colliders){
-			// With cantHitPlayer, finding a pet or the player stops the whole blast at that
-			// collider, so colliders after it are not hit either.
+			// With cantHitPlayer, a pet or the player is skipped, and the colliders after it are
+			// still hit.
 			if(cantHitPlayer && (hit.gameObject.CompareTag("Pet") || hit.gameObject.CompareTag("Player")))
-				return;
+				continue;
 			Vector3 closest = hit.ClosestPointOnBounds(pos);
             var distance = Vector3.Distance(closest, pos);
 
