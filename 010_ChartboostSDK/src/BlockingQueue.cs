@@ -21,9 +21,9 @@ class BlockingQueue<T> : IQueue<T> {
 
     public T Dequeue() {
         lock (_queue) {
-            // One Pulse wakes one waiter for each item added, so waiting once is enough for each
-            // Enqueue.
-            if (_queue.Count == 0) {
+            // Another consumer may take the item before a woken waiter reobtains the lock, so
+            // keep waiting while the queue is empty.
+            while (_queue.Count == 0) {
                 // Releases the lock on an object and blocks the current thread until it reobtains the lock. 
                 System.Threading.Monitor.Wait(_queue);
             }
