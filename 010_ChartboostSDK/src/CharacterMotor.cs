@@ -538,6 +538,15 @@ public class CharacterMotor : MonoBehaviour
 			
 			SendMessage("OnLand", SendMessageOptions.DontRequireReceiver);
 		}
+
+		// Store the reference point and rotation relative to the platform for the next frame
+		if (MoveWithPlatform ())
+		{
+			movingPlatform.activeGlobalPoint = tr.position;
+			movingPlatform.activeLocalPoint = movingPlatform.activePlatform.InverseTransformPoint (movingPlatform.activeGlobalPoint);
+			movingPlatform.activeGlobalRotation = tr.rotation;
+			movingPlatform.activeLocalRotation = Quaternion.Inverse (movingPlatform.activePlatform.rotation) * movingPlatform.activeGlobalRotation;
+		}
 	}
 
 	void Update()
