@@ -20,6 +20,11 @@ public class Cooldown : MonoBehaviour {
 		icon.color = color;
 	}
 
+	// Deactivation stops running coroutines, so a countdown cut short must not keep auto set.
+	void OnDisable () {
+		auto = false;
+	}
+
 	/// <summary>
 	/// Driven by the caller and ignored while an auto countdown runs. Fades in when percent first
 	/// goes above 0 and fades out when it returns to 0.
@@ -51,7 +56,7 @@ public class Cooldown : MonoBehaviour {
 	/// name.
 	/// </summary>
 	public void AutoIndicator(float cooldown, string name) {
-		if(!auto) {
+		if(!auto && gameObject.activeInHierarchy) {
 			timer = 0;
 			auto = true;
 			StartCoroutine(Auto(cooldown, name));
