@@ -72,7 +72,7 @@ public class DieAtNight: MonoBehaviour {
 		if (min <= max) {
 			return value >= min && value <= max;
 		} else {
-			return value <= min || value >= max;
+			return value >= min || value <= max;
 		}
 	}
 	
