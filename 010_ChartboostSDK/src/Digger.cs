@@ -340,9 +340,13 @@ public class Digger : MonoBehaviour
 	
 	protected virtual void DestroyBlock(IWorld world, Vector3i currentBlock, Block block)
 	{
-		// The block is replaced before its contents are dropped. Drop helpers read chest and data
-		// stores keyed by position, not the block itself, so the order does not lose contents.
+		// A safe drops before the block is replaced, since it reads the placed block's data. Other
+		// drop helpers read data stores keyed by position, so they run after the replacement.
 		Block replace = GetReplacementBlock(block);
+		if (block.type.id == BlockTypes.Safebox.id)
+		{
+			DropLootFromSafe(currentBlock);
+		}
 		world[currentBlock] = replace;
 		
 		BlockType type = block.type;
@@ -435,10 +439,6 @@ public class Digger : MonoBehaviour
 					world[pos] = replace;
 				}
 			}
-		}
-		else if (type.id == BlockTypes.Safebox.id)
-		{
-			DropLootFromSafe(currentBlock);
 		}
 		else if (type.id == BlockTypes.CraftTable.id || type.id == BlockTypes.ColoringBlock.id)
 		{
