@@ -82,6 +82,10 @@ public class EventFallthrough : MonoBehaviour
 			}
 			return;
 		}
+
+		isPressed = pressed;
+		touch = pressed ? UICamera.currentTouch : null;
+		touchState = pressed ? TouchState.started : TouchState.none;
 	}
 	
 	public void Update()
