@@ -26,15 +26,14 @@ public class FGWorker : MonoBehaviour {
     object lockObj = new object();
 
     void Update() {
-        // Starting the budget at last frame's time lets this loop run for about 20 ms, counting
-        // the frame that already went by.
-        float start = Time.time - Time.deltaTime;
+        // The budget starts now and lets this loop run for about 20 ms of real time.
+        float start = Time.realtimeSinceStartup;
         do {
             Job _job = dequeue();
             // An empty queue ends the frame's work early.
             if (_job == null) return;
             _job();
-        } while (Time.time - start < 0.02f);
+        } while (Time.realtimeSinceStartup - start < 0.02f);
     }
 
     Job dequeue() {
@@ -59,6 +58,7 @@ public class FGWorker : MonoBehaviour {
         // On the main thread the job runs at once; mainThread is null until Start, so earlier
         // calls get queued.
         if (Thread.CurrentThread == mainThread) {
+            dropPending(chunkId);
             job();
             return;
         }
@@ -92,6 +92,7 @@ public class FGWorker : MonoBehaviour {
     /// </summary>
     public void submitHi(Vector3i chunkId, Job job) {
         if (Thread.CurrentThread == mainThread) {
+            dropPending(chunkId);
             job();
             return;
         }
@@ -115,6 +116,16 @@ public class FGWorker : MonoBehaviour {
                 jobs.AddFirst(node);
 
                 chunkJobs[chunkId] = node;
+            }
+        }
+    }
+
+    void dropPending(Vector3i chunkId) {
+        lock (lockObj) {
+            LinkedListNode<JobEntry> node;
+            if (chunkJobs.TryGetValue(chunkId, out node)) {
+                jobs.Remove(node);
+                chunkJobs.Remove(chunkId);
             }
         }
     }
