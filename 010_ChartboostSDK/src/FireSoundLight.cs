@@ -90,7 +90,7 @@ public class FireSoundLight : MonoBehaviour {
 	    	if (min <= max)
 				return min <= value && value <= max;
 			else
-				return value <= min || value >= max;
+				return value >= min || value <= max;
 	    }
 
 	// Check if 2 colors are in a range of 2 colors
