@@ -31,8 +31,8 @@ public class HandBlock : MonoBehaviour
 	/// </summary>
 	private Mesh makeCube(BlockType type, byte data)
 	{
-		// Writes into the shared cubeMesh asset instead of making a new mesh.
-		Mesh cube = cubeMesh;
+		// Works on a private copy of the cubeMesh asset, so the asset itself is never changed.
+		Mesh cube = Instantiate(cubeMesh);
 		
 		Vector3[] vertices = new Vector3[]{
 			new Vector3(0, 1, 0), new Vector3(0, 1, 1), new Vector3(1, 1, 1), new Vector3(1, 1, 0),
@@ -174,6 +174,12 @@ public class HandBlock : MonoBehaviour
 	void Start()
 	{
 		SelectBlock(block);
+	}
+	
+	void OnEnable()
+	{
+		if (block != null)
+			SelectBlock(block);
 	}
 	
 	/// <summary>
