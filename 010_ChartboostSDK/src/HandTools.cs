@@ -319,6 +319,7 @@ public class HandTools : MonoBehaviour
 	public void SnapZoom() 
 	{
 		// Just set it :)
+		if (m_WeaponCamera == null) return;
 		m_WeaponCamera.GetComponent<Camera>().fieldOfView = RenderingFieldOfView;
 	}
 	
