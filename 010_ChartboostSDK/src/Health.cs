@@ -43,6 +43,7 @@ public class Health : HealthBase {
 	protected float			healthBarLength;
 	protected bool	killed;
 	public	bool	angry;
+	private HealthBase angryAt;
 	protected float			barObjectSize = 400f;
 	public	string	nameOverride = string.Empty;
 		
@@ -158,7 +159,8 @@ public class Health : HealthBase {
 	}
 	
 	private void AngryDeath () {
-		GameObject.FindWithTag("Player").GetComponent<PlayerHealth>().OnDeath -= RemoveAngry;
+		if (angryAt != null) angryAt.OnDeath -= RemoveAngry;
+		angryAt = null;
 	}
 	
 	public override bool IsDead () {
@@ -168,6 +170,7 @@ public class Health : HealthBase {
 	public void HeardBattleCry (HealthBase health) {
 		if (!angry && !behave.joinedWizard) {
 			health.OnDeath += RemoveAngry;
+			angryAt = health;
 			OnDeath += AngryDeath;
 			angry = true;
 		}
@@ -217,6 +220,7 @@ public class Health : HealthBase {
 				// Anger is undone when the attacker dies; AngryDeath removes that handler again if
 				// this creature dies first.
 				from.OnDeath += RemoveAngry;
+				angryAt = from;
 				OnDeath += AngryDeath;
 				angry = true;
 			}
