@@ -159,9 +159,9 @@ public class Breath : MonoBehaviour {
 				Vector3 hungerBarSpot = hungerBarObject.transform.localScale;
 				hungerBarSpot.x = hungerBarLength;
 				hungerBarObject.transform.localScale = hungerBarSpot;
+				hungerBarObject.SetActiveRecursively(true);
 			}
 			else{
-				// Once hidden at zero, nothing in this class turns the bar on again.
 				hungerBarObject.SetActiveRecursively(false);
 			}
 					

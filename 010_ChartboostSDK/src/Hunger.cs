@@ -148,6 +148,7 @@ public class Hunger : MonoBehaviour {
 				Vector3 hungerScale = hungerBarObject.transform.localScale;
 				hungerScale.x = hungerBarLength;
 				hungerBarObject.transform.localScale = hungerScale;
+				hungerBarObject.SetActiveRecursively(true);
 			}else{
 				hungerBarObject.SetActiveRecursively(false);
 			}

@@ -87,6 +87,23 @@ public class CreaturesTests : AtTheMenu
 	}
 
 	[Fact]
+	public void AStarvedPetsHungerBarShowsAgainOnceItEats ()
+	{
+		Play ();
+		Spawner (MOBTypes.AlienDog, 2, 16);
+		Hunger pet = null;
+		for (int i = 0; i < 20 && pet == null; i++) {
+			Run ("frames 300");
+			pet = Mobs<Hunger> ().FirstOrDefault ();
+		}
+		pet.curHunger = 1;   // a pet long unfed
+		Run ("frames 120");
+		Assert.False (pet.hungerBarObject.activeSelf);
+		InvDatabase.FindByName ("Raw Meat").ApplyEffects (pet.gameObject, pet.gameObject);   // as eating its loot does
+		Assert.True (pet.hungerBarObject.activeSelf);
+	}
+
+	[Fact]
 	public void TheWizardsMarkerOpensHisQuestWhichTheJournalListsAndWhoseStepsEndInItsReward ()
 	{
 		Play ();
