@@ -32,7 +32,7 @@ public class IfController: MonoBehaviour
     }
 
     /// <summary>
-    /// Hides the object at once when controller presence does not match the required state.
+    /// Hides the object (or only its behaviour, if set) at once when controller presence does not match the required state.
     /// </summary>
     void OnEnable()
     {
@@ -44,7 +44,12 @@ public class IfController: MonoBehaviour
         }
 
 		if(!connected)
-			gameObject.SetActive(false);
+		{
+			if(behaviour != null)
+				behaviour.enabled = false;
+			else
+				gameObject.SetActive(false);
+		}
 	}
 
     void OnDestroy()
