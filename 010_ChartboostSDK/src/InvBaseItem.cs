@@ -166,7 +166,7 @@ public class InvBaseItem
 	public int energy { 
 		get
 		{
-			if (effects.Count == 0) { return 0; }
+			if (effects == null || effects.Count == 0) { return 0; }
 			foreach(InvEffect effect in effects){
 				if (effect.id == InvEffect.Identifier.Energy) { return (int)effect.amount; }
 			}

@@ -289,7 +289,7 @@ public class InvGameItem
 			InvGameItem.builder.Append(T.Items(this.name));
 			bool flag = this.mBaseItem.isRYBLight;
 			// The header also appears for light-emitting RYB items with no other stats.
-			if (this.baseItem.stats.Count > 0 || this.baseItem.effects.Count > 0 || flag)
+			if (this.baseItem.stats.Count > 0 || (this.baseItem.effects != null && this.baseItem.effects.Count > 0) || flag)
 			{
 				InvGameItem.builder.Append("\n\n[FFFF00]");
 				InvGameItem.builder.Append(T.ItemEffects("Effects"));
@@ -314,7 +314,7 @@ public class InvGameItem
 					flag = true;
 				}
 			}
-			foreach (InvEffect current2 in this.baseItem.effects)
+			if (this.baseItem.effects != null) foreach (InvEffect current2 in this.baseItem.effects)
 			{
 				InvGameItem.builder.Append("\n");
 				// Energy and SlowTime are written without colour markup.
