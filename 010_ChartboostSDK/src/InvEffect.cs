@@ -377,8 +377,11 @@ public class InvEffect
 /// </summary>
 public class InvEffectSlowTime: InvEffectTimed
 {
+    static InvEffectSlowTime _latest;
+
     public InvEffectSlowTime(InvEffect effect, HealthBase health) : base(effect)
     {
+        _latest = this;
         health.StartCoroutine(this.SlowTime());
     }
 
@@ -414,11 +417,11 @@ public class InvEffectSlowTime: InvEffectTimed
     }
 
     /// <summary>
-    /// Clears the request and restores normal time at once.
+    /// Clears the request and restores normal time at once, unless a newer slow-time has started.
     /// </summary>
     void StopEffect() {
         _stopEffect = false;
-        Time.timeScale = 1.0f;
+        if (_latest == this) { Time.timeScale = 1.0f; }
         ActivateComplete(this);
     }
 }
