@@ -325,11 +325,11 @@ public class InvEquipment : PlayerItemStorage
 		{
 			yield break;
 		}
-		if (leftHand.item == itemSlot.item || leftHand.item == UIItemSlot.draggedItem)
+		if (leftHand.item == itemSlot.item || (UIItemSlot.draggedItem != null && leftHand.item == UIItemSlot.draggedItem))
 		{
 			Unequip(InvBaseItem.Slot.LeftHand);
 		}
-		else if (rightHand.item == itemSlot.item || rightHand.item == UIItemSlot.draggedItem)
+		else if (rightHand.item == itemSlot.item || (UIItemSlot.draggedItem != null && rightHand.item == UIItemSlot.draggedItem))
 		{
 			Unequip(InvBaseItem.Slot.Weapon);
 		}
