@@ -27,6 +27,8 @@ public class ItemDropLoot : MonoBehaviour
 
 	public void OnDisable()
 	{
+		ABTestingManager.OnInit -= Init;
+
 		if( number != null )
 		{
 			number.Deactivate();
