@@ -93,7 +93,7 @@ public abstract class ItemStorage : MonoBehaviour, IEnumerable<ItemSlot>
         this.Convert("Fire", -1, "Coal Ore", 0);
         this.Convert("Teleport", -1, "Teleporter", -1);
         this.Convert("Wheat Crop", -1, "Wheat", -1);
-        this.Convert("Diamond", -1, "Cheat Diamond", 0);
+        this.Convert("Diamond", -1, "Diamond", 0);
     }
 
     /// <summary>

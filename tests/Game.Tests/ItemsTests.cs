@@ -128,6 +128,21 @@ public class ItemsTests
 		Assert.Equal("Dirt", CharPrefs.Current().GetString("Chest_name_0"));   // kept with the character
 	}
 
+	// Diamond items kept in a storage (an achievement's reward) count as diamonds at the next start.
+	[Fact]
+	public void DiamondItemsKeptInAStorageCountAsDiamondsAtTheNextStart()
+	{
+		Fresh();
+		CharPrefs.Current().SetString("Chest_name_0", "Diamond");
+		CharPrefs.Current().SetInt("Chest_count_0", 5);
+		int diamonds = DiamondManager.amount;
+		PlayerItemStorage chest = null;
+		Engine.Build(() => { chest = Grid(2); chest.storageName = "Chest"; });
+		Engine.RunFrames(5);
+		Assert.Null(chest[0].item);
+		Assert.Equal(diamonds + 5, DiamondManager.amount);
+	}
+
 	[Fact]
 	public void CraftingGridMakesTheRecipeResultAndAWrongGridNothing()
 	{
