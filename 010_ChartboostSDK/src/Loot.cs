@@ -149,7 +149,7 @@ public class Loot : MonoBehaviour
                 damageTime = now;
                 --count;
                 if(count <= 0)
-                    Destroy(gameObject);
+                    Destroy(transform.parent == null ? gameObject : transform.parent.gameObject);
                 else
                     SetCountLabel(count);
             }
@@ -255,7 +255,7 @@ public class Loot : MonoBehaviour
     {
         yield return StartCoroutine(
             Helper.WaitForSecondsWithPause(item != null && item.requestDrop ? timeBeforeDestroy * 3 : timeBeforeDestroy));
-        Destroy(gameObject);
+        Destroy(transform.parent == null ? gameObject : transform.parent.gameObject);
     }
 
     System.Collections.IEnumerator StartCollider()
