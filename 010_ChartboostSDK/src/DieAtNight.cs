@@ -60,11 +60,11 @@ public class DieAtNight: MonoBehaviour {
 
 	private Color32 toRGB(BlockLight light) {
 		Color c = timeManager.realSun;
-		// Block light plus sunlight weighted by sky light, times 16 into a byte; e.g. R 3 with no
+		// Block light plus sunlight weighted by sky light, times 16 into a byte, capped at 255; e.g. R 3 with no
 		// sky gives 48.
-		return new Color32((byte) ((light.R + c.r * light.S) * 16f),
-		(byte) ((light.G + c.g * light.S) * 16f),
-		(byte) ((light.B + c.b * light.S) * 16f), 255);
+		return new Color32((byte) Mathf.Min(255f, (light.R + c.r * light.S) * 16f),
+		(byte) Mathf.Min(255f, (light.G + c.g * light.S) * 16f),
+		(byte) Mathf.Min(255f, (light.B + c.b * light.S) * 16f), 255);
 	}
 	
 	private bool InRange(float min, float max, float value) {

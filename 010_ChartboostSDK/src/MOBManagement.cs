@@ -246,9 +246,9 @@ public partial class MOBManagement : MonoBehaviour {
 		// = 208.
 		var sun = timeManager.realSun;
 		return new Color32(
-			(byte)((light.R + sun.r * light.S) * 16), 
-			(byte)((light.G + sun.g * light.S) * 16), 
-			(byte)((light.B + sun.b * light.S) * 16), 0xff);
+			(byte)Mathf.Min(255f, (light.R + sun.r * light.S) * 16), 
+			(byte)Mathf.Min(255f, (light.G + sun.g * light.S) * 16), 
+			(byte)Mathf.Min(255f, (light.B + sun.b * light.S) * 16), 0xff);
 	}
 
 	/// <summary>
@@ -272,7 +272,7 @@ public partial class MOBManagement : MonoBehaviour {
 		if (min <= max)
 			return (min <= value) && (value <= max);
 		else
-			return (value <= min) || (value >= max);
+			return (value >= min) || (value <= max);
 	}
 
 	public bool InRange(Color32 minLight, Color32 maxLight, Color32 light) {
@@ -305,8 +305,10 @@ public partial class MOBManagement : MonoBehaviour {
 		MOBPrefab prefab;
 		if (mobPrefabs.ContainsKey(mobName)) {
 			prefab = mobPrefabs[mobName];
-			if (prefab.prefab == null)
+			if (prefab.prefab == null) {
+				mob.count--;
 				yield break;
+			}
 		}
 		else {
 			prefab = new MOBPrefab();
@@ -324,6 +326,7 @@ public partial class MOBManagement : MonoBehaviour {
 			}
 			else {
 				Debug.LogWarning("MOB MANAGER: failed to load " + mobName);
+				mob.count--;
 				yield break;
 			}
 		}
@@ -334,8 +337,10 @@ public partial class MOBManagement : MonoBehaviour {
 		var mobPosition = new Vector3(position.X, position.Y, position.Z) + mob.spawnOffset;
 
 		var sumgo = Instantiate<GameObject>(summonEffect, mobPosition, Quaternion.identity);
-		if (sumgo == null)
+		if (sumgo == null) {
+			mob.count--;
 			yield break;
+		}
 		
 		// The summon effect plays for a second before the mob itself appears.
 		yield return StartCoroutine(Helper.WaitForSecondsWithPause(1f));
@@ -360,10 +365,12 @@ public partial class MOBManagement : MonoBehaviour {
 				}
 			} else {
 				Destroy(sumgo);  
+				mob.count--;
 				yield break;
 			}
 		}
 		else {
+			mob.count--;
 			yield break;
 		}
 

@@ -201,6 +201,17 @@ public class CreaturesTests : AtTheMenu
 	}
 
 	[Fact]
+	public void SpawnsAskedWhileTheMobLoadsLeaveItsCountToTheLiveOnes ()
+	{
+		Play ();
+		MOBManagement mobs = MasterDatabase.instance.mobManager;
+		Vector3i at = Vector3i.Floor (Player.position) + new Vector3i (0, 0, 14);
+		for (int i = 0; i < 3; i++) mobs.ForceSpawn (at, MOBTypes.Goblin);
+		Run ("frames 300");
+		Assert.Equal (Mobs<Health> ().Count (h => h.name == "Goblin(Clone)"), mobs.mobs [(int) MOBTypes.Goblin].count);
+	}
+
+	[Fact]
 	public void ThePhoenixShootsAFireballThatBlowsUp ()
 	{
 		Play ();
