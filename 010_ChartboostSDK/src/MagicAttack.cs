@@ -86,7 +86,7 @@ public class MagicAttack : MonoBehaviour {
 					}
 					spellCastTimeNow += Time.deltaTime;
 					// Attack resets the cast time, so each completed cast fires once.
-					if(spellCastTimeNow >= spellCastTime)
+					if(spellCastTimeNow >= spellCastTime && attackTimer <= 0)
 					{
 						collector.Consume();
 						Attack(staffObj, hittedObject);
