@@ -31,6 +31,7 @@ public class MobLvl : MonoBehaviour {
 	string color = string.Empty;
 
 	bool customLvl;
+	bool calculated;
 
 	void OnEnable() {
 		StartCoroutine(Load());
@@ -41,7 +42,10 @@ public class MobLvl : MonoBehaviour {
 		// effect first.
 		yield return new WaitForEndOfFrame();
 
-		Calculate();
+		if (!calculated) {
+			calculated = true;
+			Calculate();
+		}
 	}
 
 	public void SetLevel(int level) {
