@@ -103,7 +103,13 @@ public class Notify: MonoBehaviour
 
     public static bool RemoveDelayedNotification( System.DateTime date )
     {
-        return message.Remove( date );
+        for( int i = 0; i < message.Count; i++ ) {
+            if( message.Keys[ i ] == date ) {
+                message.RemoveAt( i );
+                return true;
+            }
+        }
+        return false;
     }
 
     /// <summary>
