@@ -54,7 +54,7 @@ public class PetHealth : Health {
 	public override void AddjustCurrentHealth (float adj){
 		// Health changes are ignored until the equipment storage has loaded, so no durability is
 		// lost before slots exist.
-		if(!equipmentStorage.loaded) return;
+		if(equipmentStorage != null && !equipmentStorage.loaded) return;
 		
 		base.AddjustCurrentHealth(adj);
 
@@ -91,18 +91,32 @@ public class PetHealth : Health {
 
 	public void UpdateEquipmentObjects(ItemSlot slot){
 		foreach(PetHealth.EquipmentObjects equipmentObject in equipmentObjects){
-			equipmentObject.gameObject.SetActive(slot.item != null && slot.item.count > 0 && equipmentObject.itemName == slot.item.name);
+			bool active = false;
+			foreach(ItemSlot s in SlotsFor(slot)){
+				active |= s.item != null && s.item.count > 0 && equipmentObject.itemName == s.item.name;
+			}
+			equipmentObject.gameObject.SetActive(active);
+		}
+	}
+
+	private IEnumerable<ItemSlot> SlotsFor(ItemSlot slot){
+		if(equipmentStorage == null){
+			yield return slot;
+			yield break;
+		}
+		foreach(ItemSlot s in equipmentStorage.GetSlots()){
+			yield return s;
 		}
 	}
 	
 	public void UpdateItemStats(ItemSlot slot){
 
-		// The modifier is rebuilt from this one slot each time, so the call only reflects the slot
-		// that changed.
+		// The modifier is rebuilt from every equipment slot each time.
 		maxHealthModifier = 0f;
 
-		if(slot.item != null && slot.item.count > 0){
-			foreach(KeyValuePair<byte, float> stat in slot.item.stats){
+		foreach(ItemSlot s in SlotsFor(slot)){
+		if(s.item != null && s.item.count > 0){
+			foreach(KeyValuePair<byte, float> stat in s.item.stats){
 				byte key = stat.Key;
 
 				if(key == 31){
@@ -115,6 +129,7 @@ public class PetHealth : Health {
 					RefreshStat(key, stat.Value);
 				}
 			}
+		}
 		}
 
 		// Keeps current health within the new maximum after gear is removed.
