@@ -158,7 +158,8 @@ public class PlayerItemStorage : ItemStorage
             }
             else
             {
-                // This exit leaves attempting true, so later attempts never start.
+                // This exit clears attempting, so later attempts can start again.
+                attempting = false;
                 yield break;
             }
         }
