@@ -716,10 +716,9 @@ public class QuestXml
 		}
 
 		/// <summary>
-		/// Calls base() instead of base(action), so inverse is not copied into a cloned Action or
-		/// any subclass of it.
+		/// Calls base(action), so inverse is copied into a cloned Action or any subclass of it.
 		/// </summary>
-		public Action(Action action) : base()
+		public Action(Action action) : base(action)
 		{
 			if(action.ignore != null)
 				ignore = action.ignore.Clone();
