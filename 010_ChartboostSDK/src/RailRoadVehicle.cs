@@ -173,7 +173,7 @@ public class RailRoadVehicle : WorldVehicle
     
     /// <summary>
     /// The player is placed one unit above the saddle after dismounting. DestroyMinecart also calls
-    /// this, on a crash, without checking whether anyone is mounted.
+    /// this, on a crash, when someone is mounted.
     /// </summary>
     protected override void UnMount()
     {
@@ -1716,7 +1716,10 @@ public class RailRoadVehicle : WorldVehicle
 	    // With moving Stop and destroyed set, Update decays speed at crashLerpSpeed.
 	    Stop ();
 	    
-	    UnMount ();
+	    if (mounted)
+	    {
+		    UnMount ();
+	    }
     }
 
 

@@ -276,6 +276,31 @@ public class ToolsTests : AtTheMenu
 		Assert.True (cart.transform.position.z < 0f && Mathf.Abs (cart.transform.position.x + 4.5f) < 0.1f, "cart at " + cart.transform.position);
 	}
 
+	// A cart left while it still runs on crashes at the rails' end without its former rider.
+	[Fact]
+	public void AMinecartLeftRunningCrashesWithoutTheRider ()
+	{
+		Play ();
+		Buy ("Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails", "Blocks/Rails",
+			"Vehicles/Minecart");
+		Look (0, -100);
+		Run ("button \"Quick Slot 1\"");
+		for (int x = 0; x >= -8; x--) {
+			Run ("button Fire2", "frames 5");
+			if (x > -8) Run ("axis Horizontal -1", "frames 32", "axis Horizontal 0", "frames 20");
+		}
+		Run ("frames 60");
+		Look (10.5f, 8);
+		Run ("button \"Quick Slot 2\"", "button Fire2", "frames 60", "button Fire1", "frames 10");
+		Minecart cart = Object.FindObjectOfType<Minecart> ();
+		Assert.True (cart.mounted);
+		Run ("axis Vertical -1", "frames 5", "axis Vertical 0", "frames 5", "button Unmount", "frames 30");
+		Vector3 left = Player.position;
+		Run ("frames 300");
+		Assert.True (cart.destroyed, "cart at " + cart.transform.position);
+		Assert.True (Vector3.Distance (left, Player.position) < 1f, "player from " + left + " to " + Player.position + ", cart at " + cart.transform.position);
+	}
+
 	[Fact]
 	public void AnElevatorGoesUpAndDownItsPipesAndTheWrenchPicksItUp ()
 	{
