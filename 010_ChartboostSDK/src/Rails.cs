@@ -431,6 +431,30 @@ public class Rails : MonoBehaviour
 			return;
 		}
 
+		if(Search(down_right) && Search(down_left) && Search(backward) && !Search(forward))
+		{
+			PlaceRails(railsT , Quaternion.Euler(0,0,0), null);
+			return;
+		}
+
+		if(Search(down_right) && Search(down_left) && !Search(backward) && Search(forward))
+		{
+			PlaceRails(railsT , Quaternion.Euler(0,180,0), null);
+			return;
+		}
+
+		if(Search(right) && !Search(left) && Search(down_backward) && Search(down_forward))
+		{
+			PlaceRails(railsT , Quaternion.Euler(0,270,0), null);
+			return;
+		}
+
+		if(!Search(right) && Search(left) && Search(down_backward) && Search(down_forward))
+		{
+			PlaceRails(railsT , Quaternion.Euler(0,90,0), null);
+			return;
+		}
+
 
 
 		//90 rails

@@ -276,6 +276,18 @@ public class ToolsTests : AtTheMenu
 		Assert.True (cart.transform.position.z < 0f && Mathf.Abs (cart.transform.position.x + 4.5f) < 0.1f, "cart at " + cart.transform.position);
 	}
 
+	// A rail with a rail on one side and one a block lower ahead and behind is a junction.
+	[Fact]
+	public void ARailWithLowerArmsAheadAndBehindIsAJunction ()
+	{
+		Play ();
+		Block rail = new Block (BlockTypes.Rails, 0);
+		World [0, 30, 0] = World [1, 30, 0] = World [0, 29, -1] = World [0, 29, 1] = rail;
+		Run ("frames 5");
+		Rails junction = System.Array.Find (Object.FindObjectsOfType<Rails> (), r => Vector3i.Floor (r.transform.position) == new Vector3i (0, 30, 0));
+		Assert.StartsWith ("Rails T", junction.currentRail.name);
+	}
+
 	// A cart left while it still runs on crashes at the rails' end without its former rider.
 	[Fact]
 	public void AMinecartLeftRunningCrashesWithoutTheRider ()
