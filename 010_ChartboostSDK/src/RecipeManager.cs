@@ -50,8 +50,7 @@ public class RecipeManager : MonoBehaviour
 
 	protected InvGameItem[,] ToGameItems(RecipeXml.Row[] rows)
 	{
-		// The grid is as wide as the longest row; a shorter row throws IndexOutOfRange when its
-		// missing cells are read.
+		// The grid is as wide as the longest row; a shorter row leaves its missing cells empty.
 		int columns = rows.Select(row => row.items.Length).Max();
 		
 		var result = new InvGameItem[rows.Length, columns];
@@ -59,7 +58,7 @@ public class RecipeManager : MonoBehaviour
 		{
 			for (var x = 0; x < columns; ++x)
 			{
-				result[y, x] = ToGameItem(rows[y].items[x]);
+				if (x < rows[y].items.Length) result[y, x] = ToGameItem(rows[y].items[x]);
 			}
 		}
 		return result;
