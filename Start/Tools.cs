@@ -140,7 +140,7 @@ namespace Start
 			Object.FindObjectOfType<Crosshair> ().rocketLauncher = launcher.gameObject;
 			launcher.terrain = terrain;
 			launcher.user = player;
-			// It reloads once the time between shots has run below zero, which a time of 0 never does.
+			// A rocket a second.
 			launcher.coolDown = 1;
 			launcher.handTool = Obj ("Hand", launcher.gameObject);
 			AssignRocket loaded = Obj ("Launcher", launcher.handTool).AddComponent<AssignRocket> ();

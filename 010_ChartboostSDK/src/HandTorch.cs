@@ -31,8 +31,8 @@ public class HandTorch : MonoBehaviour {
 		{
 			attackTimer -= Time.deltaTime;
 		}
-        // Reloads only once the timer has dropped below zero and torches remain.
-        if (attackTimer < 0 && torchCount > 0 && reloaded == false)
+        // Reloads only once the timer has run out and torches remain.
+        if (attackTimer <= 0 && torchCount > 0 && reloaded == false)
         {
             Reload();
         }

@@ -81,8 +81,8 @@ public class RocketLauncher : Use
             attackTimer -= Time.deltaTime;
         }
 
-        // Reloads only once the cooldown has gone below zero and ammo remains.
-        if (attackTimer < 0 && rocketsCount > 0 && !reloaded)
+        // Reloads only once the cooldown has run out and ammo remains.
+        if (attackTimer <= 0 && rocketsCount > 0 && !reloaded)
         {
             ReloadRocket();
         }
