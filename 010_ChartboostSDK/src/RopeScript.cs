@@ -14,6 +14,7 @@ public class RopeScript : MonoBehaviour
     private LineRenderer line;
     private int segments;
     private bool rope;
+    private CharacterJoint targetJoint;
     public float resolution = 0.5f;
     public float ropeDrag = 0.1f;
     public float ropeMass = 0.1f;
@@ -89,6 +90,7 @@ public class RopeScript : MonoBehaviour
         }
 
         var characterJoint = target.gameObject.AddComponent<CharacterJoint>();
+        targetJoint = characterJoint;
         characterJoint.connectedBody = joints[joints.Length - 1].transform.GetComponent<Rigidbody>();
         characterJoint.swingAxis = swingAxis;
         var lowTwistLimit = characterJoint.lowTwistLimit; lowTwistLimit.limit = this.lowTwistLimit; characterJoint.lowTwistLimit = lowTwistLimit;
@@ -128,10 +130,16 @@ public class RopeScript : MonoBehaviour
     {
         rope = false;
 
-        // Index 0 is never filled, and the last joint is left in place.
-        for (int i = 0; i < joints.Length - 1; i++)
+        // Index 0 is never filled; every joint and the target's joint are removed.
+        for (int i = 0; i < joints.Length; i++)
         {
             Destroy(joints[i]);
+        }
+
+        if (targetJoint != null)
+        {
+            Destroy(targetJoint);
+            targetJoint = null;
         }
 
         segmentPos = new Vector3[0];
