@@ -99,7 +99,7 @@ public class StorageLockedRows : MonoBehaviour
     {
         foreach (StorageRow row in storageRows)
         {
-            if (xp.curLvl >= row.unlockLevel && storage.unlocked <= row.unlockSize)
+            if (xp != null && xp.curLvl >= row.unlockLevel && storage.unlocked <= row.unlockSize)
             {
                 UnlockSlots(storage, 5); //unlocks a row
             }
