@@ -249,7 +249,8 @@ public class TerrainLoader : MonoBehaviour {
 		GameObject[] protocls = FindObjectsOfType(typeof(GameObject)) as GameObject[];
 
 		foreach (var go in protocls) {
-			go.BroadcastMessage("OnReloadWorld", SendMessageOptions.DontRequireReceiver);
+			if (go.transform.parent == null)
+				go.BroadcastMessage("OnReloadWorld", SendMessageOptions.DontRequireReceiver);
 		}
 
 		if (OnWorldReload != null)
