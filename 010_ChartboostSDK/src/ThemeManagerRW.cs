@@ -129,6 +129,7 @@ public class ThemeManagerRW : ThemeManager {
 			}
 
 			texture = new Texture2D(newTexture.width, newTexture.height, image.format, applyMipmaps);
+			isResource = false;
 			
 			texture.wrapMode = image.wrapMode;
 			texture.filterMode = image.filterMode;
