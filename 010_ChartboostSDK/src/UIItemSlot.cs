@@ -402,9 +402,9 @@ public abstract class UIItemSlot : MonoBehaviour
         dropDirection.y = 0f;
         dropDirection = dropDirection.normalized;
         Vector3 dropPosition = transform.position + dropDirection;
-        // The += moves dropPosition too, so both variables end up two units ahead and the first
-        // solid check tests the same cell as the second.
-        Vector3 dropPositionSecond = dropPosition += dropDirection;
+        // dropPosition is one unit ahead and dropPositionSecond two units ahead, so both cells
+        // are tested for solids.
+        Vector3 dropPositionSecond = dropPosition + dropDirection;
         if (MasterDatabase.instance.terrain.world[Mathf.FloorToInt(dropPosition.x),
                                                                  Mathf.FloorToInt(dropPosition.y),
                                                                  Mathf.FloorToInt(dropPosition.z)].IsSolid ||

@@ -431,6 +431,19 @@ public class ToolsTests : AtTheMenu
 		Assert.Equal (new Vector3 (0.5f, 17.5f, 1.5f), booth.transform.position);
 	}
 
+	// A stack discarded facing a wall right ahead is not dropped past it: it goes back to its slot.
+	[Fact]
+	public void ADiscardAgainstAWallGivesTheItemBack ()
+	{
+		Play ();
+		Buy ("Blocks/Ladder");
+		int y = Mathf.FloorToInt (Player.position.y);
+		World [0, y, 1] = new Block (BlockTypes.Stone);
+		World [0, y, 2] = new Block (BlockTypes.None);
+		Assert.Equal ("", Run ("button Inventory", "click \"Quick Slot 1\" -2", "click \"Quick Slot 1\" -102", "frames 60"));
+		Assert.Equal (1, Collector.Count ("Ladder"));
+	}
+
 	// Without the mana the world staff asks, the world stays.
 	[Fact]
 	public void TheWorldStaffNeedsMana ()
