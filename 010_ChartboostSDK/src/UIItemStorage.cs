@@ -75,7 +75,7 @@ public class UIItemStorage : MonoBehaviour, IEnumerable<UIStorageSlot> {
             int i = 0;
             Bounds bounds = new Bounds();
 
-            for (int y = 0; y < maxRows; ++y)
+            for (int y = 0; y < maxRows && i < maxItemCount; ++y)
             {
                 for (int x = 0; x < maxColumns; ++x)
                 {
