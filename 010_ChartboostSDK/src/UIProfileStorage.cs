@@ -92,7 +92,7 @@ public class UIProfileStorage : MonoBehaviour
 
 			// The final slot (the "new" button) is linked to the default key below, not to a
 			// following entry.
-			if(i < slots.Count-2)
+			if(i < slots.Count-1)
 			{
 				current.downTarget = slots[i+1].GetComponent<ReferenceObject>().GetComponent<UIAutoButtonKey>();
 			}

@@ -94,7 +94,7 @@ public class UIWorldStorage : MonoBehaviour
 				}
 				
 				// The final slot gets no down target here; it is linked to the default key below.
-				if (i < slots.Count - 2 && slots[i + 1] != null) {
+				if (i < slots.Count - 1 && slots[i + 1] != null) {
 					current.downTarget = slots[i + 1].GetComponent<ReferenceObject>().GetComponent<UIAutoButtonKey>();
 				}
 				current.leftTarget = defaultKey;
