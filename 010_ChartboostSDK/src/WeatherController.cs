@@ -240,11 +240,16 @@ public class WeatherController : MonoBehaviour
                 {
                     case Blocksters.Terrain.Biome.Desert:
                     case Blocksters.Terrain.Biome.HighlandDesert:
-                    case Blocksters.Terrain.Biome.Tundra:
-                        rain.Update(this);
+                        rain.FadeOut(this);
                         snow.FadeOut(this);
+                        StopLeafs();
+                        sand.Update(this);
+                        break;
+                    case Blocksters.Terrain.Biome.Tundra:
                         sand.FadeOut(this);
-                        UpdateLeafs(leafs.maxLeafsParticles);
+                        rain.FadeOut(this);
+                        StopLeafs();
+                        snow.Update(this);
                         break;
                     case Blocksters.Terrain.Biome.Hill:
                     case Blocksters.Terrain.Biome.Mountain:
