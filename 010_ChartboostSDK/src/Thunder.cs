@@ -86,8 +86,7 @@ public class Thunder : MonoBehaviour
 	{
 		Color col = thunderColor;
 		col.a = 0f;
-		Material[] array = dayTimeManager.groundMaterials;
-		foreach (Material mat in array)
+		foreach (Material mat in dayTimeManager.groundMaterials)
 		{
 			mat.SetColor("_ThunderColor", col);
 		}
@@ -97,8 +96,7 @@ public class Thunder : MonoBehaviour
 			time += Time.deltaTime;
 			// Same ramp as the sky, but peaking at groundThunderPower instead of full alpha.
 			col.a = Mathf.InverseLerp(0f, thunderLength, time) * groundThunderPower;
-			Material[] array2 = dayTimeManager.groundMaterials;
-			foreach (Material mat2 in array2)
+			foreach (Material mat2 in dayTimeManager.groundMaterials)
 			{
 				mat2.SetColor("_ThunderColor", col);
 			}
@@ -110,16 +108,14 @@ public class Thunder : MonoBehaviour
 		{
 			time2 += Time.deltaTime;
 			col.a = Mathf.InverseLerp(thunderLength, 0f, time2) * groundThunderPower;
-			Material[] array3 = dayTimeManager.groundMaterials;
-			foreach (Material mat3 in array3)
+			foreach (Material mat3 in dayTimeManager.groundMaterials)
 			{
 				mat3.SetColor("_ThunderColor", col);
 			}
 			yield return 0;
 		}
 		col.a = 0f;
-		Material[] array4 = dayTimeManager.groundMaterials;
-		foreach (Material mat4 in array4)
+		foreach (Material mat4 in dayTimeManager.groundMaterials)
 		{
 			mat4.SetColor("_ThunderColor", col);
 		}
