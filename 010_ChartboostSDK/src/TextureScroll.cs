@@ -150,15 +150,15 @@ public class TextureScroll : MonoBehaviour
 	/// </summary>
 	protected float GetFloat()
 	{
-		int num = (int)(this.time * timeFreq);
-		int num2 = (int)(this.prevTime * timeFreq);
+		int segment = (int)(this.time * timeFreq);
+		int prevSegment = (int)(this.prevTime * timeFreq);
 		// The initial negative prevTime also forces a segment change, so the first segment runs
 		// from -1 to 1.
 		if (this.prevTime < 0f)
 		{
 			this.nextValue = -1f;
 		}
-		if (num != num2)
+		if (segment != prevSegment)
 		{
 			this.prevValue = this.nextValue;
 			if (this.swich == 0)
@@ -175,7 +175,7 @@ public class TextureScroll : MonoBehaviour
 		this.prevTime = this.time;
 		// Fraction through the current segment; at time 30 it is 0.5, and SmoothStep(-1, 1, 0.5)
 		// gives 0.
-		float num3 = this.time * timeFreq - (float)num;
-		return Mathf.SmoothStep(this.prevValue, this.nextValue, num3);
+		float fraction = this.time * timeFreq - (float)segment;
+		return Mathf.SmoothStep(this.prevValue, this.nextValue, fraction);
 	}
 }
