@@ -80,11 +80,11 @@ public class InvGameItem
 	{
 		get
 		{
-			int num = this.topStack;
+			int top = this.topStack;
 			// Half the stacks minus one, plus the top stack. With durability 10 and count 43 (5
 			// stacks), this is 1*10+3=13.
-			int num2 = (this.stackCount >> 1) - 1;
-			return (num2 >= 0) ? (num2 * this.baseItem.durability + num) : num;
+			int stacks = (this.stackCount >> 1) - 1;
+			return (stacks >= 0) ? (stacks * this.baseItem.durability + top) : top;
 		}
 	}
 
@@ -187,15 +187,15 @@ public class InvGameItem
 			}
 			if (this.baseItem.spawner)
 			{
-				string text2 = string.Empty;
+				string mobName = string.Empty;
 				MOBTypes value = (MOBTypes)this.data;
 				// The name text is used as a format string. The mob name is filled in for any
 				// nonzero data; for data 0, only when the name contains "Spawner".
 				if (this.data != 0 || (text.Contains("Spawner") && this.data != 255))
 				{
-					text2 = T.Mobs(Enum.GetName(typeof(MOBTypes), value));
+					mobName = T.Mobs(Enum.GetName(typeof(MOBTypes), value));
 				}
-				return string.Format(text, text2);
+				return string.Format(text, mobName);
 			}
 			return text;
 		}
@@ -287,9 +287,9 @@ public class InvGameItem
 		{
 			InvGameItem.builder.Length = 0;
 			InvGameItem.builder.Append(T.Items(this.name));
-			bool flag = this.mBaseItem.isRYBLight;
+			bool light = this.mBaseItem.isRYBLight;
 			// The header also appears for light-emitting RYB items with no other stats.
-			if (this.baseItem.stats.Count > 0 || (this.baseItem.effects != null && this.baseItem.effects.Count > 0) || flag)
+			if (this.baseItem.stats.Count > 0 || (this.baseItem.effects != null && this.baseItem.effects.Count > 0) || light)
 			{
 				InvGameItem.builder.Append("\n\n[FFFF00]");
 				InvGameItem.builder.Append(T.ItemEffects("Effects"));
@@ -311,7 +311,7 @@ public class InvGameItem
 				}
 				else
 				{
-					flag = true;
+					light = true;
 				}
 			}
 			if (this.baseItem.effects != null) foreach (InvEffect current2 in this.baseItem.effects)
@@ -386,7 +386,7 @@ public class InvGameItem
 					InvGameItem.builder.Append("[-]");
 				}
 			}
-			if (flag)
+			if (light)
 			{
 				InvGameItem.builder.Append("\n[00FF00]");
 				InvGameItem.builder.Append(T.ItemEffects("Light"));
@@ -417,17 +417,17 @@ public class InvGameItem
 		{
 			foreach (InvStat current in this.baseItem.stats)
 			{
-				float num = current.amount;
-				if (num != 0f)
+				float amount = current.amount;
+				if (amount != 0f)
 				{
 					byte key = InvStat.GetKey(current.id, current.modifier);
 					if (this.stats.ContainsKey(key))
 					{
-						this.stats[key] += num;
+						this.stats[key] += amount;
 					}
 					else
 					{
-						this.stats[key] = num;
+						this.stats[key] = amount;
 					}
 				}
 			}
