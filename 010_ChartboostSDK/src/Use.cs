@@ -7,9 +7,9 @@ public class Use : MonoBehaviour {
 	public bool onlyLeftClick = false;
 	public int reach = 10;
 	/// <summary>
-	/// By default only layers 29 and 20 are hit.
+	/// By default only the door and NPC layers are hit.
 	/// </summary>
-	public LayerMask hitLayers = 1<<29 | 1<<20;
+	public LayerMask hitLayers = 1<<TouchLook.DoorLayer | 1<<TouchLook.NPCLayer;
 	private float pressStart;
 	protected Ray pressRay;
 	
