@@ -172,7 +172,7 @@ public class Homing : MonoBehaviour
         // Set first so BlowCheck calls during the coroutine are ignored.
         exploded = true;
 		
-		((BoxCollider)gameObject.GetComponent<BoxCollider>()).enabled = false;
+		gameObject.GetComponent<BoxCollider>().enabled = false;
 		
 		if (destroyTerrain) {
 			int x =	Mathf.FloorToInt (tr.position.x);
@@ -299,7 +299,7 @@ public class HomingWithLoot : Homing
             int count = UnityEngine.Random.Range(randomLoot.minCount, randomLoot.maxCount + 1);
 
             if (inventoryCollector != null)
-                inventoryCollector.DropLoot(transform.position, randomLoot.itemName, randomLoot.data, (int)count, true);
+                inventoryCollector.DropLoot(transform.position, randomLoot.itemName, randomLoot.data, count, true);
         }
     }
 

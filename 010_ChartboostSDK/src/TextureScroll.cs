@@ -175,7 +175,7 @@ public class TextureScroll : MonoBehaviour
 		this.prevTime = this.time;
 		// Fraction through the current segment; at time 30 it is 0.5, and SmoothStep(-1, 1, 0.5)
 		// gives 0.
-		float fraction = this.time * timeFreq - (float)segment;
+		float fraction = this.time * timeFreq - segment;
 		return Mathf.SmoothStep(this.prevValue, this.nextValue, fraction);
 	}
 }

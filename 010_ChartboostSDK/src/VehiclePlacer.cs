@@ -80,7 +80,7 @@ public class VehiclePlacer : Placer {
 		if (playerBounds.IntersectVoxel(block, out intersect)) {
 			// Placement is allowed only when the player's feet are on the target level; any other
 			// overlap aborts.
-			if ((int)Mathf.FloorToInt(pos.y) == block.Y) {
+			if (Mathf.FloorToInt(pos.y) == block.Y) {
 				// Two above the target is the headroom the player needs after being lifted onto
 				// the vehicle.
 				int top = block.Y + 2;
