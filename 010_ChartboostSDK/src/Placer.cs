@@ -151,8 +151,7 @@ public class Placer : MonoBehaviour
 			InvGameItem item = collector.weapon;
 			string name = item.baseItem.name;
 			
-			// Item data is cut to a byte, so values above 255 wrap.
-			byte data = (byte)item.data;
+			byte data = item.data;
 			collector.Consume();
 
 			Debug.Log("block equipped is " + name + " data " + data);
@@ -176,7 +175,7 @@ public class Placer : MonoBehaviour
 		{
 			InvGameItem item = collector.weapon;
 			string name = item.baseItem.name;
-			byte data = (byte)item.data;
+			byte data = item.data;
 			return new Block(BlockTypes.GetByName(name), data);
 		}
 		catch(Exception)
