@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static float FrameTime = 1f / 60f;
 		// Application.persistentDataPath, dataPath and temporaryCachePath are folders under this one.
 		public static string DataFolder = Path.Combine (Path.GetTempPath (), "engine-data");
-		// Resources.Load reads files here (default: 010_ChartboostSDK/Resources above the working or program folder).
+		// Resources.Load reads files here (default: Game/Resources above the working or program folder).
 		public static string ResourcesFolder = FindResources ();
 		public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
 		// What the device tells of its battery (SystemInfo): -1 and Unknown where it tells nothing.
@@ -408,10 +408,10 @@ namespace UnityEngine
 		{
 			foreach (string start in new [] { Directory.GetCurrentDirectory (), AppContext.BaseDirectory })
 				for (DirectoryInfo d = new DirectoryInfo (start); d != null; d = d.Parent) {
-					string p = Path.Combine (d.FullName, "010_ChartboostSDK", "Resources");
+					string p = Path.Combine (d.FullName, "Game", "Resources");
 					if (Directory.Exists (p)) return p;
 				}
-			return Path.Combine (Directory.GetCurrentDirectory (), "010_ChartboostSDK", "Resources");
+			return Path.Combine (Directory.GetCurrentDirectory (), "Game", "Resources");
 		}
 	}
 }
