@@ -92,20 +92,10 @@ public class PetHealth : Health {
 	public void UpdateEquipmentObjects(ItemSlot slot){
 		foreach(PetHealth.EquipmentObjects equipmentObject in equipmentObjects){
 			bool active = false;
-			foreach(ItemSlot s in SlotsFor(slot)){
+			foreach(ItemSlot s in equipmentStorage.GetSlots()){
 				active |= s.item != null && s.item.count > 0 && equipmentObject.itemName == s.item.name;
 			}
 			equipmentObject.gameObject.SetActive(active);
-		}
-	}
-
-	private IEnumerable<ItemSlot> SlotsFor(ItemSlot slot){
-		if(equipmentStorage == null){
-			yield return slot;
-			yield break;
-		}
-		foreach(ItemSlot s in equipmentStorage.GetSlots()){
-			yield return s;
 		}
 	}
 	
@@ -114,22 +104,22 @@ public class PetHealth : Health {
 		// The modifier is rebuilt from every equipment slot each time.
 		maxHealthModifier = 0f;
 
-		foreach(ItemSlot s in SlotsFor(slot)){
-		if(s.item != null && s.item.count > 0){
-			foreach(KeyValuePair<byte, float> stat in s.item.stats){
-				byte key = stat.Key;
+		foreach(ItemSlot s in equipmentStorage.GetSlots()){
+			if(s.item != null && s.item.count > 0){
+				foreach(KeyValuePair<byte, float> stat in s.item.stats){
+					byte key = stat.Key;
 
-				if(key == 31){
-					if(stats.ContainsKey(key)){
-						stats[key] += stat.Value;
-					}else{
-						stats[key] = stat.Value;
+					if(key == 31){
+						if(stats.ContainsKey(key)){
+							stats[key] += stat.Value;
+						}else{
+							stats[key] = stat.Value;
+						}
+
+						RefreshStat(key, stat.Value);
 					}
-
-					RefreshStat(key, stat.Value);
 				}
 			}
-		}
 		}
 
 		// Keeps current health within the new maximum after gear is removed.
