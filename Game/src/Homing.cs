@@ -240,14 +240,13 @@ public class Homing : MonoBehaviour
             {
                 // check self and turn
                 if (!canHitSelf && health.gameObject == user) {
-                    // Returning here stops processing of all remaining colliders, not just this
-                    // one.
-                    return;
+                    // Skips only this collider; the rest of the blast still hits.
+                    continue;
                 }
                 // check player and turn
                 if (cantHitPlayer)
                 {
-                  if(hit.gameObject.CompareTag("Pet") || hit.gameObject.CompareTag("Player"))	return;
+                  if(hit.gameObject.CompareTag("Pet") || hit.gameObject.CompareTag("Player"))	continue;
                 }
 				
                 HealthBase userHealth = user != null ? user.GetComponent<HealthBase>() : null;

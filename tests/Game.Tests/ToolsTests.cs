@@ -234,6 +234,22 @@ public class ToolsTests : AtTheMenu
 		Assert.True (bear.curHealth < bear.maxHealth, "bear " + bear.transform.position + " rocket " + Object.FindObjectOfType<Homing> ().transform.position);
 	}
 
+	// The rocket spares the player who fires it, not the bear beside him in the same blast.
+	[Fact]
+	public void ARocketBurstingByThePlayerStillHitsTheBear ()
+	{
+		Play ();
+		Buy ("Weapons/Rocket Launcher", "Weapons/Rockets", "Animals/Bear");
+		Look (0, -2);
+		Hold ("Bear");
+		Assert.Equal ("", Run ("button Fire2", "frames 60"));
+		Hold ("Rocket Launcher");
+		Assert.Equal ("", Run ("axis Vertical 1", "frames 60", "axis Vertical 0", "frames 10", "button Fire1", "frames 60"));
+		Health bear = System.Array.Find (Object.FindObjectsOfType<Health> (), h => h.name.StartsWith ("Bear"));
+		Assert.True (Vector3.Distance (bear.transform.position, Player.position) < 2, "bear " + bear.transform.position + " player " + Player.position);
+		Assert.True (bear.curHealth < bear.maxHealth, "bear " + bear.transform.position + " player " + Player.position);
+	}
+
 	[Fact]
 	public void AMinecartRidesTheRailsThroughABoosterAndASwitchedJunction ()
 	{
