@@ -78,6 +78,13 @@ public class DropboxTests : IDisposable
 	}
 
 	[Fact]
+	public void RevisionsOfAFileAbove2GiB ()
+	{
+		var reply = JsonUtility.FromJson<FilesListRevisionsResult> ("{\"is_deleted\": false, \"entries\": [{\"name\": \"big.zip\", \"rev\": \"a1c10ce0dd78\", \"size\": 3221225472}]}");
+		Assert.Equal (3221225472L, reply.entries.Single ().size);
+	}
+
+	[Fact]
 	public void PaperDocRoundTrip ()
 	{
 		var update = Wait<DocsUpdateResult> (done => DropboxAPI.DocsUpdate (Encoding.UTF8.GetBytes ("# Plans\nbuild a tower"), "doc1", "overwrite_all", 0, "markdown", done));
