@@ -321,10 +321,7 @@ public class SharingGetSharedLinkMetadataResult
     public string client_modified;
     public string server_modified;
     public string rev;
-    /// <summary>
-    /// Holds the size as int, so values above int.MaxValue (2147483647) do not fit this field.
-    /// </summary>
-    public int size;
+    public long size;
     public string id;
     public string path_lower;
     public SharingGetSharedLinkMetadataResultTeamMemberInfo team_member_info;
