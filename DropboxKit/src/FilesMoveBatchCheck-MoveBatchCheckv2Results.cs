@@ -13,10 +13,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// int caps this at 2147483647 bytes.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesMoveBatchCheckResultSharingInfo sharing_info;
