@@ -302,6 +302,7 @@ public class InvEquipment : PlayerItemStorage
 				}
 				else
 				{
+					if (this[slot] != null) this[slot].item = null;
 					ItemChanged(itemSlot);
 				}
 				return false;

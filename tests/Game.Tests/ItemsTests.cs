@@ -230,4 +230,25 @@ public class ItemsTests
 		grid[2].item = Item("Dye", 1, 3);   // a fourth blue part is past the three a channel holds
 		Assert.Null(output.observedItem);
 	}
+
+	[Fact]
+	public void UnequipAllTakesOffAWornHelmetAndItsArmor()
+	{
+		Fresh();
+		InvEquipment equipment = null;
+		Engine.Build(() =>
+		{
+			equipment = new GameObject("Inventory") { tag = "Inventory" }.AddComponent<InvEquipment>();
+			equipment.storageName = "Equipment";
+			equipment.size = 9;
+			equipment.attributes = new GameObject("Attributes").AddComponent<CharacterAttributeList>();
+		});
+		Engine.RunFrames(5);
+		equipment.Equip(new ItemSlot { item = Item("Iron Helmet", 1) });
+		Assert.Equal(2f, equipment.ApplyStats(InvStat.Identifier.Armor));
+
+		equipment.UnequipAll();
+		Assert.Null(equipment.GetItem(InvBaseItem.Slot.Hat));
+		Assert.Equal(0f, equipment.ApplyStats(InvStat.Identifier.Armor));
+	}
 }
