@@ -755,10 +755,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		/// <summary>
-		/// size is declared as int, so it holds file sizes only up to int's range.
-		/// </summary>
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyBatchCheckResultSharingInfo                 sharing_info;
@@ -816,7 +813,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyBatchCheckv2ResultSharingInfo               sharing_info;
@@ -875,7 +872,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyBatchResultSharingInfo                 sharing_info;
@@ -938,7 +935,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyBatchv2ResultSharingInfo                    sharing_info;
@@ -1000,7 +997,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyReferenceGetResultSharingInfo               sharing_info;
@@ -1051,7 +1048,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyReferenceSaveResultSharingInfo              sharing_info;
@@ -1102,7 +1099,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesCopyv2ResultSharingInfo                         sharing_info;
@@ -1302,7 +1299,7 @@ namespace DropboxKit {
 		public string                                               client_modified;
 		public string                                               server_modified;
 		public string                                               rev;
-		public int                                               size;
+		public long                                               size;
 		public string                                              path_lower;
 		public string                                               path_display;
 		public FilesDeleteBatchCheckResultSharingInfo               sharing_info;

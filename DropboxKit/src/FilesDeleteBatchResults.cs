@@ -57,10 +57,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// int holds at most 2147483647. A file size above that will not fit here.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesDeleteBatchResultSharingInfo sharing_info;

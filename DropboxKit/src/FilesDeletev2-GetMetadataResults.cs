@@ -54,10 +54,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This is 32-bit. Sizes of 2 GiB or more exceed its range.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesDeletev2ResultSharingInfo sharing_info;
@@ -77,7 +74,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesGetMetadataResultSharingInfo sharing_info;

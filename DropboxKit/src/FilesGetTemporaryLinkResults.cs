@@ -46,10 +46,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This is capped at int range. It covers sizes up to 2147483647 bytes.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesGetTemporaryLinkResultSharingInfo sharing_info;

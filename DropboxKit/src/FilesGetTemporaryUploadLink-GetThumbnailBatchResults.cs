@@ -55,10 +55,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This is 32-bit. A value past 2147483647 cannot be stored.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesGetThumbnailBatchResultSharingInfo sharing_info;

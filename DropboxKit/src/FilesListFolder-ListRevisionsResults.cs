@@ -58,10 +58,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// 32-bit size. Files of 2 GiB or more overflow this field.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesListFolderResultSharingInfo sharing_info;

@@ -59,10 +59,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This holds at most int range, 2147483647 bytes.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesListFolderContinueResultSharingInfo sharing_info;

@@ -29,10 +29,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This is 32-bit. A size over 2147483647 will not fit.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesMoveBatchCheckv2ResultSharingInfo sharing_info;
@@ -100,10 +97,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This holds up to 2147483647 bytes.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesMoveBatchResultSharingInfo sharing_info;

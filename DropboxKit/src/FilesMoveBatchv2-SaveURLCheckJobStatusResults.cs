@@ -53,10 +53,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// This is 32-bit. A file of 2 GiB or more overflows it.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesMoveBatchv2ResultSharingInfo sharing_info;
@@ -109,10 +106,7 @@ namespace DropboxKit
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		/// <summary>
-		/// int holds at most 2147483647 bytes.
-		/// </summary>
-		public int size;
+		public long size;
 		public string path_lower;
 		public string path_display;
 		public FilesMovev2ResultSharingInfo sharing_info;

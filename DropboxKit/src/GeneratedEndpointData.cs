@@ -912,7 +912,7 @@ namespace DropboxKit {
 		public string client_modified;
 		public string server_modified;
 		public string rev;
-		public int size;
+		public long size;
 		public string id;
 		public string path_lower;
 	/// <summary>

@@ -1165,7 +1165,7 @@ namespace DropboxKit
         /// <summary>
         /// <para>The file size in bytes.</para>
         /// </summary>
-        public int size;
+        public long size;
 
         /// <summary>
         /// Identifier of the linked item; may be null when the caller cannot see it.
@@ -1246,7 +1246,7 @@ namespace DropboxKit
         /// <summary>
         /// <para>The file size in bytes.</para>
         /// </summary>
-        public int size;
+        public long size;
 
         /// <summary>
         /// Identifier of the linked item; may be null.
