@@ -21,6 +21,25 @@ public class DragonLordTreeTests
 		}
 	}
 
+	// Picks the second priority output wherever it is offered, as the game's random pick may.
+	public class BreathAgent : Agent
+	{
+		public override int SelectTopPriority (Tree sender, params int[] ids)
+		{
+			return System.Array.IndexOf (ids, (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput2) >= 0 ? (int)BLBehaviourLibraryDragonLord.PriorityType.PriorityOutput2 : ids[0];
+		}
+	}
+
+	[Fact]
+	public void DragonAttackFlyOffersTheFireBreathBranch ()
+	{
+		BreathAgent agent = new GameObject ("x").AddComponent<BreathAgent> ();
+		Tree tree = BLBehaviourLibraryDragonLord.InstantiateTree (BLBehaviourLibraryDragonLord.TreeType.FLYING_DragonAttackFly, agent);
+
+		Assert.Equal (BehaveResult.Running, tree.Tick ());
+		Assert.Equal (new[] { "Stop", "StartAnimation:Fly breath fire", "Wait" }, agent.Ticks);
+	}
+
 	[Fact]
 	public void MatiBehaviourTicksThroughTheAgentAndItsDeathBranchRunsToDestroy ()
 	{
