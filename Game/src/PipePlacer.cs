@@ -16,7 +16,7 @@ public class PipePlacer: Placer
 	}
 	void PlacePipe(IWorld world, Vector3i placePos){
 		var block = TakeEquippedBlock ();
-		var rotation = RYBUtil.setFace (block.data, selectedFaceRay);
+		var rotation = RYBUtil.setFace (block.data, selFace);
 		// Rebuilds the block so only its data changes to the new rotation; type and light carry
 		// over.
 		block = new Block (block.type, rotation, block.light);

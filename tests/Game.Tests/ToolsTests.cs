@@ -60,6 +60,18 @@ public class ToolsTests : AtTheMenu
 		Assert.Equal (0, Collector.Count ("Bed") + Collector.Count ("Door Block") + Collector.Count ("Ladder"));
 	}
 
+	// A pipe takes the face of the block it is placed against: here the west face (2) of the ground
+	// step ahead at eye height.
+	[Fact]
+	public void APipeTakesTheFaceItIsPlacedAgainst ()
+	{
+		Play ();
+		Buy ("Blocks/Pipe");
+		Look (10.5f, 0);
+		Assert.Equal ("", Run ("button \"Quick Slot 1\"", "button Fire2", "frames 10"));
+		Assert.Equal ("Pipe:2", World [5, 17, 0].ToString ());
+	}
+
 	// Sleeping in a bed moves the spawn's radar dot to it: the old dot goes.
 	[Fact]
 	public void SleepingInABedLeavesOneSpawnDot ()
