@@ -24,7 +24,7 @@ public class PlayerMotor : CharacterMotor {
 		base.OnEnable();
 		if(TerrainLoader.Mode == WorldMode.Survival) {
 			swimming.gravity = survivalWaterGravity;
-		} else if(TerrainLoader.Mode == WorldMode.Challenge) {
+		} else if(TerrainLoader.Mode == WorldMode.Hardcore) {
 			swimming.gravity = hardcoreWaterGravity;
 		} else if(TerrainLoader.Mode == WorldMode.Creative) {
 			swimming.gravity = creativeWaterGravity;

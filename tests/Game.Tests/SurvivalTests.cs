@@ -171,6 +171,14 @@ public class SurvivalTests : AtTheMenu
 	}
 
 	[Fact]
+	public void AHardcoreWorldSwimsWithTheHardcoreWaterGravity ()
+	{
+		Play ("Hardcore");
+		PlayerMotor motor = Player.GetComponent<PlayerMotor> ();
+		Assert.Equal (motor.hardcoreWaterGravity, motor.swimming.gravity);
+	}
+
+	[Fact]
 	public void ALandingOverABlockEdgeHurtsOnce ()
 	{
 		Play ();
