@@ -132,11 +132,13 @@ namespace DropboxKit {
 			// Dropbox-API-Arg header and an empty body. The method is set after the headers and
 			// before Send, since it cannot change once the request is sent.
 			uwr.method = UnityWebRequest.kHttpVerbPOST;
-			// DownloadHandlerFile streams the body to savePath as it arrives instead of holding
-			// the whole file in memory. savePath must be a writable location.
-			var dh = new DownloadHandlerFile (savePath);
-			// When the request is aborted, the handler deletes the partly written file at
-			// savePath, so an interrupted download leaves no truncated file behind.
+			// DownloadHandlerFile streams the body to a file beside savePath as it arrives instead
+			// of holding the whole file in memory. That file replaces savePath only on success, so
+			// an error reply never overwrites a file already there. savePath must be a writable location.
+			string partPath = savePath + ".part";
+			var dh = new DownloadHandlerFile (partPath);
+			// When the request is aborted, the handler deletes the partly written file, so an
+			// interrupted download leaves no truncated file behind.
 			dh.removeFileOnAbort = true;//ダウンロード失敗時にゴミファイルを削除
 			uwr.downloadHandler = dh;
 
@@ -153,11 +155,15 @@ namespace DropboxKit {
 
 			// Network failures and HTTP error status codes both go to errorhandle. The message is
 			// uwr.error plus the numeric response code. A network failure with no reply has
-			// response code 0. Success calls callback with no arguments, because the data is
-			// already on disk at savePath.
+			// response code 0; the error body written beside savePath is deleted. Success moves the
+			// file over savePath and calls callback with no arguments, because the data is then on
+			// disk at savePath.
 			if (uwr.isNetworkError || uwr.isHttpError) {
+				File.Delete (partPath);
 				if (errorhandle != null) errorhandle (uwr.error + " : " + uwr.responseCode);
 			} else {
+				File.Delete (savePath);
+				File.Move (partPath, savePath);
 				if (callback != null) callback ();
 			}
 		}

@@ -69,6 +69,16 @@ public class DropboxTests : IDisposable
 	}
 
 	[Fact]
+	public void FailedDownloadKeepsTheFileAtSavePath ()
+	{
+		string saved = Path.Combine (folder, "hero.chr");
+		File.WriteAllText (saved, "hero");
+		Assert.Contains ("409", Wait<string> (done => DropboxAPI.FilesDownload ("/saves/hero.chr", saved, null, () => done ("saved"), done)));
+		Assert.Equal ("hero", File.ReadAllText (saved));
+		Assert.Equal (new [] { saved }, Directory.GetFiles (folder));
+	}
+
+	[Fact]
 	public void SpaceUsageOfAFullAccount ()
 	{
 		Assert.Null (Wait<FilesUploadResult> (done => DropboxAPI.FilesUpload ("/saves/big.zip", new byte [] { 1 }, null, done, null)).error_summary);
