@@ -356,6 +356,7 @@ namespace DropboxKit {
 		public string				tag;
 	}
 
+	[Serializable]
 	public class FileRequestsDeleteAllClosedResultDeadline {
 
 		/// <summary>
@@ -369,6 +370,7 @@ namespace DropboxKit {
 		public FileRequestsDeleteAllClosedResultAllowLateUploads      allow_late_uploads;
 	}
 
+	[Serializable]
 	public class FileRequestsDeleteAllClosedResultFileRequest {
 
 		/// <summary>
