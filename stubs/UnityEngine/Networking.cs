@@ -131,12 +131,12 @@ namespace UnityEngine.Networking
 		internal virtual void Receive (byte[] body, bool ok) {}
 	}
 
-	// Writes the body of a successful reply to the file at path.
+	// Writes the body of the reply to the file at path, an error reply's body as well.
 	public class DownloadHandlerFile : DownloadHandler
 	{
 		readonly string path;
 		public bool removeFileOnAbort;
 		public DownloadHandlerFile (string path) { this.path = path; }
-		internal override void Receive (byte[] body, bool ok) { if (ok) File.WriteAllBytes (path, body); }
+		internal override void Receive (byte[] body, bool ok) { File.WriteAllBytes (path, body); }
 	}
 }
